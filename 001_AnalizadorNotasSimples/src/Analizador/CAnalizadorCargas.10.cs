@@ -2,7 +2,6 @@ using System;
 using AnalizadorNotasSimples.Constantes;
 using AnalizadorNotasSimples.Routines;
 using AnalizadorNotasSimples.Analizador;
-using AnalizadorNotasSimples.Interpretador;
 
 namespace AnalizadorNotasSimples.Analizador
 {

@@ -1,12 +1,13 @@
 using System.Collections.Generic;
-using S = AnalizadorNotasSimples.Constantes.Tokens.Default;
-using Config = AnalizadorNotasSimples.Constantes.Configuracion.Default;
+using AnalizadorNotasSimples.Constantes;
 using AnalizadorNotasSimples.Routines;
 
 namespace AnalizadorNotasSimples.Analizador
 {
     internal partial class CAnalizadorCargas
     {
+        static Tokens S { get { return Tokens.Default; } }
+        static Configuracion Config { get { return Configuracion.Default; } }
         #region Seccion Cargas Interes remuneratorio de...
 
         #region Interés remuneratorio de...

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using AnalizadorNotasSimples.Routines;
-using AnalizadorNotasSimples.Estructuras;
 using AnalizadorNotasSimples.Constantes;
 
 namespace AnalizadorNotasSimples.Analizador

@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 using AnalizadorNotasSimples.Constantes;
-using AnalizadorNotasSimples.Constantes.Expresiones;
-using AnalizadorNotasSimples.Formatear;
-using AnalizadorNotasSimples.Generador;
-using AnalizadorNotasSimples.NotaSimple;
-using AnalizadorNotasSimples.Normalizar;
 using AnalizadorNotasSimples.Routines;
-using AnalizadorNotasSimples.Validar;
 
 namespace AnalizadorNotasSimples.Analizador
 {

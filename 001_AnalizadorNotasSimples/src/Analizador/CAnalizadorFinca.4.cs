@@ -1,5 +1,4 @@
 using AnalizadorNotasSimples.Constantes;
-using AnalizadorNotasSimples.Estructuras;
 using AnalizadorNotasSimples.Routines;
 using System.Collections.Generic;
 

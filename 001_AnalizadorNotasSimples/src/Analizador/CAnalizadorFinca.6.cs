@@ -1,6 +1,5 @@
 using System;
 
-using AnalizadorNotasSimples.Application;
 using AnalizadorNotasSimples.Constantes;
 using AnalizadorNotasSimples.Routines;
 

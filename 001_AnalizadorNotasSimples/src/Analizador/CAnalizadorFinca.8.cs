@@ -1,9 +1,8 @@
 using System;
 using System.Web;
 using AnalizadorNotasSimples.Routines;
-using AnalizadorNotasSimples.Constantes.Literales;
+using static AnalizadorNotasSimples.Constantes.Literales;
 
-using AnalizadorNotasSimples.Recursos;
 
 
 namespace AnalizadorNotasSimples.Analizador

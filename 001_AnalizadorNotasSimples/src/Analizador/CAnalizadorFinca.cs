@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AnalizadorNotasSimples.Constantes;
-using AnalizadorNotasSimples.DataModel;
 using AnalizadorNotasSimples.Routines;
 
 namespace AnalizadorNotasSimples.Analizador

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AnalizadorNotasSimples.Routines;
-using AnalizadorNotasSimples.ConectorDoc;
 
 namespace AnalizadorNotasSimples.Analizador
 {

@@ -9,7 +9,7 @@ using AnalizadorNotasSimples.Constantes;
 //*********************************************************************************************
 namespace AnalizadorNotasSimples.Analizador
 {
-    class CAnalizadorTitulares
+    partial class CAnalizadorTitulares
     {
         // ********************************************************************
         // devuelve palabras que suelen aparecer cerca de las partes

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using AnalizadorNotasSimples.Routines;
-using AnalizadorNotasSimples.Analizador.Clases;
 using AnalizadorNotasSimples.Constantes;
-using AnalizadorNotasSimples.Constantes.Configuracion;
-using AnalizadorNotasSimples.Histórico;
 using AnalizadorNotasSimples.Analizador;
 
 namespace AnalizadorNotasSimples.Analizador

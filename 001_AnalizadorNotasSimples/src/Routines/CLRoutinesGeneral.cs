@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AnalizadorNotasSimples.Definiciones;
 using AnalizadorNotasSimples.Constantes;
 using System.Xml;
 

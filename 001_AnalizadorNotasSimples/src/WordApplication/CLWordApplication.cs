@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using AnalizadorNotasSimples.Constantes.Errores;
+using static AnalizadorNotasSimples.Constantes.Errores;
 using AnalizadorNotasSimples.Routines;
 using Microsoft.Office.Interop.Word;
 using Bookmark = Microsoft.Office.Interop.Word.Bookmark;
