@@ -1925,7 +1925,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // ID numbers, company-name initials and the conjunction token are removed
                     // before the owners are split. sTitulosOrigen is the joined and divided text,
                     // used as shared context.
-                    ListaParrafosLimpios[nConCont] = CLRoutinesGeneral.LimpiaY(CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(ListaParrafosLimpios[nConCont], CAnalizadorTitulares.TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad()));
+                    ListaParrafosLimpios[nConCont] = CLRoutinesGeneral.LimpiaY(CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(ListaParrafosLimpios[nConCont], CAnalizadorTitulares.TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false));
                 }
 
                 //Unimitamos los titulares

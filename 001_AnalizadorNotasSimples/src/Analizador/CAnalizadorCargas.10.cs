@@ -43,7 +43,7 @@ namespace AnalizadorNotasSimples.Analizador
 				{
 					string sTipoCargaAuxiliar = "";
 				
-					iTipoCarga = ExtraeDatosCargaTipoCargaContieneOtras(sCarga, ref sTipoCargaAuxiliar);
+					iTipoCarga = ExtraeDatosCargaTipoCargaContieneOtras(sCarga, out sTipoCargaAuxiliar);
 										
 					if ( sTipoCargaAuxiliar != "" )
 					{

@@ -38,7 +38,7 @@ namespace AnalizadorNotasSimples.Analizador
                     sAux = ""; sAux1 = ""; sAux2 = "";
                     // If the text does not start with a fiscal-charge token, the description stays
                     // empty.
-                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsAfeccion(), out sAux1, out sAux2))
+                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsAfeccion(), ref sAux1, ref sAux2))
                     {
                         sAux = sAux2;
                         if (sAux != "")
@@ -52,13 +52,13 @@ namespace AnalizadorNotasSimples.Analizador
                             // del texto de descripción del tipo de carga
                             {
                                 sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicio(sAux);
-                                string sResto;
-                                sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, out sResto);
+                                string sResto = "";
+                                sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, ref sResto);
                                 // The first delimited piece is used as the description only if it
                                 // does not itself start another charge. If it does, the remainder
                                 // is joined back on so the token searches below see the whole
                                 // text.
-                                if (!CAnalizadorCargasRoutines.ComienzoDeCarga(sAux, TokensSeccionCargas_EsAfeccion(), out sAux1, out sAux2)) sRes = sAux;
+                                if (!CAnalizadorCargasRoutines.ComienzoDeCarga(sAux, TokensSeccionCargas_EsAfeccion(), ref sAux1, ref sAux2)) sRes = sAux;
                                 else sAux = sAux + " " + sResto;
                             }
                         }
@@ -72,7 +72,7 @@ namespace AnalizadorNotasSimples.Analizador
                             // delimiter.
                             iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sAux,
                                     CONST.Tokens_Impuestos(),
-                                    out sAux1,
+                                    ref sAux1,
                                     eDescartarConsecutivos.NoDescartarConsecutivos);
                             if (iPos >= 0 && sAux1 != "")
                             {
@@ -86,7 +86,7 @@ namespace AnalizadorNotasSimples.Analizador
                         {
                             iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sAux,
                                     CONST.Tokens_Urbanistica(),
-                                    out sAux1,
+                                    ref sAux1,
                                     eDescartarConsecutivos.NoDescartarConsecutivos);
                             if (iPos >= 0 && sAux1 != "") sRes = sAux1;
                         }
@@ -96,7 +96,7 @@ namespace AnalizadorNotasSimples.Analizador
                 case eTipoCarga.AfeccionesPagos:
 
                     sAux = ""; sAux1 = ""; sAux2 = "";
-                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsPagos(), out sAux1, out sAux2))
+                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsPagos(), ref sAux1, ref sAux2))
                     {
                         // extraer importe del título y datos del impuesto
                         sAux = sAux2;
@@ -112,7 +112,7 @@ namespace AnalizadorNotasSimples.Analizador
                             // descartar la parte de texto que aparece tras la cantidad del impuesto
                             iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sRes,
                                 TokensSeccionCargas_CantidadesTitulo(),
-                                out sAux1,
+                                ref sAux1,
                                 eDescartarConsecutivos.NoDescartarConsecutivos);
                             // Everything from the first amount token onward is cut off, so the
                             // description never carries the figure. If no amount token is found,
@@ -139,7 +139,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // "label - token". Without one, the plain mortgage label is returned.
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sTextoCarga,
                             TokensSeccionCargas_HipotecaModificada(),
-                            out sAux,
+                            ref sAux,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                     if (iPos >= 0 && sAux != "") sRes = sRes + " - " + sAux;
 
@@ -148,7 +148,7 @@ namespace AnalizadorNotasSimples.Analizador
                 case eTipoCarga.HipotecaModificaciones:
 
                     sAux = ""; sAux1 = ""; sAux2 = "";
-                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsHipotecaModificaciones(), out sAux1, out sAux2))
+                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsHipotecaModificaciones(), ref sAux1, ref sAux2))
                     {
                         sAux = sAux2;
                         if (sAux != "")
@@ -178,7 +178,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // delimited text starting at the token.
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sTextoCarga,
                         TokensSeccionCargas_EsEmbargo(),
-                        out sAux1,
+                        ref sAux1,
                         eDescartarConsecutivos.NoDescartarConsecutivos);
                     if (iPos >= 0 && sAux1 != "")
                     {
@@ -202,7 +202,7 @@ namespace AnalizadorNotasSimples.Analizador
                 case eTipoCarga.Certificaciones:
 
                     sAux = ""; sAux1 = ""; sAux2 = "";
-                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsCertificacion(), out sAux1, out sAux2))
+                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsCertificacion(), ref sAux1, ref sAux2))
                     {
                         // extraer datos tipo de certificación y preceptos legales
                         sAux = sAux2;
@@ -221,7 +221,7 @@ namespace AnalizadorNotasSimples.Analizador
                     sAux = ""; sAux1 = ""; sAux2 = "";
                     // Two sets of easement tokens are tried in order. The second set is checked
                     // only when the first does not start the text.
-                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsServidumbre(), out sAux1, out sAux2))
+                    if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsServidumbre(), ref sAux1, ref sAux2))
                     {
                         sAux = sAux2;
                         if (sAux != "")
@@ -233,7 +233,7 @@ namespace AnalizadorNotasSimples.Analizador
                         }
                     }
                     else if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsServidumbre2(),
-                        out sAux1, out sAux2))
+                        ref sAux1, ref sAux2))
                     {
                         sAux = sAux2;
                         if (sAux != "")
@@ -261,7 +261,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // For these kinds, the description is just the start token that matched. If
                     // nothing matched, an empty string is returned.
                     if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsCenso(),
-                        out sAux1, out sAux2)) sRes = sAux1;
+                        ref sAux1, ref sAux2)) sRes = sAux1;
                     
                 break;
 
@@ -269,7 +269,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                     sAux = ""; sAux1 = ""; sAux2 = "";
                     if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsConcursoAcreedores(),
-                        out sAux1, out sAux2)) sRes = sAux1;
+                        ref sAux1, ref sAux2)) sRes = sAux1;
 
                 break;
 
@@ -277,7 +277,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                     sAux = ""; sAux1 = ""; sAux2 = "";
                     if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsArrendamientoFinanciero(),
-                        out sAux1, out sAux2)) sRes = sAux1;
+                        ref sAux1, ref sAux2)) sRes = sAux1;
 
                 break;
 
@@ -285,7 +285,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                     sAux = ""; sAux1 = ""; sAux2 = "";
                     if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsAsientoPresentacion(),
-                        out sAux1, out sAux2)) sRes = sAux1;
+                        ref sAux1, ref sAux2)) sRes = sAux1;
 
                 break;
 
@@ -296,9 +296,9 @@ namespace AnalizadorNotasSimples.Analizador
                     // real type found in the text that follows. If that type is still 'Otras' or
                     // could not be found, the description stays empty.
                     if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsOtras(),
-                        out sAux1, out sAux2)) sRes = sAux1; 
+                        ref sAux1, ref sAux2)) sRes = sAux1; 
                     else if (CAnalizadorCargasRoutines.ComienzoDeCarga(sTextoCarga, TokensSeccionCargas_EsOtrasProcedencia(),
-                            out sAux1, out sAux2))
+                            ref sAux1, ref sAux2))
                     {
                         string sTipoCarga = "";
                         eTipoCarga e = ExtraeDatosCargaTipoCargaContieneOtras(sAux2, out sTipoCarga);
@@ -340,7 +340,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsCargaUrbanistica(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -354,7 +354,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsHipoteca(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -369,7 +369,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsHipotecaModificaciones(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -386,7 +386,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsEmbargo(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -401,7 +401,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsCertificacion(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -416,7 +416,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsServidumbre(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -430,7 +430,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // from being taken as an easement.
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsServidumbre2(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                     if (iPos >= 0 && sAux1 != "")
                     {
@@ -450,7 +450,7 @@ namespace AnalizadorNotasSimples.Analizador
                         // b) Si el token de 'servidumbre' está en la posición inicial de la CADENA, o bien está a continuación del 3er tabulador de la cadena, asumo que es una carga de tipo servidumbre.
                         iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                                 TokensSeccionCargas_EsServidumbre2(),
-                                out sAux1,
+                                ref sAux1,
                                 eDescartarConsecutivos.NoDescartarConsecutivos);
                         // el texto tiene que empezar por servidumbre - ...
                         if ((iPos == 0 || iPos == 3) && sAux1 != "")
@@ -468,7 +468,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsCondicionResolutoria(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -483,7 +483,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsCenso(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -498,7 +498,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsConcursoAcreedores(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -513,7 +513,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsArrendamientoFinanciero(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -528,7 +528,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsAsientoPresentacion(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -543,7 +543,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsAfeccion(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -558,7 +558,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsPagos(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "")
                 {
@@ -576,7 +576,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsOtras(),
-                            out sAux1,
+                            ref sAux1,
                             eDescartarConsecutivos.NoDescartarConsecutivos);
                 // el texto tiene que contener 'Otras'
                 if (iPos >= 0 && sAux1 != "")
@@ -592,7 +592,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // tal como se ha comenzado a hacer en el caso de estar una única carga.
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                                 TokensSeccionCargas_EsOtrasProcedencia(),
-                                out sAux1,
+                                ref sAux1,
                                 eDescartarConsecutivos.NoDescartarConsecutivos);
                     if (iPos >= 0 && sAux1 != "")
                     {
@@ -704,7 +704,7 @@ namespace AnalizadorNotasSimples.Analizador
             bool b2 = false;
             int iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                     listaTokens,
-                    out sAux1,
+                    ref sAux1,
                     eDescartarConsecutivos.NoDescartarConsecutivos);
             // An empty matched token means nothing was found. iPos alone is not used to decide
             // this.
@@ -712,14 +712,14 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                     TokensSeccionCargas_BeneficiarioSeHaSubrogado(),
-                    out sAux1,
+                    ref sAux1,
                     eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (sAux1 != "") b2 = true;
                 else
                 {
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                     TokensSeccionCargas_BeneficiarioSubrogado(),
-                    out sAux1,
+                    ref sAux1,
                     eDescartarConsecutivos.NoDescartarConsecutivos);
                     if (sAux1 != "") b = true;
                 }
@@ -750,14 +750,14 @@ namespace AnalizadorNotasSimples.Analizador
                 // caso concurso de acreedores: del beneficiario nos quedamos con lo que haya hasta la "'SOCIEDAD DE CAPITAL' 'REESTRUCTURACIÓN'"
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sAux,
                         TokensSeccionCargas_BeneficiarioLimite(),
-                        out sAux1,
+                        ref sAux1,
                         eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "") sAux = sAux.Substring(0, iPos);
 
                 // quitamos el token de entidad (sociedad, sa, sl,...)
                 iPos = CLRoutinesGeneral.BuscaTokenEnCadena(sAux,
                         TokensSeccionCargas_Entidad(true),
-                        out sAux1,
+                        ref sAux1,
                         eDescartarConsecutivos.NoDescartarConsecutivos);
                 if (iPos >= 0 && sAux1 != "") sAux = sAux.Substring(iPos + sAux1.Length);
 
@@ -814,7 +814,7 @@ namespace AnalizadorNotasSimples.Analizador
             // cantidad del importe
             sAux = ExtraeDatosCargaImporte(psTextoCarga,
                 peTipoCarga,
-                out sRes);
+                ref sRes);
 
             return sAux.Trim();
         }

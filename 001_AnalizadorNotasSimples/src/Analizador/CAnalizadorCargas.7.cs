@@ -712,23 +712,23 @@ namespace AnalizadorNotasSimples.Analizador
             // The notary is looked for first after "before" style tokens. Notary tokens are tried
             // only if that search yields no name. The deed date and protocol number come from
             // whichever call ran last.
-            CLComunes.ExtraeNotario(psTextoCarga: psTextoCarga,
-                                     poNotarioTokensComunes: CLComunes.TokensComunes_Ante(),
+            CLComunes.ExtraeNotario(psTexto: psTextoCarga,
+                                     poListaTokensNotario: CLComunes.TokensComunes_Ante(),
                                      psNotario: ref psNotario,
-                                     psFechaEscritura: ref psFechaEscritura,
+                                     psFechaProtocolo: ref psFechaEscritura,
                                      psNumeroProtocolo: ref psNumeroProtocolo,
-                                     poTokensDelimitadores: CAnalizadorTitulares.TokensSeccionTitulares_Delimitadores(),
-                                     psTokenDelimitador: "",
-                                     psTokenDelimitador2: "");
+                                     poDelimitadores: CAnalizadorTitulares.TokensSeccionTitulares_Delimitadores(),
+                                     psOtraFecha: "",
+                                     psDNI: "");
             if (psNotario == "")
-                CLComunes.ExtraeNotario(psTextoCarga: psTextoCarga,
-                                         poNotarioTokensComunes: CLComunes.TokensComunes_Notario(),
+                CLComunes.ExtraeNotario(psTexto: psTextoCarga,
+                                         poListaTokensNotario: CLComunes.TokensComunes_Notario(),
                                          psNotario: ref psNotario,
-                                         psFechaEscritura: ref psFechaEscritura,
+                                         psFechaProtocolo: ref psFechaEscritura,
                                          psNumeroProtocolo: ref psNumeroProtocolo,
-                                         poTokensDelimitadores: CAnalizadorTitulares.TokensSeccionTitulares_Delimitadores(),
-                                         psTokenDelimitador: "",
-                                         psTokenDelimitador2: "");
+                                         poDelimitadores: CAnalizadorTitulares.TokensSeccionTitulares_Delimitadores(),
+                                         psOtraFecha: "",
+                                         psDNI: "");
         }
 
         /// <summary>

@@ -542,7 +542,7 @@ internal partial class CAnalizadorCargas
                 // that text, not a literal, becomes the returned label.
                 string sAdicional = "";
                 // si es un tipo de carga catalogado, catalogamos esta carga igual a ella.
-                eTipoCarga eTipoCargaCategorizaCargaOtras = ExtraeDatosCargaTipoCargaContieneOtras(sTokenResto, ref sAdicional);
+                eTipoCarga eTipoCargaCategorizaCargaOtras = ExtraeDatosCargaTipoCargaContieneOtras(sTokenResto, out sAdicional);
 
                 // NoExiste and Error both mean the origin text is not a catalogued kind; in that
                 // case the paragraph is left unclassified instead of being filed under Otras.

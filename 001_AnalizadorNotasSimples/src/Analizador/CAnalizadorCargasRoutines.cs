@@ -661,7 +661,7 @@ namespace AnalizadorNotasSimples.Analizador
                         {
                             string sResto2 = "";
 
-                            eTipoCarga eCarga = CAnalizadorCargas.ExtraeDatosCargaTipoCargaContieneOtras(sCargaTemporal, ref sResto2);
+                            eTipoCarga eCarga = CAnalizadorCargas.ExtraeDatosCargaTipoCargaContieneOtras(sCargaTemporal, out sResto2);
                             if (eCarga != eTipoCarga.Nulo && eCarga != eTipoCarga.Error)
                             { 
                                 sCargaTemporal = CAnalizadorCargas.ExtraeDatosCargaTipoCargaContieneOtrasEtiqueta(eCarga) + sCargaTemporal;
@@ -723,7 +723,7 @@ namespace AnalizadorNotasSimples.Analizador
                             {
                                 string sResto2 = "";
 
-                                TipoCargaActual = CAnalizadorCargas.ExtraeDatosCargaTipoCargaContieneOtras(sCargaTemporal, ref sResto2);
+                                TipoCargaActual = CAnalizadorCargas.ExtraeDatosCargaTipoCargaContieneOtras(sCargaTemporal, out sResto2);
                                 sCargaTemporal = CAnalizadorCargas.ExtraeDatosCargaTipoCargaContieneOtrasEtiqueta(TipoCargaActual) + sCargaTemporal;
                             }
                         }

@@ -23,7 +23,7 @@ namespace AnalizadorNotasSimples.Analizador
             sv = EliminaDelimitadoresEnSuperficies(sv);
             
             //Superficie Util Sin token si no hay palabra 'construida' antes
-            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieUtilAntes(), out sToken); 
+            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieUtilAntes(), ref sToken); 
             
             if (nPos >= 0 && sToken != "") //SuperficieUtil
             {
@@ -43,7 +43,7 @@ namespace AnalizadorNotasSimples.Analizador
             //Superficie Util Sin token si no hay palabra 'construida' después
             if (poFinca.SuperficieUtil == "")
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieUtil(), out sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieUtil(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
                     string sAux = sv.Substring(nPos + sToken.Length).Trim();
@@ -53,11 +53,11 @@ namespace AnalizadorNotasSimples.Analizador
                     if (sAux != "")
                     {
                         string sRestoTexto = "";
-                        sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, out sRestoTexto);
+                        sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, ref sRestoTexto);
                         if (CLRoutinesStr.PareceUnNumero(sAux)) 
                         {
                             //Miramos si hay 'construida' y lo eliminamos
-                            int nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieConstruida(), out sToken);
+                            int nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieConstruida(), ref sToken);
                             if (nPosConstruida >= 0 && sToken != "")
                             {
                                 sAux = sAux.Substring(0, nPosConstruida).Trim();
@@ -67,7 +67,7 @@ namespace AnalizadorNotasSimples.Analizador
                             {
                                 // Otherwise the rest is cut at any 'construida' so that only what
                                 // comes before it can continue the number.
-                                nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sRestoTexto, TokensSeccionFinca_SuperficieConstruida(), out sToken);
+                                nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sRestoTexto, TokensSeccionFinca_SuperficieConstruida(), ref sToken);
                                 if (nPosConstruida >= 0 && sToken != "")
                                     sRestoTexto = sRestoTexto.Substring(0, nPosConstruida).Trim();
                             }
@@ -79,12 +79,12 @@ namespace AnalizadorNotasSimples.Analizador
                                 string sNumero = "";
                                 // Joins a trailing part of the number (for example decimals
                                 // written after a delimiter) that the delimiter split off.
-                                if (CLRoutinesStr.ContinuacionDeNumero(sRestoTexto, out sNumero))
+                                if (CLRoutinesStr.ContinuacionDeNumero(sRestoTexto, ref sNumero))
                                     poFinca.SuperficieUtil += " "+sNumero;
                             }
 
                             //Quitamos lo de 'cuadrados' del + de la superficie útil
-                            nPos = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieUtil, CONST.Tokens_Cuadrados(), out sToken);
+                            nPos = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieUtil, CONST.Tokens_Cuadrados(), ref sToken);
                             if (nPos >= 0 && sToken != "")
                                 poFinca.SuperficieUtil = poFinca.SuperficieUtil.Substring(0, nPos+sToken.Length).Trim();
                         }
@@ -96,7 +96,7 @@ namespace AnalizadorNotasSimples.Analizador
             // surface word.
             if (poFinca.SuperficieUtil == "") //Superficie Util sin tokens, pero con palabras relevantes y las cantidades detrás.
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_PermitidosEnSuperficiesExtendido(), out sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_PermitidosEnSuperficiesExtendido(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
                     string sAux = sv.Substring(0, nPos);
@@ -104,18 +104,18 @@ namespace AnalizadorNotasSimples.Analizador
                     sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                     sAux = EliminaDelimitadoresEnSuperficies(sAux);
                     string sRestoTexto = "";
-                    sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux, out sRestoTexto); //coge lo que esté detrás del delimitador
+                    sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux, ref sRestoTexto); //coge lo que esté detrás del delimitador
                     if (CLRoutinesStr.PareceUnNumero(sAux))
                     {
                         //Miramos si hay 'construida' y lo eliminamos
-                        int nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieConstruida(), out sToken);
+                        int nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieConstruida(), ref sToken);
                         // When there is text after the delimiter, the figure is kept only if that
                         // text does not end with a 'construida' word. A match anywhere other than
                         // at the very end is ignored.
                         if (sRestoTexto != "" && sToken == "")
                         {
                            sRestoTexto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosFin(sRestoTexto);
-                           int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieConstruidaDespues(), out sToken);
+                           int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieConstruidaDespues(), ref sToken);
                            if (sToken != "")
                                 if (nPosUtil != sRestoTexto.Length-sToken.Length)
                                     sToken = "";
@@ -141,7 +141,7 @@ namespace AnalizadorNotasSimples.Analizador
             bool bSuper = true;
             // The last 'de' normally comes just before the real figure; it is used only if what
             // follows looks like a number and converts to a non-empty figure.
-            int nPos_De = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(poFinca.SuperficieUtil, Literales.Default.CONST_DE, out sToken);
+            int nPos_De = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(poFinca.SuperficieUtil, Literales.Default.CONST_DE, ref sToken);
             if (nPos_De >= 0 && sToken != "")
             {
                 string infDespuesDeDe = poFinca.SuperficieUtil.Substring(nPos_De + sToken.Length); //Normalmente la última 'de' es la que indica tipo y superficie útil
@@ -164,7 +164,7 @@ namespace AnalizadorNotasSimples.Analizador
             if (bSuper)
             {
                 //Si no hemos encontrado la última de, volvemos a buscar una sin la 'última'
-                nPos_De = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieUtil, Literales.Default.CONST_DE, out sToken);
+                nPos_De = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieUtil, Literales.Default.CONST_DE, ref sToken);
                 if (nPos_De >= 0 && sToken != "")
                 {
                     string sInfAntesDeDe = poFinca.SuperficieUtil.Substring(0, nPos_De);
@@ -194,20 +194,20 @@ namespace AnalizadorNotasSimples.Analizador
 
             // Only the first unit word counts: the area is the text up to and including it, and it
             // goes to either the useful or the built area.
-            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_Cuadrados(), out sToken); 
+            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_Cuadrados(), ref sToken); 
             if (nPos >= 0 && sToken != "")
             {
                 bool bUtil = false;
                 string sInf = sv.Substring(0, nPos+sToken.Length);
                 string sToken2 = "";
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sToken, CONST.Tokens_SuperficieUtil(), out sToken2);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sToken, CONST.Tokens_SuperficieUtil(), ref sToken2);
                 if (nPos >= 0 && sToken2 != "")
                     bUtil = true;
 
                 // Keeps only the last delimited piece before the unit and drops any leading 'de',
                 // so a phrase like "una superficie de 80 m2" leaves "80 m2".
                 sInf = CLRoutinesStr.TextoDesdeDelimitador(sInf);
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sInf, Literales.Default.CONST_DE, out sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sInf, Literales.Default.CONST_DE, ref sToken);
                 if (nPos >= 0 && sToken != "")
                     sInf = sInf.Substring(nPos + sToken.Length);
 
@@ -240,7 +240,7 @@ namespace AnalizadorNotasSimples.Analizador
             string sv = psSeccionFinca.Trim();
             
             //Superficie Total con la palabra detrás de la cantidad
-            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieTotalAntes(), out sToken); 
+            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieTotalAntes(), ref sToken); 
             if (nPos >= 0 && sToken != "") //Superficie Totla sea la que sea
             {
                 string sAux = sv.Substring(0, nPos);
@@ -259,7 +259,7 @@ namespace AnalizadorNotasSimples.Analizador
             //Superficie Total con la cantidad detrás del token
             if (poFinca.SuperficieConstruida == "")
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieTotal(), out sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieTotal(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
                     string sAux = sv.Substring(nPos + sToken.Length).Trim();
@@ -269,11 +269,11 @@ namespace AnalizadorNotasSimples.Analizador
                     if (sAux != "")
                     {
                         string sRestoTexto = "";
-                        sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, out sRestoTexto);
+                        sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, ref sRestoTexto);
                         if (CLRoutinesStr.PareceUnNumero(sAux)) 
                         {
                             //Miramos si hay 'util' y lo eliminamos
-                            int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieUtil(), out sToken);
+                            int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieUtil(), ref sToken);
                             if (nPosUtil >= 0 && sToken != "")
                             {
                                 sAux = sAux.Substring(0, nPosUtil).Trim();
@@ -283,7 +283,7 @@ namespace AnalizadorNotasSimples.Analizador
                             {
                                 // Otherwise the rest is cut at any 'útil' before it is tried as a
                                 // continuation of the number.
-                                nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sRestoTexto, TokensSeccionFinca_SuperficieUtil(), out sToken);
+                                nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sRestoTexto, TokensSeccionFinca_SuperficieUtil(), ref sToken);
                                 if (nPosUtil >= 0 && sToken != "")
                                     sRestoTexto = sRestoTexto.Substring(0, nPosUtil).Trim();
                             }
@@ -293,12 +293,12 @@ namespace AnalizadorNotasSimples.Analizador
                             if (sRestoTexto.Trim() != "")
                             {
                                 string sNumero = "";
-                                if (CLRoutinesStr.ContinuacionDeNumero(sRestoTexto, out sNumero))
+                                if (CLRoutinesStr.ContinuacionDeNumero(sRestoTexto, ref sNumero))
                                     poFinca.SuperficieConstruida += " "+sNumero.Trim();
                             }
 
                             //Quitamos lo de 'cuadrados' del + de la superficie total
-                            nPos = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieConstruida, CONST.Tokens_Cuadrados(), out sToken);
+                            nPos = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieConstruida, CONST.Tokens_Cuadrados(), ref sToken);
                             if (nPos >= 0 && sToken != "")
                                 poFinca.SuperficieConstruida = poFinca.SuperficieConstruida.Substring(0, nPos + sToken.Length).Trim();
                         }
@@ -310,7 +310,7 @@ namespace AnalizadorNotasSimples.Analizador
             // word.
             if (poFinca.SuperficieConstruida == "") //Superficie Total sin tokens, pero con palabras relevantes y las cantidades detrás.
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_PermitidosEnSuperficiesExtendido(), out sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_PermitidosEnSuperficiesExtendido(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
                     string sAux = sv.Substring(0, nPos);
@@ -318,18 +318,18 @@ namespace AnalizadorNotasSimples.Analizador
                     sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                     sAux = EliminaDelimitadoresEnSuperficies(sAux);
                     string sRestoTexto = "";
-                    sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux, out sRestoTexto); //coge lo que esté detrás del delimitador
+                    sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux, ref sRestoTexto); //coge lo que esté detrás del delimitador
 
                     if (CLRoutinesStr.PareceUnNumero(sAux))
                     {
                         //Miramos si hay 'util' y lo eliminamos
-                        int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieUtil(), out sToken);
+                        int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieUtil(), ref sToken);
                         // When there is text after the delimiter, the figure is kept only if that
                         // text does not end with an 'útil' word; a match elsewhere is ignored.
                         if (sRestoTexto != "" && sToken == "")
                         {
                            sRestoTexto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosFin(sRestoTexto);
-                           int nPosTotal = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieUtilDespues(), out sToken);
+                           int nPosTotal = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieUtilDespues(), ref sToken);
                            if (sToken != "")
                                 if (nPosTotal != sRestoTexto.Length-sToken.Length)
                                     sToken = "";
@@ -355,7 +355,7 @@ namespace AnalizadorNotasSimples.Analizador
             bool bSuper = true;
             // The last 'de' normally precedes the real built figure; it is used only if what
             // follows looks numeric and converts to a non-empty figure.
-            int nPos_De = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(poFinca.SuperficieConstruida, Literales.Default.CONST_DE, out sToken);
+            int nPos_De = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(poFinca.SuperficieConstruida, Literales.Default.CONST_DE, ref sToken);
             if (nPos_De >= 0 && sToken != "")
             {
                 string infDespuesDeDe = poFinca.SuperficieConstruida.Substring(nPos_De + sToken.Length); //Normalmente la última 'de' es la que indica tipo y superficie
@@ -378,7 +378,7 @@ namespace AnalizadorNotasSimples.Analizador
             if (bSuper)
             {
                 //Si no hemos encontrado la última de, volvemos a buscar una sin la 'última'
-                nPos_De = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieConstruida, Literales.Default.CONST_DE, out sToken);
+                nPos_De = CLRoutinesGeneral.BuscaTokenEnCadena(poFinca.SuperficieConstruida, Literales.Default.CONST_DE, ref sToken);
                 if (nPos_De >= 0 && sToken != "")
                 {
                     string sInfAntesDeDe = poFinca.SuperficieConstruida.Substring(0, nPos_De);
@@ -436,7 +436,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 // Consecutive repeats of a token are skipped, and the search begins at
                 // pnIndiceDesde, which the retries move forward.
-                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_Antiguedad(), out sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
+                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_Antiguedad(), ref sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
                 if (nPos >= 0 && sToken != "")
                 {
                     // The age is taken from the text right after the token, up to the next
@@ -515,7 +515,7 @@ namespace AnalizadorNotasSimples.Analizador
             // date after VPO was already set to "SI".
             if (InfTextoAntesLinderos != "" && poFinca.VPOFecha == "")
             {
-                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_VPO(), out sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
+                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_VPO(), ref sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
                 if (nPos >= 0 && sToken != "")
                 {
                     // The mere presence of a VPO token marks the property as VPO, even if no date
@@ -525,7 +525,7 @@ namespace AnalizadorNotasSimples.Analizador
                     string sToken2 = "";
                     // The date token is only searched from the VPO token's position onwards, so a
                     // date phrase that comes before the VPO mention is ignored.
-                    int nPosVPO = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_VPOFecha(), out sToken2, eDescartarConsecutivos.DescartarConsecutivos, nPos);
+                    int nPosVPO = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_VPOFecha(), ref sToken2, eDescartarConsecutivos.DescartarConsecutivos, nPos);
                     if (nPosVPO >= 0 && sToken2 != "")
                     {
                         // The date is looked for right after the date token, skipping text that
@@ -546,7 +546,7 @@ namespace AnalizadorNotasSimples.Analizador
                             while (poFinca.VPOFecha == "" && sAux != "")
                             {
                                 
-                                sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, out InfResto); //Hasta el siguiente salto de línea o tabulador
+                                sAux = CLRoutinesStr.TextoHastaDelimitador(sAux, ref InfResto); //Hasta el siguiente salto de línea o tabulador
                                 sAux = CLRoutinesGeneral.EliminaMatados(CLRoutinesStr.QuitaPalabrasIrrelevantes(sAux, true, true, ePosicion.PrincipioYFin));
                                 sAux = CLRoutinesStr.ExtraePrimeraFecha(sAux, CONST.Tokens_UnaFecha(), CONST.Tokens_UnaFecha2(false), CONST.Tokens_PalabrasEnFechas());
                                 sAux = CLConversor.ConvertirFechaACifra(sAux);

@@ -238,7 +238,7 @@ namespace AnalizadorNotasSimples.Analizador
                 lsApellidos = CLRoutinesStr.TextoDesdePrimerAlfanumerico(lsApellidos);
                 lsApellidos = EliminaTextoSiguienteTokenNombre(lsApellidos, ref psRestoParrafo);
                 lsApellidos = CompruebaNombreConyuge(lsApellidos);
-                lsApellidos = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsApellidos, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad());
+                lsApellidos = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsApellidos, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
                 lsApellidos = CLRoutinesStr.TextoHastaDelimitador(lsApellidos);
             }
 
@@ -263,7 +263,7 @@ namespace AnalizadorNotasSimples.Analizador
                             lsApellidos = CLRoutinesStr.TextoDesdePrimerAlfanumerico(lsApellidos);
                             lsApellidos = EliminaTextoSiguienteTokenNombre(lsApellidos, ref psRestoParrafo);
                             lsApellidos = CompruebaNombreConyuge(lsApellidos);
-                            lsApellidos = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsApellidos, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad());
+                            lsApellidos = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsApellidos, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
                             lsApellidos = CLRoutinesStr.TextoHastaDelimitador(lsApellidos);
                         }
                     }
@@ -296,7 +296,7 @@ namespace AnalizadorNotasSimples.Analizador
                 lsNombreCompleto = lsRestoParrafo.Substring(lnIndiceAux + lsToken.Length);
                 lsNombreCompleto = CLRoutinesStr.TextoDesdePrimerAlfanumerico(lsNombreCompleto);
                 lsNombreCompleto = EliminaTextoSiguienteTokenNombre(lsNombreCompleto);
-                lsNombreCompleto = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombreCompleto, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad());
+                lsNombreCompleto = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombreCompleto, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
                 // With no surnames, the name also stops at '.', ':', ';' and at line breaks or
                 // tabs, so a bare name does not run on into the following text.
                 if (psApellidos == "")
@@ -328,7 +328,7 @@ namespace AnalizadorNotasSimples.Analizador
                         }
 
                         lsNombreCompleto = EliminaTextoSiguienteTokenNombre(lsNombreCompleto);
-                        lsNombreCompleto = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombreCompleto, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad());
+                        lsNombreCompleto = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombreCompleto, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
                         if (psApellidos == "")
                             lsNombreCompleto = CLRoutinesStr.TextoHastaDelimitador(lsNombreCompleto, new char[] { '.', ':', ';', '\t', '\u000B', '\n', '\r' });
                         else

@@ -51,7 +51,7 @@ namespace AnalizadorNotasSimples.Analizador
                     //  Identificar Tokens del Inicio del Párrafo
 
                     //  También aplica si el título no es el primero del párrafo
-                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsParrafo, TokensSeccionTitulares_Titularidad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsParrafo, TokensSeccionTitulares_Titularidad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                     if ((lnPos >= 0) && (lsToken != ""))
                     {
@@ -62,7 +62,7 @@ namespace AnalizadorNotasSimples.Analizador
                         lsRestoParrafo = lsParrafo.Substring(lnPos + lsToken.Length);
 
                         // ADVERTENCIA: Si hay más de 1 Token, devolver .Restoparrafo el último no el primero ------------------------------------------------------------
-                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoParrafo, TokensSeccionTitulares_Titularidad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoParrafo, TokensSeccionTitulares_Titularidad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                         // Labels can repeat or be stacked at the start. While another label
                         // appears within CONST_POSICION_MAXIMA_DESDE_INICIO characters of the
                         // current start, the text after it is taken instead, so the name follows
@@ -71,7 +71,7 @@ namespace AnalizadorNotasSimples.Analizador
                         while ((lnPos >= 0) && (lsToken != "") && (lnPos < Configuracion.Default.CONST_POSICION_MAXIMA_DESDE_INICIO))
                         {
                             lsRestoParrafo = lsRestoParrafo.Substring(lnPos + lsToken.Length).Trim();
-                            lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoParrafo, TokensSeccionTitulares_Titularidad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                            lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoParrafo, TokensSeccionTitulares_Titularidad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                         }
 
                     }
@@ -92,7 +92,7 @@ namespace AnalizadorNotasSimples.Analizador
                     lsRestoParrafo = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsRestoParrafo, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
                     
                     //  Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                    CLRoutinesGeneral.DivideEnNombreYDNI(lsRestoParrafo, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                    CLRoutinesGeneral.DivideEnNombreYDNI(lsRestoParrafo, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                     // After each split, IntercambiaDNIs may adjust which identity number stays
                     // with this holder and which goes to the second holder, using the holders
                     // already in poTitulares.
@@ -105,15 +105,15 @@ namespace AnalizadorNotasSimples.Analizador
                         // a digit run of at least the minimum DNI length. Digits separated by
                         // spaces or symbols are joined, and the split is tried again.
                         lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                         IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
                     }
 
                     //  Eliminar Texto que Suele Continuar al Nombre
-                    lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, out lsRestoNombre);
+                    lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                     //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                    int lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                    int lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                     // A result shorter than CONST_MINIMO_PALABRAS_NOMBRE words is discarded unless
                     // it contains a company marker. Company names may be short, but a short
                     // non-company fragment is taken to be a label or noise rather than a person's
@@ -132,21 +132,21 @@ namespace AnalizadorNotasSimples.Analizador
                         lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombre, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
 
                         // Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                         IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
 
                         if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                         {
                             lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                            CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                            CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                             IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
                         }
 
                         //  Eliminar Texto que Suele Continuar al Nombre
-                        lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, out lsRestoNombre);
+                        lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                         //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                        lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                        lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                         if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                     }
@@ -173,7 +173,7 @@ namespace AnalizadorNotasSimples.Analizador
                                 lsNombre = CLRoutinesStr.TextoDesdePrimerAlfanumerico(lsNombre);
 
                                 //  Identificar Tokens del Inicio del Párrafo
-                                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsNombre, TokensSeccionTitulares_Titularidad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsNombre, TokensSeccionTitulares_Titularidad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                                 if ((lnPos >= 0) && (lsToken != ""))
                                 {
@@ -181,11 +181,11 @@ namespace AnalizadorNotasSimples.Analizador
                                     lsNombre = lsNombre.Substring(lnPos + lsToken.Length);
 
                                     // ADVERTENCIA: Si hay más de 1 Token, devolver .Restoparrafo el último no el primero ------------------------------------------------------------
-                                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsNombre, TokensSeccionTitulares_Titularidad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsNombre, TokensSeccionTitulares_Titularidad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                                     while ((lnPos >= 0) && (lsToken != "") && (lnPos < Configuracion.Default.CONST_POSICION_MAXIMA_DESDE_INICIO))
                                     {
                                         lsNombre = lsNombre.Substring(lnPos + lsToken.Length).Trim();
-                                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsNombre, TokensSeccionTitulares_Titularidad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsNombre, TokensSeccionTitulares_Titularidad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                                     }
 
                                 }
@@ -200,22 +200,22 @@ namespace AnalizadorNotasSimples.Analizador
                                 lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombre, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
 
                                 //  Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                                CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                                CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                                 IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
 
                                 //  Buscar segmentos de numeros seguidos, que pudiera de hecho ser un DNIs
                                 if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                                 {
                                     lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                                     IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
                                 }
 
                                 //  Eliminar Texto que Suele Continuar al Nombre
-                                lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, out lsRestoNombre);
+                                lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                                 //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                                lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                                 if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                                 // Advertencia: Entrar en el Resto del Párrafo
@@ -227,21 +227,21 @@ namespace AnalizadorNotasSimples.Analizador
                                     lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombre, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
 
                                     //  Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                                     IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
 
                                     if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                                     {
                                         lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, out lsNombre, out lsSeccionTitularesResto, out psDNITitular2);
+                                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
                                         IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
                                     }
 
                                     //  Eliminar Texto que Suele Continuar al Nombre
-                                    lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, out lsRestoNombre);
+                                    lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                                     //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                                    lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                    lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                                     if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                                 }
@@ -265,7 +265,7 @@ namespace AnalizadorNotasSimples.Analizador
                         // A conjunction inside the name may separate two holders. The text is
                         // split only when both sides reach the minimum word count, so a
                         // conjunction inside a single compound name stays intact.
-                        int lnPos3 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, Literales.Default.CONST_Y, out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                        int lnPos3 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, Literales.Default.CONST_Y, ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                         if ((lnPos3 >= 0) && (lsToken != ""))
                         {
                             // This assumes the conjunction is a single character, because one
@@ -284,7 +284,7 @@ namespace AnalizadorNotasSimples.Analizador
                             //  Mirar también en el resto del Párrafo
                             string lsRestoTitular2 = lsRestoNombre;
                             lsRestoTitular2 = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsRestoTitular2);
-                            lnPos3 = CLRoutinesGeneral.BuscaTokenEnCadena(lsRestoTitular2, Literales.Default.CONST_Y, out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                            lnPos3 = CLRoutinesGeneral.BuscaTokenEnCadena(lsRestoTitular2, Literales.Default.CONST_Y, ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                             // The check here is only that the position is not past the limit. A
                             // negative position passes as long as a token string was returned.
                             if ((lnPos3 <= Configuracion.Default.CONST_POSICION_MAXIMA_DESDE_INICIO) && (lsToken != ""))
@@ -333,7 +333,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                 string lsDNI = "";
                 string lsToken = "";
-                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadena(lsSeccionTitularesResto, TokensSeccionTitulares_DNI(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadena(lsSeccionTitularesResto, TokensSeccionTitulares_DNI(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                 if ((lnPos >= 0) && (lsToken != ""))
                 {
                     lsDNI = lsSeccionTitularesResto.Substring(lnPos + lsToken.Length).Trim();
@@ -346,7 +346,7 @@ namespace AnalizadorNotasSimples.Analizador
                     if (CLRoutinesGeneral.PareceUnDNI(lsPalabra)) lsDNI = lsPalabra;
 
                     // ADVERTENCIA: Si hay más de 1 Token, devolver lsDNI el último no el primero ------------------------------------------------------------
-                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadena(lsDNI, TokensSeccionTitulares_DNI(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadena(lsDNI, TokensSeccionTitulares_DNI(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                     // This repeats for every further label, so the text after the last label wins.
                     // The search has no distance limit here, unlike the name search.
                     while ((lnPos >= 0) && (lsToken != ""))
@@ -357,7 +357,7 @@ namespace AnalizadorNotasSimples.Analizador
                         lsPalabra = CLRoutinesStr.PrimeraPalabra(lsDNI);
                         if (CLRoutinesGeneral.PareceUnDNI(lsPalabra)) lsDNI = lsPalabra;
 
-                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadena(lsDNI, TokensSeccionTitulares_DNI(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadena(lsDNI, TokensSeccionTitulares_DNI(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                     }
 
                     if (lsDNI != "")
@@ -449,7 +449,7 @@ namespace AnalizadorNotasSimples.Analizador
                 string lsTituloRegistral = "";
                 string lsRegimen = "";
                 string lsToken = "";
-                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionTitularesResto, TokensSeccionTitulares_TituloRegistral(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionTitularesResto, TokensSeccionTitulares_TituloRegistral(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                 if ((lnPos >= 0) && (lsToken != ""))
                 {
@@ -458,11 +458,11 @@ namespace AnalizadorNotasSimples.Analizador
                     string lsRestoTitulo = "";
                     // The title runs up to the first delimiter. Whatever follows is where a second
                     // title label marks the start of the next title.
-                    lsTituloRegistral = CLRoutinesStr.TextoHastaDelimitador(lsTituloRegistral, out lsRestoTitulo);
+                    lsTituloRegistral = CLRoutinesStr.TextoHastaDelimitador(lsTituloRegistral, ref lsRestoTitulo);
 
                     if (lsRestoTitulo != "")
                     {
-                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                        lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                         if ((lnPos >= 0) && (lsToken != ""))
                         {
@@ -474,7 +474,7 @@ namespace AnalizadorNotasSimples.Analizador
                         else
                         {
 
-                            lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral2(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                            lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral2(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                             if ((lnPos >= 0) && (lsToken != ""))
                             {
@@ -491,7 +491,7 @@ namespace AnalizadorNotasSimples.Analizador
                 else
                 {
 
-                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionTitularesResto, TokensSeccionTitulares_TituloRegistral2(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionTitularesResto, TokensSeccionTitulares_TituloRegistral2(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                     if ((lnPos >= 0) && (lsToken != ""))
                     {
@@ -500,11 +500,11 @@ namespace AnalizadorNotasSimples.Analizador
                         lsTituloRegistral = lsSeccionTitularesResto.Substring(lnPos).Trim();
                         lsTituloRegistral = CLRoutinesStr.TextoDesdePrimerAlfanumerico(lsTituloRegistral);
                         string lsRestoTitulo = "";
-                        lsTituloRegistral = CLRoutinesStr.TextoHastaDelimitador(lsTituloRegistral, out lsRestoTitulo);
+                        lsTituloRegistral = CLRoutinesStr.TextoHastaDelimitador(lsTituloRegistral, ref lsRestoTitulo);
 
                         if (lsRestoTitulo != "")
                         {
-                            lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral2(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                            lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral2(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                             if ((lnPos >= 0) && (lsToken != ""))
                             {
@@ -514,7 +514,7 @@ namespace AnalizadorNotasSimples.Analizador
                             else
                             {
 
-                                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsRestoTitulo, TokensSeccionTitulares_TituloRegistral(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                                 if ((lnPos >= 0) && (lsToken != ""))
                                 {
@@ -535,7 +535,7 @@ namespace AnalizadorNotasSimples.Analizador
 
 
 
-                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTituloRegistral, TokensSeccionTitulares_Regimen(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTituloRegistral, TokensSeccionTitulares_Regimen(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                 if ((lnPos >= 0) && (lsToken != ""))
                 {
@@ -550,7 +550,7 @@ namespace AnalizadorNotasSimples.Analizador
                 {
 
                     // Separar Título de Régimen (con los Tokens Alternativos)
-                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTituloRegistral, TokensSeccionTitulares_Regimen2(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                    lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTituloRegistral, TokensSeccionTitulares_Regimen2(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                     if ((lnPos >= 0) && (lsToken != ""))
                     {
                         // An alternative regime token is itself the regime value. The title is cut
@@ -562,7 +562,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                 }
 
-                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTituloRegistral, TokensSeccionTitulares_Escritura(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTituloRegistral, TokensSeccionTitulares_Escritura(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                 if ((lnPos >= 0) && (lsToken != ""))
                 {
                     // Deed wording and everything after it moves to the front of the current-title
@@ -589,7 +589,7 @@ namespace AnalizadorNotasSimples.Analizador
             if ((psTituloActual != "") && (psTituloSiguiente != ""))
             {
                 string lsToken = "";
-                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(poTitulo.TituloRegistral, TokensSeccionTitulares_Delimitadores(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(poTitulo.TituloRegistral, TokensSeccionTitulares_Delimitadores(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
 
                 if ((lnPos >= 0) && (lsToken != ""))
                 {
@@ -605,7 +605,7 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 // Corte al llegar a una preposición
                 string lsToken = "";
-                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(poTitulo.TituloRegistral, CONST.Tokens_IrrelevantesPreposiciones(), out lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                int lnPos = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(poTitulo.TituloRegistral, CONST.Tokens_IrrelevantesPreposiciones(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                 // A preposition at position 0 does not cause a cut. Only text after a word that
                 // comes before the preposition is dropped.
                 if (lnPos > 0) poTitulo.TituloRegistral = poTitulo.TituloRegistral.Substring(0, lnPos).Trim();

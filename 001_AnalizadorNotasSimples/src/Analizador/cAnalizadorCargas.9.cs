@@ -220,15 +220,15 @@ namespace AnalizadorNotasSimples.Analizador
             if (lsTextoCarga != "")
             {
                 poConcursoAcreedores.Beneficiario = ExtraeDatosCargaBeneficiario(lsTextoCarga, eTipoCarga.ConcursosAcreedores);
-                // The court, procedure number and procedure date come from one call, so they are
-                // set together from the same match.
-                ExtraeDatosCargaJuzgado(lsTextoCarga, ref poConcursoAcreedores.Juzgado, ref poConcursoAcreedores.NumeroProcedimiento, ref poConcursoAcreedores.FechaProcedimiento);
-                poConcursoAcreedores.AdministradorConcursal = ExtraeDatosCargaAdministradorConcursal(lsTextoCarga);
-
                 ExtraeDatosCargaInscripcion(lsTextoCarga, ref poConcursoAcreedores.NumeroInscripcion, ref poConcursoAcreedores.FechaInscripcion);
                 // Insolvency proceedings carry both an inscription and an annotation letter with
                 // its date, and both are extracted.
                 ExtraeDatosCargaAnotacion(lsTextoCarga, ref poConcursoAcreedores.LetraAnotacion, ref poConcursoAcreedores.FechaAnotacion);
+
+                // The court, procedure number and procedure date come from one call, so they are
+                // set together from the same match.
+                ExtraeDatosCargaJuzgado(lsTextoCarga, ref poConcursoAcreedores.Juzgado, ref poConcursoAcreedores.NumeroProcedimiento, ref poConcursoAcreedores.FechaProcedimiento, poConcursoAcreedores.FechaAnotacion);
+                poConcursoAcreedores.AdministradorConcursal = ExtraeDatosCargaAdministradorConcursal(lsTextoCarga);
 
                 ExtraeDatosCargaTomoLibroFolio(lsTextoCarga, ref poConcursoAcreedores.Tomo, ref poConcursoAcreedores.Libro, ref poConcursoAcreedores.Folio);
                 ExtraeDatosCargaAsiento(lsTextoCarga, ref poConcursoAcreedores.NumeroAsiento, ref poConcursoAcreedores.FechaAsiento, ref poConcursoAcreedores.Diario);
@@ -333,7 +333,7 @@ namespace AnalizadorNotasSimples.Analizador
                 poAsientoPresentacion.Desde = ExtraeDatosCargaDesde(lsTextoCarga);
                 poAsientoPresentacion.Vencimiento = ExtraeDatosCargaVencimiento(lsTextoCarga);
                 ExtraeDatosCargaNotario(lsTextoCarga, ref poAsientoPresentacion.Notario, ref poAsientoPresentacion.FechaEscritura, ref poAsientoPresentacion.NumeroProtocolo);
-                ExtraeDatosCargaJuzgado(lsTextoCarga, ref poAsientoPresentacion.Juzgado, ref poAsientoPresentacion.NumeroProcedimiento, ref poAsientoPresentacion.FechaProcedimiento);
+                ExtraeDatosCargaJuzgado(lsTextoCarga, ref poAsientoPresentacion.Juzgado, ref poAsientoPresentacion.NumeroProcedimiento, ref poAsientoPresentacion.FechaProcedimiento, "");
                 ExtraeDatosCargaAsiento(lsTextoCarga, ref poAsientoPresentacion.NumeroAsiento, ref poAsientoPresentacion.FechaAsiento, ref poAsientoPresentacion.Diario);
             }
         }

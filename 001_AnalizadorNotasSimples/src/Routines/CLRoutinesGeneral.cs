@@ -928,7 +928,7 @@ namespace AnalizadorNotasSimples.Routines
             }
             else
             {
-                lsCadAux2 = CONST.SustitucionesEnNombres(lsCadAux2);
+                lsCadAux2 = CONST.SustitucionesEnNombres(lsCadAux2, false);
  
                 if (lsCadAux2.IndexOf(',') > 0)
                 {

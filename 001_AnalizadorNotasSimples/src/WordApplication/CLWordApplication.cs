@@ -131,10 +131,7 @@ namespace AnalizadorNotasSimples.WordApplication
                 }
 
                 if (oApplication == null)
-                    oApplication =
-                        (Application)
-                            Activator.CreateInstance(
-                                Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+                    oApplication = new Application();
 
 
                 // The user's proofing options and window state are saved before being turned off,
@@ -500,6 +497,45 @@ namespace AnalizadorNotasSimples.WordApplication
                 
 
             return oMarcador;
+        }
+
+        /// <summary>
+        /// Deletes the bookmark if the document has one with that name; otherwise does nothing.
+        /// </summary>
+        public void BorraMarcador(string psNombreMarcador)
+        {
+            if (oDocument != null && ExisteMarcador(psNombreMarcador))
+                oDocument.Bookmarks[psNombreMarcador].Delete();
+        }
+
+        /// <summary>
+        /// Texts of the document's pages, one per page up to nNumeroPaginasDocumento, each taken by
+        /// selecting from the start of its page to the start of the next one (the last one up to
+        /// the end of the document). The selection is left on the last page.
+        /// </summary>
+        public List<string> PaginasDocumento
+        {
+            get
+            {
+                List<string> oPaginas = new List<string>();
+                int nPaginas = nNumeroPaginasDocumento;
+                for (int nPagina = 1; nPagina <= nPaginas; nPagina++)
+                {
+                    IrAPagina(nPagina);
+                    int nInicio = Seleccion.Start;
+                    if (nPagina < nPaginas)
+                        IrAPagina(nPagina + 1);
+                    else
+                        IrAlFinalDeDocumento();
+                    int nFin = Seleccion.Start;
+
+                    Seleccion.End = nFin;
+                    Seleccion.Start = nInicio;
+                    oPaginas.Add(Seleccion.Text);
+                }
+
+                return oPaginas;
+            }
         }
 
         public bool Buscar(string psCadena, bool pbCoincidirMayusMin = false,
