@@ -14,7 +14,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_ACTIVANDO_WORD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("No se ha podido activar el documento de Word.")]
         public string ERROR_ACTIVANDO_WORD {
             get {
                 return ((string)(this["ERROR_ACTIVANDO_WORD"]));
@@ -23,7 +23,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_BUSCANDO_EN_WORD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Error al buscar en el documento de Word.")]
         public string ERROR_BUSCANDO_EN_WORD {
             get {
                 return ((string)(this["ERROR_BUSCANDO_EN_WORD"]));
@@ -32,7 +32,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_DOCUMENTO_NO_CARGADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("No hay ningún documento cargado: ")]
         public string ERROR_DOCUMENTO_NO_CARGADO {
             get {
                 return ((string)(this["ERROR_DOCUMENTO_NO_CARGADO"]));
@@ -41,7 +41,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_EXPORTACION_PDF")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Sólo se puede exportar a PDF una nota simple en formato TIFF.")]
         public string ERROR_EXPORTACION_PDF {
             get {
                 return ((string)(this["ERROR_EXPORTACION_PDF"]));
@@ -50,7 +50,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_EXPORTACION_TIF")]
+        [global::System.Configuration.DefaultSettingValueAttribute("No se puede exportar una nota simple a TIF.")]
         public string ERROR_EXPORTACION_TIF {
             get {
                 return ((string)(this["ERROR_EXPORTACION_TIF"]));
@@ -59,7 +59,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_FORMATO_SALIDA_ERRONEO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("El formato de salida no es válido.")]
         public string ERROR_FORMATO_SALIDA_ERRONEO {
             get {
                 return ((string)(this["ERROR_FORMATO_SALIDA_ERRONEO"]));
@@ -68,7 +68,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_INICIALIZAR_CANALIZADORNOTASSIMPLES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Error al inicializar el analizador de notas simples.")]
         public string ERROR_INICIALIZAR_CANALIZADORNOTASSIMPLES {
             get {
                 return ((string)(this["ERROR_INICIALIZAR_CANALIZADORNOTASSIMPLES"]));
@@ -77,7 +77,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_OBTENIENDO_WORD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("No se ha podido obtener el documento de Word.")]
         public string ERROR_OBTENIENDO_WORD {
             get {
                 return ((string)(this["ERROR_OBTENIENDO_WORD"]));
@@ -86,7 +86,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_REEMPLAZANDO_EN_WORD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Error al reemplazar en el documento de Word.")]
         public string ERROR_REEMPLAZANDO_EN_WORD {
             get {
                 return ((string)(this["ERROR_REEMPLAZANDO_EN_WORD"]));
@@ -95,7 +95,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_URL_NO_EXISTE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("El fichero no existe: ")]
         public string ERROR_URL_NO_EXISTE {
             get {
                 return ((string)(this["ERROR_URL_NO_EXISTE"]));
@@ -104,7 +104,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_URL_NO_VALIDA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("El fichero no tiene una extensión válida: ")]
         public string ERROR_URL_NO_VALIDA {
             get {
                 return ((string)(this["ERROR_URL_NO_VALIDA"]));

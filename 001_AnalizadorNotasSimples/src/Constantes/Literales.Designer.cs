@@ -23,7 +23,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("AFECCION_FISCAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("AFECCION FISCAL")]
         public string CONST_AFECCION_FISCAL {
             get {
                 return ((string)(this["CONST_AFECCION_FISCAL"]));
@@ -50,7 +50,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("EMBARGO_ADMINISTRATIVO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ADMINISTRATIVO")]
         public string CONST_EMBARGO_ADMINISTRATIVO {
             get {
                 return ((string)(this["CONST_EMBARGO_ADMINISTRATIVO"]));
@@ -59,7 +59,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("EMBARGO_JUDICIAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("JUDICIAL")]
         public string CONST_EMBARGO_JUDICIAL {
             get {
                 return ((string)(this["CONST_EMBARGO_JUDICIAL"]));
@@ -68,7 +68,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ETIQUETA_CON_ANEJOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CON ANEJOS")]
         public string CONST_ETIQUETA_CON_ANEJOS {
             get {
                 return ((string)(this["CONST_ETIQUETA_CON_ANEJOS"]));
@@ -77,7 +77,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ETIQUETA_EXENTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("EXENTO")]
         public string CONST_ETIQUETA_EXENTO {
             get {
                 return ((string)(this["CONST_ETIQUETA_EXENTO"]));
@@ -86,7 +86,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ETIQUETA_RUSTICA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("RUSTICA")]
         public string CONST_ETIQUETA_RUSTICA {
             get {
                 return ((string)(this["CONST_ETIQUETA_RUSTICA"]));
@@ -95,7 +95,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ETIQUETA_URBANA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("URBANA")]
         public string CONST_ETIQUETA_URBANA {
             get {
                 return ((string)(this["CONST_ETIQUETA_URBANA"]));
@@ -113,7 +113,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA DE")]
         public string CONST_FINCA_DE {
             get {
                 return ((string)(this["CONST_FINCA_DE"]));
@@ -122,7 +122,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DOS_PUNTOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA:")]
         public string CONST_FINCA_DOS_PUNTOS {
             get {
                 return ((string)(this["CONST_FINCA_DOS_PUNTOS"]));
@@ -131,7 +131,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("IDENTIFICACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("IDENTIFICACION:")]
         public string CONST_IDENTIFICACION {
             get {
                 return ((string)(this["CONST_IDENTIFICACION"]));
@@ -149,7 +149,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("NUMERO1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NÚMERO")]
         public string CONST_NUMERO1 {
             get {
                 return ((string)(this["CONST_NUMERO1"]));
@@ -158,7 +158,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("NUMERO2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NUMERO")]
         public string CONST_NUMERO2 {
             get {
                 return ((string)(this["CONST_NUMERO2"]));
@@ -167,7 +167,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("NUMERO3")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NUM")]
         public string CONST_NUMERO3 {
             get {
                 return ((string)(this["CONST_NUMERO3"]));
@@ -176,7 +176,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("NUMERO4")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NÚM")]
         public string CONST_NUMERO4 {
             get {
                 return ((string)(this["CONST_NUMERO4"]));
@@ -185,7 +185,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("NUMERO5")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Nº")]
         public string CONST_NUMERO5 {
             get {
                 return ((string)(this["CONST_NUMERO5"]));
@@ -221,7 +221,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_AFECCIONES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("AFECCIONES")]
         public string CONST_TIPO_CARGA_AFECCIONES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_AFECCIONES"]));
@@ -230,7 +230,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ARRENDAMIENTOS_FINANCIEROS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ARRENDAMIENTOS FINANCIEROS")]
         public string CONST_TIPO_CARGA_ARRENDAMIENTOS_FINANCIEROS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ARRENDAMIENTOS_FINANCIEROS"]));
@@ -239,7 +239,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ASIENTOS_PRESENTACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ASIENTOS DE PRESENTACION")]
         public string CONST_TIPO_CARGA_ASIENTOS_PRESENTACION {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ASIENTOS_PRESENTACION"]));
@@ -248,7 +248,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_CARGAS_URBANISTICAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS URBANISTICAS")]
         public string CONST_TIPO_CARGA_CARGAS_URBANISTICAS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_CARGAS_URBANISTICAS"]));
@@ -257,7 +257,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_CENSOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CENSOS")]
         public string CONST_TIPO_CARGA_CENSOS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_CENSOS"]));
@@ -266,7 +266,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_CERTIFICACIONES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CERTIFICACIONES")]
         public string CONST_TIPO_CARGA_CERTIFICACIONES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_CERTIFICACIONES"]));
@@ -275,7 +275,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_CONCURSOS_ACREEDORES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CONCURSOS DE ACREEDORES")]
         public string CONST_TIPO_CARGA_CONCURSOS_ACREEDORES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_CONCURSOS_ACREEDORES"]));
@@ -284,7 +284,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_CONDICIONES_RESOLUTORIAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CONDICIONES RESOLUTORIAS")]
         public string CONST_TIPO_CARGA_CONDICIONES_RESOLUTORIAS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_CONDICIONES_RESOLUTORIAS"]));
@@ -293,7 +293,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_EMBARGOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("EMBARGOS")]
         public string CONST_TIPO_CARGA_EMBARGOS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_EMBARGOS"]));
@@ -302,7 +302,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_AFECCIONES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("AFECCION:")]
         public string CONST_TIPO_CARGA_ETIQUETA_AFECCIONES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_AFECCIONES"]));
@@ -311,7 +311,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_ARRENDAMIENTOS_FINANCIEROS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ARRENDAMIENTO FINANCIERO:")]
         public string CONST_TIPO_CARGA_ETIQUETA_ARRENDAMIENTOS_FINANCIEROS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_ARRENDAMIENTOS_FINANCIEROS"]));
@@ -320,7 +320,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_ASIENTOS_PRESENTACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ASIENTO DE PRESENTACION:")]
         public string CONST_TIPO_CARGA_ETIQUETA_ASIENTOS_PRESENTACION {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_ASIENTOS_PRESENTACION"]));
@@ -329,7 +329,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_CARGAS_URBANISTICAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS URBANISTICAS:")]
         public string CONST_TIPO_CARGA_ETIQUETA_CARGAS_URBANISTICAS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_CARGAS_URBANISTICAS"]));
@@ -338,7 +338,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_CENSOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CENSO:")]
         public string CONST_TIPO_CARGA_ETIQUETA_CENSOS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_CENSOS"]));
@@ -347,7 +347,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_CERTIFICACIONES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CERTIFICACION:")]
         public string CONST_TIPO_CARGA_ETIQUETA_CERTIFICACIONES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_CERTIFICACIONES"]));
@@ -356,7 +356,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_CONCURSOS_ACREEDORES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CONCURSO DE ACREEDORES:")]
         public string CONST_TIPO_CARGA_ETIQUETA_CONCURSOS_ACREEDORES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_CONCURSOS_ACREEDORES"]));
@@ -365,7 +365,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_CONDICIONES_RESOLUTORIAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CONDICION RESOLUTORIA:")]
         public string CONST_TIPO_CARGA_ETIQUETA_CONDICIONES_RESOLUTORIAS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_CONDICIONES_RESOLUTORIAS"]));
@@ -374,7 +374,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_EMBARGOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("EMBARGO:")]
         public string CONST_TIPO_CARGA_ETIQUETA_EMBARGOS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_EMBARGOS"]));
@@ -383,7 +383,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_HIPOTECAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("HIPOTECA:")]
         public string CONST_TIPO_CARGA_ETIQUETA_HIPOTECAS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_HIPOTECAS"]));
@@ -392,7 +392,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_ETIQUETA_SERVIDUMBRES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("SERVIDUMBRE:")]
         public string CONST_TIPO_CARGA_ETIQUETA_SERVIDUMBRES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_ETIQUETA_SERVIDUMBRES"]));
@@ -401,7 +401,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("HIPOTECAS")]
         public string CONST_TIPO_CARGA_HIPOTECAS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS"]));
@@ -410,7 +410,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_AMPLICACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("AMPLIACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_AMPLICACION {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_AMPLICACION"]));
@@ -419,7 +419,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_AMPLICACION_ETIQUETA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("AMPLIACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_AMPLICACION_ETIQUETA {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_AMPLICACION_ETIQUETA"]));
@@ -428,7 +428,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_MODIFICACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("MODIFICACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_MODIFICACION {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_MODIFICACION"]));
@@ -437,7 +437,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_MODIFICACION_ETIQUETA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("MODIFICACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_MODIFICACION_ETIQUETA {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_MODIFICACION_ETIQUETA"]));
@@ -446,7 +446,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_NOVACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NOVACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_NOVACION {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_NOVACION"]));
@@ -455,7 +455,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_NOVACION_ETIQUETA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NOVACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_NOVACION_ETIQUETA {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_NOVACION_ETIQUETA"]));
@@ -464,7 +464,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_SUBROGACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("SUBROGACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_SUBROGACION {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_SUBROGACION"]));
@@ -473,7 +473,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_HIPOTECAS_SUBROGACION_ETIQUETA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("SUBROGACION")]
         public string CONST_TIPO_CARGA_HIPOTECAS_SUBROGACION_ETIQUETA {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_HIPOTECAS_SUBROGACION_ETIQUETA"]));
@@ -482,7 +482,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_PAGOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("PAGOS")]
         public string CONST_TIPO_CARGA_PAGOS {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_PAGOS"]));
@@ -491,7 +491,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_CARGA_SERVIDUMBRES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("SERVIDUMBRES")]
         public string CONST_TIPO_CARGA_SERVIDUMBRES {
             get {
                 return ((string)(this["CONST_TIPO_CARGA_SERVIDUMBRES"]));
@@ -500,7 +500,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_FINCA_RUSTICA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("RUSTICA")]
         public string CONST_TIPO_FINCA_RUSTICA {
             get {
                 return ((string)(this["CONST_TIPO_FINCA_RUSTICA"]));
@@ -509,7 +509,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_FINCA_URBANA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("URBANA")]
         public string CONST_TIPO_FINCA_URBANA {
             get {
                 return ((string)(this["CONST_TIPO_FINCA_URBANA"]));
@@ -518,7 +518,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_PARTICIPACION_CONCESIONADMINISTRATIVA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CONCESION ADMINISTRATIVA")]
         public string CONST_TIPO_PARTICIPACION_CONCESIONADMINISTRATIVA {
             get {
                 return ((string)(this["CONST_TIPO_PARTICIPACION_CONCESIONADMINISTRATIVA"]));
@@ -527,7 +527,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_PARTICIPACION_DERECHOSUPERFICIE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DERECHO DE SUPERFICIE")]
         public string CONST_TIPO_PARTICIPACION_DERECHOSUPERFICIE {
             get {
                 return ((string)(this["CONST_TIPO_PARTICIPACION_DERECHOSUPERFICIE"]));
@@ -536,7 +536,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_PARTICIPACION_NUDAPROPIEDAD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NUDA PROPIEDAD")]
         public string CONST_TIPO_PARTICIPACION_NUDAPROPIEDAD {
             get {
                 return ((string)(this["CONST_TIPO_PARTICIPACION_NUDAPROPIEDAD"]));
@@ -545,7 +545,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_PARTICIPACION_PLENODOMINIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("PLENO DOMINIO")]
         public string CONST_TIPO_PARTICIPACION_PLENODOMINIO {
             get {
                 return ((string)(this["CONST_TIPO_PARTICIPACION_PLENODOMINIO"]));
@@ -554,7 +554,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_PARTICIPACION_USOHABITACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("USO O HABITACION")]
         public string CONST_TIPO_PARTICIPACION_USOHABITACION {
             get {
                 return ((string)(this["CONST_TIPO_PARTICIPACION_USOHABITACION"]));
@@ -563,7 +563,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_PARTICIPACION_USUFRUCTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("USUFRUCTO")]
         public string CONST_TIPO_PARTICIPACION_USUFRUCTO {
             get {
                 return ((string)(this["CONST_TIPO_PARTICIPACION_USUFRUCTO"]));
@@ -572,7 +572,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_REGIMEN_GANANCIAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("GANANCIAL")]
         public string CONST_TIPO_REGIMEN_GANANCIAL {
             get {
                 return ((string)(this["CONST_TIPO_REGIMEN_GANANCIAL"]));
@@ -581,7 +581,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TIPO_REGIMEN_PRIVATIVO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("PRIVATIVO")]
         public string CONST_TIPO_REGIMEN_PRIVATIVO {
             get {
                 return ((string)(this["CONST_TIPO_REGIMEN_PRIVATIVO"]));
@@ -590,7 +590,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TITULAR")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULAR:")]
         public string CONST_TITULAR {
             get {
                 return ((string)(this["CONST_TITULAR"]));

@@ -176,7 +176,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS")]
         public string CONST_SECCION_CARGAS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS"]));
@@ -185,7 +185,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ADMINISTRADOR_CONCURSAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ADMINISTRADOR_CONCURSAL")]
         public string CONST_SECCION_CARGAS_ADMINISTRADOR_CONCURSAL {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ADMINISTRADOR_CONCURSAL"]));
@@ -194,7 +194,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ADMINISTRADOR_CONCURSAL_LIMITE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ADMINISTRADOR_CONCURSAL_LIMITE")]
         public string CONST_SECCION_CARGAS_ADMINISTRADOR_CONCURSAL_LIMITE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ADMINISTRADOR_CONCURSAL_LIMITE"]));
@@ -203,7 +203,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_BENEFICIARIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_BENEFICIARIO")]
         public string CONST_SECCION_CARGAS_BENEFICIARIO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_BENEFICIARIO"]));
@@ -212,7 +212,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_BENEFICIARIO_LIMITE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_BENEFICIARIO_LIMITE")]
         public string CONST_SECCION_CARGAS_BENEFICIARIO_LIMITE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_BENEFICIARIO_LIMITE"]));
@@ -221,7 +221,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_BENEFICIARIO_SE_HA_SUBROGADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_BENEFICIARIO_SE_HA_SUBROGADO")]
         public string CONST_SECCION_CARGAS_BENEFICIARIO_SE_HA_SUBROGADO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_BENEFICIARIO_SE_HA_SUBROGADO"]));
@@ -230,7 +230,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_BENEFICIARIO_SUBROGADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_BENEFICIARIO_SUBROGADO")]
         public string CONST_SECCION_CARGAS_BENEFICIARIO_SUBROGADO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_BENEFICIARIO_SUBROGADO"]));
@@ -239,7 +239,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_CANTIDADES_TITULO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_CANTIDADES_TITULO")]
         public string CONST_SECCION_CARGAS_CANTIDADES_TITULO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_CANTIDADES_TITULO"]));
@@ -248,7 +248,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_COSTAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_COSTAS")]
         public string CONST_SECCION_CARGAS_COSTAS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_COSTAS"]));
@@ -257,7 +257,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_COSTAS_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_COSTAS_DE")]
         public string CONST_SECCION_CARGAS_COSTAS_DE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_COSTAS_DE"]));
@@ -266,7 +266,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_DESDE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_DESDE")]
         public string CONST_SECCION_CARGAS_DESDE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_DESDE"]));
@@ -275,7 +275,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_DIARIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_DIARIO")]
         public string CONST_SECCION_CARGAS_DIARIO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_DIARIO"]));
@@ -284,7 +284,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ENTIDAD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ENTIDAD")]
         public string CONST_SECCION_CARGAS_ENTIDAD {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ENTIDAD"]));
@@ -293,7 +293,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_AFECCION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_AFECCION")]
         public string CONST_SECCION_CARGAS_ES_AFECCION {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_AFECCION"]));
@@ -302,7 +302,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_AFECCION_SOLO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_AFECCION_SOLO")]
         public string CONST_SECCION_CARGAS_ES_AFECCION_SOLO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_AFECCION_SOLO"]));
@@ -311,7 +311,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_ARRENDAMIENTO_FINANCIERO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_ARRENDAMIENTO_FINANCIERO")]
         public string CONST_SECCION_CARGAS_ES_ARRENDAMIENTO_FINANCIERO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_ARRENDAMIENTO_FINANCIERO"]));
@@ -320,7 +320,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_ASIENTO_PRESENTACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_ASIENTO_PRESENTACION")]
         public string CONST_SECCION_CARGAS_ES_ASIENTO_PRESENTACION {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_ASIENTO_PRESENTACION"]));
@@ -329,7 +329,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_CARGA_URBANISTICA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CARGA_URBANISTICA")]
         public string CONST_SECCION_CARGAS_ES_CARGA_URBANISTICA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_CARGA_URBANISTICA"]));
@@ -338,7 +338,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_CARGA_URBANISTICA_ADICIONAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CARGA_URBANISTICA_ADICIONAL")]
         public string CONST_SECCION_CARGAS_ES_CARGA_URBANISTICA_ADICIONAL {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_CARGA_URBANISTICA_ADICIONAL"]));
@@ -347,7 +347,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_CENSO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CENSO")]
         public string CONST_SECCION_CARGAS_ES_CENSO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_CENSO"]));
@@ -356,7 +356,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_CONCURSO_ACREEDORES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CONCURSO_ACREEDORES")]
         public string CONST_SECCION_CARGAS_ES_CONCURSO_ACREEDORES {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_CONCURSO_ACREEDORES"]));
@@ -365,7 +365,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_CONDICION_RESOLUTORIA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CONDICION_RESOLUTORIA")]
         public string CONST_SECCION_CARGAS_ES_CONDICION_RESOLUTORIA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_CONDICION_RESOLUTORIA"]));
@@ -374,7 +374,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_EMBARGO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_EMBARGO")]
         public string CONST_SECCION_CARGAS_ES_EMBARGO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_EMBARGO"]));
@@ -383,7 +383,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_HIPOTECA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_HIPOTECA")]
         public string CONST_SECCION_CARGAS_ES_HIPOTECA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_HIPOTECA"]));
@@ -392,7 +392,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_HIPOTECA_MODIFICACIONES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_HIPOTECA_MODIFICACIONES")]
         public string CONST_SECCION_CARGAS_ES_HIPOTECA_MODIFICACIONES {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_HIPOTECA_MODIFICACIONES"]));
@@ -401,7 +401,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_OTRAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_OTRAS")]
         public string CONST_SECCION_CARGAS_ES_OTRAS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_OTRAS"]));
@@ -410,7 +410,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_OTRAS_PROCEDENCIA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_OTRAS_PROCEDENCIA")]
         public string CONST_SECCION_CARGAS_ES_OTRAS_PROCEDENCIA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_OTRAS_PROCEDENCIA"]));
@@ -419,7 +419,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_PAGOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_PAGOS")]
         public string CONST_SECCION_CARGAS_ES_PAGOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_PAGOS"]));
@@ -428,7 +428,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_SERVIDUMBRE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_SERVIDUMBRE")]
         public string CONST_SECCION_CARGAS_ES_SERVIDUMBRE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_SERVIDUMBRE"]));
@@ -437,7 +437,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_SERVIDUMBRE2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_SERVIDUMBRE2")]
         public string CONST_SECCION_CARGAS_ES_SERVIDUMBRE2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_SERVIDUMBRE2"]));
@@ -446,7 +446,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_SERVIDUMBRE2_PERMITIDOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_SERVIDUMBRE2_PERMITIDOS")]
         public string CONST_SECCION_CARGAS_ES_SERVIDUMBRE2_PERMITIDOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_SERVIDUMBRE2_PERMITIDOS"]));
@@ -455,7 +455,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_ES_SERVIDUMBRE_DELIMITADORES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_SERVIDUMBRE_DELIMITADORES")]
         public string CONST_SECCION_CARGAS_ES_SERVIDUMBRE_DELIMITADORES {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_ES_SERVIDUMBRE_DELIMITADORES"]));
@@ -464,7 +464,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_FECHA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_FECHA")]
         public string CONST_SECCION_CARGAS_FECHA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_FECHA"]));
@@ -473,7 +473,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_FECHA_ASIENTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_FECHA_ASIENTO")]
         public string CONST_SECCION_CARGAS_FECHA_ASIENTO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_FECHA_ASIENTO"]));
@@ -482,7 +482,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_FECHA_PROCEDIMIENTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_FECHA_PROCEDIMIENTO")]
         public string CONST_SECCION_CARGAS_FECHA_PROCEDIMIENTO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_FECHA_PROCEDIMIENTO"]));
@@ -491,7 +491,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_GASTOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_GASTOS")]
         public string CONST_SECCION_CARGAS_GASTOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_GASTOS"]));
@@ -500,7 +500,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_GASTOS_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_GASTOS_DE")]
         public string CONST_SECCION_CARGAS_GASTOS_DE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_GASTOS_DE"]));
@@ -509,7 +509,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_HIPOTECA_MODIFICADA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_HIPOTECA_MODIFICADA")]
         public string CONST_SECCION_CARGAS_HIPOTECA_MODIFICADA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_HIPOTECA_MODIFICADA"]));
@@ -518,7 +518,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_IMPORTE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_IMPORTE")]
         public string CONST_SECCION_CARGAS_IMPORTE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_IMPORTE"]));
@@ -527,7 +527,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_IMPORTE_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_IMPORTE_DE")]
         public string CONST_SECCION_CARGAS_IMPORTE_DE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_IMPORTE_DE"]));
@@ -536,7 +536,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_IMPORTE_RESPONDIENDO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_IMPORTE_RESPONDIENDO")]
         public string CONST_SECCION_CARGAS_IMPORTE_RESPONDIENDO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_IMPORTE_RESPONDIENDO"]));
@@ -545,7 +545,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_IMPUESTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_IMPUESTO")]
         public string CONST_SECCION_CARGAS_IMPUESTO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_IMPUESTO"]));
@@ -554,7 +554,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_IMPUESTO2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_IMPUESTO2")]
         public string CONST_SECCION_CARGAS_IMPUESTO2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_IMPUESTO2"]));
@@ -563,7 +563,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_IMPUESTO_PROCEDENCIA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_IMPUESTO_PROCEDENCIA")]
         public string CONST_SECCION_CARGAS_IMPUESTO_PROCEDENCIA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_IMPUESTO_PROCEDENCIA"]));
@@ -572,7 +572,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INICIO_CARGAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INICIO_CARGAS")]
         public string CONST_SECCION_CARGAS_INICIO_CARGAS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INICIO_CARGAS"]));
@@ -581,7 +581,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INICIO_CARGAS_PERMITIDOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INICIO_CARGAS_PERMITIDOS")]
         public string CONST_SECCION_CARGAS_INICIO_CARGAS_PERMITIDOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INICIO_CARGAS_PERMITIDOS"]));
@@ -590,7 +590,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES")]
         public string CONST_SECCION_CARGAS_INTERES {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES"]));
@@ -599,7 +599,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_DEMORA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_DEMORA")]
         public string CONST_SECCION_CARGAS_INTERES_DEMORA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_DEMORA"]));
@@ -608,7 +608,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_DEMORA2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_DEMORA2")]
         public string CONST_SECCION_CARGAS_INTERES_DEMORA2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_DEMORA2"]));
@@ -617,7 +617,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_DEMORA_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_DEMORA_DE")]
         public string CONST_SECCION_CARGAS_INTERES_DEMORA_DE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_DEMORA_DE"]));
@@ -626,7 +626,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_DEMORA_DE2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_DEMORA_DE2")]
         public string CONST_SECCION_CARGAS_INTERES_DEMORA_DE2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_DEMORA_DE2"]));
@@ -635,7 +635,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_REMUNERATORIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_REMUNERATORIO")]
         public string CONST_SECCION_CARGAS_INTERES_REMUNERATORIO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_REMUNERATORIO"]));
@@ -644,7 +644,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_REMUNERATORIO2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_REMUNERATORIO2")]
         public string CONST_SECCION_CARGAS_INTERES_REMUNERATORIO2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_REMUNERATORIO2"]));
@@ -653,7 +653,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_REMUNERATORIO_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_REMUNERATORIO_DE")]
         public string CONST_SECCION_CARGAS_INTERES_REMUNERATORIO_DE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_REMUNERATORIO_DE"]));
@@ -662,7 +662,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_INTERES_REMUNERATORIO_DE2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_INTERES_REMUNERATORIO_DE2")]
         public string CONST_SECCION_CARGAS_INTERES_REMUNERATORIO_DE2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_INTERES_REMUNERATORIO_DE2"]));
@@ -671,7 +671,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_JUZGADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_JUZGADO")]
         public string CONST_SECCION_CARGAS_JUZGADO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_JUZGADO"]));
@@ -680,7 +680,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_LETRA_ANOTACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_LETRA_ANOTACION")]
         public string CONST_SECCION_CARGAS_LETRA_ANOTACION {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_LETRA_ANOTACION"]));
@@ -689,7 +689,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_LIMITADORES_CARGA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_LIMITADORES_CARGA")]
         public string CONST_SECCION_CARGAS_LIMITADORES_CARGA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_LIMITADORES_CARGA"]));
@@ -698,7 +698,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_LIMITADORES_CARGAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_LIMITADORES_CARGAS")]
         public string CONST_SECCION_CARGAS_LIMITADORES_CARGAS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_LIMITADORES_CARGAS"]));
@@ -707,7 +707,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_LIMITADORES_CARGA_PUNTOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_LIMITADORES_CARGA_PUNTOS")]
         public string CONST_SECCION_CARGAS_LIMITADORES_CARGA_PUNTOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_LIMITADORES_CARGA_PUNTOS"]));
@@ -716,7 +716,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_LIMITE_NOMBRE_PERSONA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_LIMITE_NOMBRE_PERSONA")]
         public string CONST_SECCION_CARGAS_LIMITE_NOMBRE_PERSONA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_LIMITE_NOMBRE_PERSONA"]));
@@ -725,7 +725,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_MESESANOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_MESESANOS")]
         public string CONST_SECCION_CARGAS_MESESANOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_MESESANOS"]));
@@ -734,7 +734,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_NUMERO_ASIENTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_NUMERO_ASIENTO")]
         public string CONST_SECCION_CARGAS_NUMERO_ASIENTO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_NUMERO_ASIENTO"]));
@@ -743,7 +743,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_NUMERO_PROCEDIMIENTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_NUMERO_PROCEDIMIENTO")]
         public string CONST_SECCION_CARGAS_NUMERO_PROCEDIMIENTO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_NUMERO_PROCEDIMIENTO"]));
@@ -752,7 +752,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_NUMERO_PROCEDIMIENTO2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_NUMERO_PROCEDIMIENTO2")]
         public string CONST_SECCION_CARGAS_NUMERO_PROCEDIMIENTO2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_NUMERO_PROCEDIMIENTO2"]));
@@ -761,7 +761,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PAGOS_IMPORTE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PAGOS_IMPORTE")]
         public string CONST_SECCION_CARGAS_PAGOS_IMPORTE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PAGOS_IMPORTE"]));
@@ -770,7 +770,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PAGOS_IMPORTE2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PAGOS_IMPORTE2")]
         public string CONST_SECCION_CARGAS_PAGOS_IMPORTE2 {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PAGOS_IMPORTE2"]));
@@ -779,7 +779,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PAGOS_TIPOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PAGOS_TIPOS")]
         public string CONST_SECCION_CARGAS_PAGOS_TIPOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PAGOS_TIPOS"]));
@@ -788,7 +788,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PLAZO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PLAZO")]
         public string CONST_SECCION_CARGAS_PLAZO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PLAZO"]));
@@ -797,7 +797,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PLAZO_ADICIONAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PLAZO_ADICIONAL")]
         public string CONST_SECCION_CARGAS_PLAZO_ADICIONAL {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PLAZO_ADICIONAL"]));
@@ -806,7 +806,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PLAZO_ADICIONAL_PROHIBIDOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PLAZO_ADICIONAL_PROHIBIDOS")]
         public string CONST_SECCION_CARGAS_PLAZO_ADICIONAL_PROHIBIDOS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PLAZO_ADICIONAL_PROHIBIDOS"]));
@@ -815,7 +815,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PLAZO_SERA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PLAZO_SERA")]
         public string CONST_SECCION_CARGAS_PLAZO_SERA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PLAZO_SERA"]));
@@ -824,7 +824,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PRESUPUESTADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PRESUPUESTADO")]
         public string CONST_SECCION_CARGAS_PRESUPUESTADO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PRESUPUESTADO"]));
@@ -833,7 +833,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_PROCEDENCIA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_PROCEDENCIA")]
         public string CONST_SECCION_CARGAS_PROCEDENCIA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_PROCEDENCIA"]));
@@ -842,7 +842,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_RECARGO_APREMIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_RECARGO_APREMIO")]
         public string CONST_SECCION_CARGAS_RECARGO_APREMIO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_RECARGO_APREMIO"]));
@@ -851,7 +851,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_RECARGO_APREMIO_DE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_RECARGO_APREMIO_DE")]
         public string CONST_SECCION_CARGAS_RECARGO_APREMIO_DE {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_RECARGO_APREMIO_DE"]));
@@ -860,7 +860,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_SOLO_JUZGADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_SOLO_JUZGADO")]
         public string CONST_SECCION_CARGAS_SOLO_JUZGADO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_SOLO_JUZGADO"]));
@@ -869,7 +869,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_TIPOS_OTRAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_TIPOS_OTRAS")]
         public string CONST_SECCION_CARGAS_TIPOS_OTRAS {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_TIPOS_OTRAS"]));
@@ -878,7 +878,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_VALOR_COMPRA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_VALOR_COMPRA")]
         public string CONST_SECCION_CARGAS_VALOR_COMPRA {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_VALOR_COMPRA"]));
@@ -887,7 +887,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_VALOR_TASACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_VALOR_TASACION")]
         public string CONST_SECCION_CARGAS_VALOR_TASACION {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_VALOR_TASACION"]));
@@ -896,7 +896,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_CARGAS_VENCIMIENTO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_VENCIMIENTO")]
         public string CONST_SECCION_CARGAS_VENCIMIENTO {
             get {
                 return ((string)(this["CONST_SECCION_CARGAS_VENCIMIENTO"]));
@@ -905,7 +905,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES")]
         public string CONST_SECCION_DATOSREGISTRALES {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES"]));
@@ -914,7 +914,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_FECHANOTA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_FECHANOTA")]
         public string CONST_SECCION_DATOSREGISTRALES_FECHANOTA {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_FECHANOTA"]));
@@ -923,7 +923,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_FECHANOTALIMITE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_FECHANOTALIMITE")]
         public string CONST_SECCION_DATOSREGISTRALES_FECHANOTALIMITE {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_FECHANOTALIMITE"]));
@@ -932,7 +932,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_FINCADE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_FINCADE")]
         public string CONST_SECCION_DATOSREGISTRALES_FINCADE {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_FINCADE"]));
@@ -941,7 +941,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_FOLIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_FOLIO")]
         public string CONST_SECCION_DATOSREGISTRALES_FOLIO {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_FOLIO"]));
@@ -950,7 +950,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_IDUFIR")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_IDUFIR")]
         public string CONST_SECCION_DATOSREGISTRALES_IDUFIR {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_IDUFIR"]));
@@ -959,7 +959,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_LIBRO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_LIBRO")]
         public string CONST_SECCION_DATOSREGISTRALES_LIBRO {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_LIBRO"]));
@@ -968,7 +968,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_NUMEROFINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_NUMEROFINCA")]
         public string CONST_SECCION_DATOSREGISTRALES_NUMEROFINCA {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_NUMEROFINCA"]));
@@ -977,7 +977,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_NUMEROFINCAADICIONAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_NUMEROFINCAADICIONAL")]
         public string CONST_SECCION_DATOSREGISTRALES_NUMEROFINCAADICIONAL {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_NUMEROFINCAADICIONAL"]));
@@ -986,7 +986,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_REFERENCIACATASTRAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_REFERENCIACATASTRAL")]
         public string CONST_SECCION_DATOSREGISTRALES_REFERENCIACATASTRAL {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_REFERENCIACATASTRAL"]));
@@ -995,7 +995,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_REGISTRO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_REGISTRO")]
         public string CONST_SECCION_DATOSREGISTRALES_REGISTRO {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_REGISTRO"]));
@@ -1004,7 +1004,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_SECCION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_SECCION")]
         public string CONST_SECCION_DATOSREGISTRALES_SECCION {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_SECCION"]));
@@ -1013,7 +1013,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_SUBFINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_SUBFINCA")]
         public string CONST_SECCION_DATOSREGISTRALES_SUBFINCA {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_SUBFINCA"]));
@@ -1022,7 +1022,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_DATOSREGISTRALES_TOMO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_TOMO")]
         public string CONST_SECCION_DATOSREGISTRALES_TOMO {
             get {
                 return ((string)(this["CONST_SECCION_DATOSREGISTRALES_TOMO"]));
@@ -1031,7 +1031,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA")]
         public string CONST_SECCION_FINCA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA"]));
@@ -1040,7 +1040,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_ADICIONALES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_ADICIONALES")]
         public string CONST_SECCION_FINCA_ADICIONALES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_ADICIONALES"]));
@@ -1049,7 +1049,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_ANEJOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_ANEJOS")]
         public string CONST_SECCION_FINCA_ANEJOS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_ANEJOS"]));
@@ -1058,7 +1058,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_ANEJOS_CONTINUACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_ANEJOS_CONTINUACION")]
         public string CONST_SECCION_FINCA_ANEJOS_CONTINUACION {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_ANEJOS_CONTINUACION"]));
@@ -1067,7 +1067,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_ANTIGUEDAD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_ANTIGUEDAD")]
         public string CONST_SECCION_FINCA_ANTIGUEDAD {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_ANTIGUEDAD"]));
@@ -1076,7 +1076,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_CONOCIDO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_CONOCIDO")]
         public string CONST_SECCION_FINCA_CONOCIDO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_CONOCIDO"]));
@@ -1085,7 +1085,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_CUOTA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_CUOTA")]
         public string CONST_SECCION_FINCA_CUOTA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_CUOTA"]));
@@ -1094,7 +1094,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DELIMITADORES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DELIMITADORES")]
         public string CONST_SECCION_FINCA_DELIMITADORES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DELIMITADORES"]));
@@ -1103,7 +1103,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DELIMITADORES_DIRECCION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DELIMITADORES_DIRECCION")]
         public string CONST_SECCION_FINCA_DELIMITADORES_DIRECCION {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DELIMITADORES_DIRECCION"]));
@@ -1112,7 +1112,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DELIMITADORES_POLIGONO_PARCELA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DELIMITADORES_POLIGONO_PARCELA")]
         public string CONST_SECCION_FINCA_DELIMITADORES_POLIGONO_PARCELA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DELIMITADORES_POLIGONO_PARCELA"]));
@@ -1121,7 +1121,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DELIMITADORES_REDUCIDO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DELIMITADORES_REDUCIDO")]
         public string CONST_SECCION_FINCA_DELIMITADORES_REDUCIDO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DELIMITADORES_REDUCIDO"]));
@@ -1130,7 +1130,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DELIMITADORES_VIA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DELIMITADORES_VIA")]
         public string CONST_SECCION_FINCA_DELIMITADORES_VIA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DELIMITADORES_VIA"]));
@@ -1139,7 +1139,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_BLOQUE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_BLOQUE")]
         public string CONST_SECCION_FINCA_DIRECCION_BLOQUE {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_BLOQUE"]));
@@ -1148,7 +1148,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_BLOQUE_ADICIONAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_BLOQUE_ADICIONAL")]
         public string CONST_SECCION_FINCA_DIRECCION_BLOQUE_ADICIONAL {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_BLOQUE_ADICIONAL"]));
@@ -1157,7 +1157,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_CODPOSTAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_CODPOSTAL")]
         public string CONST_SECCION_FINCA_DIRECCION_CODPOSTAL {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_CODPOSTAL"]));
@@ -1166,7 +1166,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_DESCRIPCIONFINCA")]
         public string CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA"]));
@@ -1175,7 +1175,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_ESCALERA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_ESCALERA")]
         public string CONST_SECCION_FINCA_DIRECCION_ESCALERA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_ESCALERA"]));
@@ -1184,7 +1184,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_KILOMETRO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_KILOMETRO")]
         public string CONST_SECCION_FINCA_DIRECCION_KILOMETRO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_KILOMETRO"]));
@@ -1193,7 +1193,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_LIMPIA_NUMERO_DIRECCION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_LIMPIA_NUMERO_DIRECCION")]
         public string CONST_SECCION_FINCA_DIRECCION_LIMPIA_NUMERO_DIRECCION {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_LIMPIA_NUMERO_DIRECCION"]));
@@ -1202,7 +1202,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_MUNICIPIO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_MUNICIPIO")]
         public string CONST_SECCION_FINCA_DIRECCION_MUNICIPIO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_MUNICIPIO"]));
@@ -1211,7 +1211,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_MUNICIPIOREGISTRO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_MUNICIPIOREGISTRO")]
         public string CONST_SECCION_FINCA_DIRECCION_MUNICIPIOREGISTRO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_MUNICIPIOREGISTRO"]));
@@ -1220,7 +1220,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_MUNICIPIO_DELIMITADOR_FINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_MUNICIPIO_DELIMITADOR_FINCA")]
         public string CONST_SECCION_FINCA_DIRECCION_MUNICIPIO_DELIMITADOR_FINCA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_MUNICIPIO_DELIMITADOR_FINCA"]));
@@ -1229,7 +1229,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_MUNICIPIO_ETIQUETAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_MUNICIPIO_ETIQUETAS")]
         public string CONST_SECCION_FINCA_DIRECCION_MUNICIPIO_ETIQUETAS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_MUNICIPIO_ETIQUETAS"]));
@@ -1238,7 +1238,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_MUNICIPIO_PROHIBIDOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_MUNICIPIO_PROHIBIDOS")]
         public string CONST_SECCION_FINCA_DIRECCION_MUNICIPIO_PROHIBIDOS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_MUNICIPIO_PROHIBIDOS"]));
@@ -1247,7 +1247,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_NUMERO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_NUMERO")]
         public string CONST_SECCION_FINCA_DIRECCION_NUMERO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_NUMERO"]));
@@ -1256,7 +1256,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_NUMERO_ADICIONAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_NUMERO_ADICIONAL")]
         public string CONST_SECCION_FINCA_DIRECCION_NUMERO_ADICIONAL {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_NUMERO_ADICIONAL"]));
@@ -1265,7 +1265,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_NUMERO_DELIMITADOR_DE_FINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_NUMERO_DELIMITADOR_DE_FINCA")]
         public string CONST_SECCION_FINCA_DIRECCION_NUMERO_DELIMITADOR_DE_FINCA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_NUMERO_DELIMITADOR_DE_FINCA"]));
@@ -1274,7 +1274,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_NUMERO_PROHIBIDOS_ANTES_NUMERO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_NUMERO_PROHIBIDOS_ANTES_NUMERO")]
         public string CONST_SECCION_FINCA_DIRECCION_NUMERO_PROHIBIDOS_ANTES_NUMERO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_NUMERO_PROHIBIDOS_ANTES_NUMERO"]));
@@ -1283,7 +1283,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_NUMERO_PROHIBIDOS_DESPUES_NUMERO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_NUMERO_PROHIBIDOS_DESPUES_NUMERO")]
         public string CONST_SECCION_FINCA_DIRECCION_NUMERO_PROHIBIDOS_DESPUES_NUMERO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_NUMERO_PROHIBIDOS_DESPUES_NUMERO"]));
@@ -1292,7 +1292,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_NUMERO_SEÑALADO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_NUMERO_SEÑALADO")]
         public string CONST_SECCION_FINCA_DIRECCION_NUMERO_SEÑALADO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_NUMERO_SEÑALADO"]));
@@ -1301,7 +1301,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_PARAJE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_PARAJE")]
         public string CONST_SECCION_FINCA_DIRECCION_PARAJE {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_PARAJE"]));
@@ -1310,7 +1310,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_PARCELA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_PARCELA")]
         public string CONST_SECCION_FINCA_DIRECCION_PARCELA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_PARCELA"]));
@@ -1319,7 +1319,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_PLANTA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_PLANTA")]
         public string CONST_SECCION_FINCA_DIRECCION_PLANTA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_PLANTA"]));
@@ -1328,7 +1328,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_PLANTA_TIPOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_PLANTA_TIPOS")]
         public string CONST_SECCION_FINCA_DIRECCION_PLANTA_TIPOS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_PLANTA_TIPOS"]));
@@ -1337,7 +1337,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_POLIGONO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_POLIGONO")]
         public string CONST_SECCION_FINCA_DIRECCION_POLIGONO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_POLIGONO"]));
@@ -1346,7 +1346,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_PROVINCIA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_PROVINCIA")]
         public string CONST_SECCION_FINCA_DIRECCION_PROVINCIA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_PROVINCIA"]));
@@ -1355,7 +1355,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_PUERTA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_PUERTA")]
         public string CONST_SECCION_FINCA_DIRECCION_PUERTA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_PUERTA"]));
@@ -1364,7 +1364,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_TIPOFINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_TIPOFINCA")]
         public string CONST_SECCION_FINCA_DIRECCION_TIPOFINCA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_TIPOFINCA"]));
@@ -1373,7 +1373,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_TIPOVIAFINCA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_TIPOVIAFINCA")]
         public string CONST_SECCION_FINCA_DIRECCION_TIPOVIAFINCA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_TIPOVIAFINCA"]));
@@ -1382,7 +1382,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_TIPOVIAFINCA_AUXILIAR")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_TIPOVIAFINCA_AUXILIAR")]
         public string CONST_SECCION_FINCA_DIRECCION_TIPOVIAFINCA_AUXILIAR {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_TIPOVIAFINCA_AUXILIAR"]));
@@ -1391,7 +1391,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_VARIAS_PARCELAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_VARIAS_PARCELAS")]
         public string CONST_SECCION_FINCA_DIRECCION_VARIAS_PARCELAS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_VARIAS_PARCELAS"]));
@@ -1400,7 +1400,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_VARIAS_PLANTAS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_VARIAS_PLANTAS")]
         public string CONST_SECCION_FINCA_DIRECCION_VARIAS_PLANTAS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_VARIAS_PLANTAS"]));
@@ -1409,7 +1409,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_DIRECCION_VARIOS_NUMEROS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_VARIOS_NUMEROS")]
         public string CONST_SECCION_FINCA_DIRECCION_VARIOS_NUMEROS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_DIRECCION_VARIOS_NUMEROS"]));
@@ -1418,7 +1418,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_LINDEROS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS")]
         public string CONST_SECCION_FINCA_LINDEROS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_LINDEROS"]));
@@ -1427,7 +1427,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_LINDEROS_ESTE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS_ESTE")]
         public string CONST_SECCION_FINCA_LINDEROS_ESTE {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_LINDEROS_ESTE"]));
@@ -1436,7 +1436,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_LINDEROS_NORTE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS_NORTE")]
         public string CONST_SECCION_FINCA_LINDEROS_NORTE {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_LINDEROS_NORTE"]));
@@ -1445,7 +1445,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_LINDEROS_O")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS_O")]
         public string CONST_SECCION_FINCA_LINDEROS_O {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_LINDEROS_O"]));
@@ -1454,7 +1454,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_LINDEROS_OESTE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS_OESTE")]
         public string CONST_SECCION_FINCA_LINDEROS_OESTE {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_LINDEROS_OESTE"]));
@@ -1463,7 +1463,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_LINDEROS_SUR")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS_SUR")]
         public string CONST_SECCION_FINCA_LINDEROS_SUR {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_LINDEROS_SUR"]));
@@ -1472,7 +1472,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIECONSTRUIDA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIECONSTRUIDA")]
         public string CONST_SECCION_FINCA_SUPERFICIECONSTRUIDA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIECONSTRUIDA"]));
@@ -1481,7 +1481,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIECONSTRUIDAANTES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIECONSTRUIDAANTES")]
         public string CONST_SECCION_FINCA_SUPERFICIECONSTRUIDAANTES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIECONSTRUIDAANTES"]));
@@ -1490,7 +1490,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIECONSTRUIDADESPUES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIECONSTRUIDADESPUES")]
         public string CONST_SECCION_FINCA_SUPERFICIECONSTRUIDADESPUES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIECONSTRUIDADESPUES"]));
@@ -1499,7 +1499,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIEUTIL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIEUTIL")]
         public string CONST_SECCION_FINCA_SUPERFICIEUTIL {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIEUTIL"]));
@@ -1508,7 +1508,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIEUTILANTES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIEUTILANTES")]
         public string CONST_SECCION_FINCA_SUPERFICIEUTILANTES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIEUTILANTES"]));
@@ -1517,7 +1517,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIEUTILDESPUES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIEUTILDESPUES")]
         public string CONST_SECCION_FINCA_SUPERFICIEUTILDESPUES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIEUTILDESPUES"]));
@@ -1526,7 +1526,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIEZONASCOMUNES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIEZONASCOMUNES")]
         public string CONST_SECCION_FINCA_SUPERFICIEZONASCOMUNES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIEZONASCOMUNES"]));
@@ -1535,7 +1535,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIE_TOTAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIE_TOTAL")]
         public string CONST_SECCION_FINCA_SUPERFICIE_TOTAL {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIE_TOTAL"]));
@@ -1544,7 +1544,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIE_TOTAL_ANTES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIE_TOTAL_ANTES")]
         public string CONST_SECCION_FINCA_SUPERFICIE_TOTAL_ANTES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIE_TOTAL_ANTES"]));
@@ -1553,7 +1553,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_SUPERFICIE_TOTAL_DESPUES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_SUPERFICIE_TOTAL_DESPUES")]
         public string CONST_SECCION_FINCA_SUPERFICIE_TOTAL_DESPUES {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_SUPERFICIE_TOTAL_DESPUES"]));
@@ -1562,7 +1562,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_TIENEANEJOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_TIENEANEJOS")]
         public string CONST_SECCION_FINCA_TIENEANEJOS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_TIENEANEJOS"]));
@@ -1571,7 +1571,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_TIPOS_ANEJOS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_TIPOS_ANEJOS")]
         public string CONST_SECCION_FINCA_TIPOS_ANEJOS {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_TIPOS_ANEJOS"]));
@@ -1580,7 +1580,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_VPO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_VPO")]
         public string CONST_SECCION_FINCA_VPO {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_VPO"]));
@@ -1589,7 +1589,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_FINCA_VPOFECHA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_VPOFECHA")]
         public string CONST_SECCION_FINCA_VPOFECHA {
             get {
                 return ((string)(this["CONST_SECCION_FINCA_VPOFECHA"]));
@@ -1598,7 +1598,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_DELIMITADORES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_DELIMITADORES")]
         public string CONST_SECCION_TITULARES_DELIMITADORES {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_DELIMITADORES"]));
@@ -1607,7 +1607,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_DNI")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_DNI")]
         public string CONST_SECCION_TITULARES_DNI {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_DNI"]));
@@ -1616,7 +1616,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_DNI_INICIALES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_DNI_INICIALES")]
         public string CONST_SECCION_TITULARES_DNI_INICIALES {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_DNI_INICIALES"]));
@@ -1625,7 +1625,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_ESCRITURA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_ESCRITURA")]
         public string CONST_SECCION_TITULARES_ESCRITURA {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_ESCRITURA"]));
@@ -1634,7 +1634,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_LA_SOCIEDAD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_LA_SOCIEDAD")]
         public string CONST_SECCION_TITULARES_LA_SOCIEDAD {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_LA_SOCIEDAD"]));
@@ -1643,7 +1643,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_NOMBRE_HASTA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_NOMBRE_HASTA")]
         public string CONST_SECCION_TITULARES_NOMBRE_HASTA {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_NOMBRE_HASTA"]));
@@ -1652,7 +1652,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_NOMBRE_PROHIBIDO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_NOMBRE_PROHIBIDO")]
         public string CONST_SECCION_TITULARES_NOMBRE_PROHIBIDO {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_NOMBRE_PROHIBIDO"]));
@@ -1661,7 +1661,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_PARTES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_PARTES")]
         public string CONST_SECCION_TITULARES_PARTES {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_PARTES"]));
@@ -1670,7 +1670,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_PARTES_IGUALES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_PARTES_IGUALES")]
         public string CONST_SECCION_TITULARES_PARTES_IGUALES {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_PARTES_IGUALES"]));
@@ -1679,7 +1679,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_PARTICIPACION")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_PARTICIPACION")]
         public string CONST_SECCION_TITULARES_PARTICIPACION {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_PARTICIPACION"]));
@@ -1688,7 +1688,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_PORCENTAJE")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_PORCENTAJE")]
         public string CONST_SECCION_TITULARES_PORCENTAJE {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_PORCENTAJE"]));
@@ -1697,7 +1697,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_REGIMEN")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_REGIMEN")]
         public string CONST_SECCION_TITULARES_REGIMEN {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_REGIMEN"]));
@@ -1706,7 +1706,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_REGIMEN2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_REGIMEN2")]
         public string CONST_SECCION_TITULARES_REGIMEN2 {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_REGIMEN2"]));
@@ -1715,7 +1715,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_TITULAR")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_TITULAR")]
         public string CONST_SECCION_TITULARES_TITULAR {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_TITULAR"]));
@@ -1724,7 +1724,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_TITULO_REGISTRAL")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_TITULO_REGISTRAL")]
         public string CONST_SECCION_TITULARES_TITULO_REGISTRAL {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_TITULO_REGISTRAL"]));
@@ -1733,7 +1733,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_TITULO_REGISTRAL2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_TITULO_REGISTRAL2")]
         public string CONST_SECCION_TITULARES_TITULO_REGISTRAL2 {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_TITULO_REGISTRAL2"]));
@@ -1742,7 +1742,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARES_TOTALIDAD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_TOTALIDAD")]
         public string CONST_SECCION_TITULARES_TOTALIDAD {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_TOTALIDAD"]));
@@ -1751,7 +1751,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARIDAD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARIDAD")]
         public string CONST_SECCION_TITULARIDAD {
             get {
                 return ((string)(this["CONST_SECCION_TITULARIDAD"]));
@@ -1760,7 +1760,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARIDADES")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARIDADES")]
         public string CONST_SECCION_TITULARIDADES {
             get {
                 return ((string)(this["CONST_SECCION_TITULARIDADES"]));
@@ -1769,7 +1769,7 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SECCION_TITULARIDADES_EXTRA")]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARIDADES_EXTRA")]
         public string CONST_SECCION_TITULARIDADES_EXTRA {
             get {
                 return ((string)(this["CONST_SECCION_TITULARIDADES_EXTRA"]));

@@ -81,7 +81,7 @@ namespace AnalizadorNotasSimples.OCR
                                            ref oAllowSubstitutions, ref oLineEnding, ref oAddBiDiMarks, ref oCompatibilityMode);
             }
             else
-                CLRoutinesStr.AnadirError(CLRoutinesStr.TituloError("PasarAWord") + Errores.Default.ERROR_OBTENIENDO_WORD + psEntrada);
+                CLRoutinesStr.AnadirError(CLRoutinesStr.TituloError("PasarAWord") + Errores.Default.ERROR_OBTENIENDO_WORD);
 
             if (loWord != null)
                 loWord.Dispose();
@@ -108,7 +108,7 @@ namespace AnalizadorNotasSimples.OCR
 
                 if (Ejecutar(CONST_PROGRAMA_OCR, "\"" + lsImagen + "\" \"" + lsBase + "\" -l " + CONST_IDIOMA_OCR) && File.Exists(lsBase + ".txt"))
                 {
-                    // tesseract cierra cada página con un salto de página.
+                    // tesseract separa las páginas con un salto de página.
                     foreach (string lsPagina in File.ReadAllText(lsBase + ".txt").Split(CONST_SEPARADOR_PAGINAS))
                         if (lsPagina.Trim() != "")
                             lsPaginas.Add(lsPagina);
