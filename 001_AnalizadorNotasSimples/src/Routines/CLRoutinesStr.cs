@@ -1582,6 +1582,9 @@ namespace AnalizadorNotasSimples.Routines
                 {
                     string lsNucleo = NucleoPalabra(poPalabras[j]);
                     Boolean lbEsMoneda = loMonedas.IndexOf(lsNucleo) >= 0 || poPalabras[j].IndexOf(CONST.cEURO) >= 0;
+                    // Past the currency only the cents go on ("... EUROS CON CINCUENTA CENTIMOS"); any
+                    // other figure starts the next amount ("18.000 EUROS Y 7.500 EUROS").
+                    if (lbMoneda && !lbEsMoneda && (EsUnNumero(lsNucleo, true) || EsNumeroEnLetra(lsNucleo)) && !SiguenCentimos(poPalabras, j)) break;
                     if (lbEsMoneda || EsUnNumero(lsNucleo, true) || EsNumeroEnLetra(lsNucleo))
                     {
                         liFin = j + 1;
@@ -1600,6 +1603,17 @@ namespace AnalizadorNotasSimples.Routines
                 }
                 else i++;
             }
+        }
+
+        /// <summary>
+        /// True when the figures and number words from pnIndice on are followed by a word of cents
+        /// (CENTIMOS, CENTESIMAS...).
+        /// </summary>
+        private static Boolean SiguenCentimos(List<string> poPalabras, Int32 pnIndice)
+        {
+            int j = pnIndice;
+            while (j < poPalabras.Count && (EsUnNumero(NucleoPalabra(poPalabras[j]), true) || EsNumeroEnLetra(NucleoPalabra(poPalabras[j])) || FormaParteDeUnNumero(NucleoPalabra(poPalabras[j])))) j++;
+            return j < poPalabras.Count && (NucleoPalabra(poPalabras[j]).StartsWith("CENTIM") || NucleoPalabra(poPalabras[j]).StartsWith("CENTESIM"));
         }
 
         /// <summary>

@@ -1,0 +1,172 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Xml;
+using AnalizadorNotasSimples;
+using Tests.Pasarela;
+using Xunit;
+
+namespace Tests.Analizador
+{
+    /// <summary>
+    /// Arranca el sustituto del servicio del Catastro (stubs/CatastroOVC, con su inmuebles.xml) con
+    /// mono en un puerto libre de 127.0.0.1 y apunta a él la Url del servicio en los ajustes del
+    /// analizador; lo para al acabar. La Url se queda apuntando a ese puerto local.
+    /// </summary>
+    public class ServidorCatastro : IDisposable
+    {
+        const string AjusteUrl = "AnalizadorNotasSimples_es_meh_catastro_ovc_Callejero_x0020_de_x0020_la_x0020_sede_x0020_electrónica_x0020_del_x0020_catastro_";
+        readonly Process oProceso;
+        public readonly string sUrl;
+
+        public ServidorCatastro()
+        {
+            int lnPuerto = ServidorPasarela.PuertoLibre();
+            sUrl = "http://127.0.0.1:" + lnPuerto + "/ovcservweb/OVCSWLocalizacionRC/OVCCallejero.asmx";
+            ApuntarCatastro(sUrl);
+
+            oProceso = new Process();
+            oProceso.StartInfo.FileName = "mono";
+            oProceso.StartInfo.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CatastroOVC.exe") + "\" " + lnPuerto;
+            oProceso.StartInfo.UseShellExecute = false;
+            oProceso.StartInfo.RedirectStandardOutput = true;
+            ManualResetEvent loEscuchando = new ManualResetEvent(false);
+            oProceso.OutputDataReceived += (o, e) => { if (e.Data != null && e.Data.Contains("127.0.0.1:" + lnPuerto + "/")) loEscuchando.Set(); };
+            oProceso.Start();
+            oProceso.BeginOutputReadLine();
+            Assert.True(loEscuchando.WaitOne(20000), "El servidor del Catastro no arranca");
+        }
+
+        /// <summary>
+        /// Cambia en memoria la Url del servicio que lee el cliente SOAP del analizador.
+        /// </summary>
+        public static void ApuntarCatastro(string psUrl)
+        {
+            Type loTipo = typeof(CAnalizadorNotasSimples).Assembly.GetType("AnalizadorNotasSimples.Properties.Settings");
+            ApplicationSettingsBase loAjustes = (ApplicationSettingsBase)loTipo.GetProperty("Default").GetValue(null);
+            loAjustes[AjusteUrl] = psUrl;
+        }
+
+        public void Dispose()
+        {
+            oProceso.Kill();
+            oProceso.WaitForExit();
+            oProceso.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// El análisis entero de una nota con los ficheros INI en la carpeta actual: la consulta al
+    /// Catastro ([OVC] ACTIVADO=1 en AnalizadorNotasSimples.ini) y una lista de palabras ampliada
+    /// con AnalizadorNotasSimplesTokensAnadir.ini.
+    /// </summary>
+    public class OvcIniTests : IClassFixture<ServidorCatastro>, IDisposable
+    {
+        const string Nota = "REGISTRO DE LA PROPIEDAD DE ALCALA DE HENARES NUMERO 1\nNOTA SIMPLE INFORMATIVA\nDATOS REGISTRALES\n" +
+            "Finca de ALCALA DE HENARES número 12345, {1} 1200, Libro 300, Folio 45\nReferencia Catastral: {0}\n" +
+            "DESCRIPCIÓN DE LA FINCA\nURBANA: VIVIENDA en la calle Mayor, número 12, de Alcalá de Henares.\n" +
+            "TITULARIDADES\nDON JUAN PÉREZ GARCÍA, titular del pleno dominio por título de compraventa.\nCARGAS\nNo hay cargas.\n";
+        const string OvcActivado = "[OVC]\r\nACTIVADO=1\r\n";
+        readonly ServidorCatastro oServidor;
+        readonly string sCarpetaAnterior = Environment.CurrentDirectory;
+        readonly string sCarpeta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public OvcIniTests(ServidorCatastro poServidor)
+        {
+            oServidor = poServidor;
+            Directory.CreateDirectory(sCarpeta);
+            Environment.CurrentDirectory = sCarpeta;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = sCarpetaAnterior;
+            Directory.Delete(sCarpeta, true);
+        }
+
+        /// <summary>
+        /// Analiza la nota como lo hace la llamada pública tras comprobar su clave.
+        /// </summary>
+        XmlDocument Analizar(string psReferencia, string psTomo = "Tomo")
+        {
+            string lsNota = Path.Combine(sCarpeta, "nota.doc");
+            File.WriteAllText(lsNota, string.Format(Nota, psReferencia, psTomo));
+            BindingFlags lnFlags = BindingFlags.Instance | BindingFlags.NonPublic;
+            CAnalizadorNotasSimples loAnalizador = new CAnalizadorNotasSimples();
+            try
+            {
+                Assert.True((bool)typeof(CAnalizadorNotasSimples).GetMethod("CargarNotaWord", lnFlags).Invoke(loAnalizador, new object[] { lsNota, 0, 0 }));
+                return (XmlDocument)typeof(CAnalizadorNotasSimples).GetMethod("ObtenerDatosWord", lnFlags, null, new[] { typeof(int) }, null)
+                    .Invoke(loAnalizador, new object[] { 0 });
+            }
+            finally
+            {
+                loAnalizador.Dispose();
+            }
+        }
+
+        static string Valor(XmlDocument poXml, string psRuta)
+        {
+            return poXml.SelectSingleNode(psRuta).InnerText;
+        }
+
+        [Fact]
+        public void OvcActivado_RellenaDatosOVCConElInmuebleDelCatastro()
+        {
+            File.WriteAllText("AnalizadorNotasSimples.ini", OvcActivado);
+
+            XmlDocument loXml = Analizar("4872103VK4747S0012PL");
+
+            Assert.Equal("CL MAYOR 12 Es:1 Pl:02 Pt:B 28801 ALCALA DE HENARES (MADRID)", Valor(loXml, "/NotaSimple/DatosOVC/DireccionCompleta"));
+            Assert.Equal("URBANA", Valor(loXml, "/NotaSimple/DatosOVC/TipoFinca"));
+            Assert.Equal("MAYOR", Valor(loXml, "/NotaSimple/DatosOVC/Direccion/Via"));
+            Assert.Equal("02", Valor(loXml, "/NotaSimple/DatosOVC/Direccion/Planta"));
+            Assert.Equal("96", Valor(loXml, "/NotaSimple/DatosOVC/SuperficieConstruida"));
+            Assert.Equal("1978", Valor(loXml, "/NotaSimple/DatosOVC/Antiguedad"));
+            Assert.Null(loXml.SelectSingleNode("/NotaSimple/Errores"));
+        }
+
+        [Fact]
+        public void ReferenciaQueElCatastroNoTiene_DejaDatosOVCVaciosSinError()
+        {
+            File.WriteAllText("AnalizadorNotasSimples.ini", OvcActivado);
+
+            XmlDocument loXml = Analizar("9999999VK4747S0001AB");
+
+            Assert.Equal("9999999VK4747S0001AB", Valor(loXml, "/NotaSimple/DatosRegistrales/ReferenciaCatastral"));
+            Assert.Equal("", Valor(loXml, "/NotaSimple/DatosOVC"));
+            Assert.Null(loXml.SelectSingleNode("/NotaSimple/Errores"));
+        }
+
+        [Fact]
+        public void CatastroSinServicio_ApuntaElErrorEnElXml()
+        {
+            File.WriteAllText("AnalizadorNotasSimples.ini", OvcActivado);
+            ServidorCatastro.ApuntarCatastro("http://127.0.0.1:" + ServidorPasarela.PuertoLibre() + "/ovcservweb/OVCSWLocalizacionRC/OVCCallejero.asmx");
+            try
+            {
+                XmlDocument loXml = Analizar("4872103VK4747S0012PL");
+
+                Assert.Equal("", Valor(loXml, "/NotaSimple/DatosOVC"));
+                Assert.StartsWith("Error en BuscaFincaOVC: ", Valor(loXml, "/NotaSimple/Errores/Error"));
+            }
+            finally
+            {
+                ServidorCatastro.ApuntarCatastro(oServidor.sUrl);
+            }
+        }
+
+        [Fact]
+        public void PalabraAnadidaPorIni_EncuentraElTomo()
+        {
+            Assert.Equal("", Valor(Analizar("4872103VK4747S0012PL", "Volumen"), "/NotaSimple/DatosRegistrales/Tomo"));
+
+            File.WriteAllText("AnalizadorNotasSimplesTokensAnadir.ini", "[DATOSREGISTRALES_TOMO]\r\nNumPalabras=1\r\n1=VOLUMEN\r\n");
+
+            Assert.Equal("1200", Valor(Analizar("4872103VK4747S0012PL", "Volumen"), "/NotaSimple/DatosRegistrales/Tomo"));
+        }
+    }
+}
