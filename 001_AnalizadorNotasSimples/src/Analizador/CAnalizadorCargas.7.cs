@@ -260,16 +260,18 @@ namespace AnalizadorNotasSimples.Analizador
                 // The tax value returned is the matched token itself, not the text that follows
                 // it.
                 lsImpuesto = lsTokenPartir;
-                if (lsImpuesto == "")
+            }
+            // Without a tax name, the tax is the text after the wording that leads into it
+            // ("POR EL IMPUESTO SOBRE SUCESIONES ...").
+            if (lsImpuesto == "")
+            {
+                lnPosicion = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga, TokensSeccionCargas_Impuesto2(),
+                                                                   ref lsTokenPartir, eDescartarConsecutivos.NoDescartarConsecutivos);
+                if ((lnPosicion >= 0) && (lsTokenPartir != ""))
                 {
-                    lnPosicion = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga, TokensSeccionCargas_Impuesto(),
-                                                                       ref lsTokenPartir, eDescartarConsecutivos.NoDescartarConsecutivos);
-                    if ((lnPosicion >= 0) && (lsTokenPartir != ""))
-                    {
-                        lsImpuesto = psTextoCarga.Substring(lnPosicion + lsTokenPartir.Length);
-                        lsImpuesto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicio(lsImpuesto);
-                        lsImpuesto = CLRoutinesStr.TextoHastaDelimitador(lsImpuesto);
-                    }
+                    lsImpuesto = psTextoCarga.Substring(lnPosicion + lsTokenPartir.Length);
+                    lsImpuesto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicio(lsImpuesto);
+                    lsImpuesto = CLRoutinesStr.TextoHastaDelimitador(lsImpuesto);
                 }
             }
             // Fallback: the tax is looked for only when a provenance token appears in the charge.
