@@ -15,11 +15,8 @@ namespace Tests.Analizador
     /// tras comprobar la clave (los privados CargarNotaWord y ObtenerDatosWord, por reflexión, como
     /// el ejemplo), y las reglas en que se apoya cada sección. Cada nota se analiza en una carpeta
     /// temporal, porque el analizador escribe su XML junto al documento, y con la cultura es-ES, la
-    /// de la Windows española para la que está hecho el programa. Van solos, sin otros tests en
-    /// paralelo: el análisis lee los INI de la carpeta actual, que otros tests cambian, y deja sus
-    /// errores en la lista común CAnalizadorNotasSimples.sErrores.
+    /// de la Windows española para la que está hecho el programa.
     /// </summary>
-    [Collection("AnalisisNotaSimple")]
     public class AnalisisNotaSimpleTests
     {
         /// <summary>
@@ -290,7 +287,7 @@ namespace Tests.Analizador
         /// <summary>
         /// Analiza una nota en texto plano (un párrafo por línea), guardada como .doc.
         /// </summary>
-        private static XmlDocument AnalizaTexto(string psTexto)
+        internal static XmlDocument AnalizaTexto(string psTexto)
         {
             return Analiza("nota.doc", Encoding.UTF8.GetBytes(psTexto), 0);
         }
@@ -317,7 +314,7 @@ namespace Tests.Analizador
             }
         }
 
-        private static string Valor(XmlNode poNodo, string psRuta)
+        internal static string Valor(XmlNode poNodo, string psRuta)
         {
             XmlNode loNodo = poNodo.SelectSingleNode(psRuta);
             return loNodo == null ? null : loNodo.InnerText;
@@ -332,10 +329,5 @@ namespace Tests.Analizador
         }
 
         #endregion
-    }
-
-    [CollectionDefinition("AnalisisNotaSimple", DisableParallelization = true)]
-    public class AnalisisNotaSimpleColeccion
-    {
     }
 }

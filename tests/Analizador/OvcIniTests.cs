@@ -2,11 +2,10 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
-using System.Threading;
 using System.Xml;
 using AnalizadorNotasSimples;
 using Tests.Pasarela;
+using static Tests.Analizador.AnalisisNotaSimpleTests;
 using Xunit;
 
 namespace Tests.Analizador
@@ -28,16 +27,7 @@ namespace Tests.Analizador
             sUrl = "http://127.0.0.1:" + lnPuerto + "/ovcservweb/OVCSWLocalizacionRC/OVCCallejero.asmx";
             ApuntarCatastro(sUrl);
 
-            oProceso = new Process();
-            oProceso.StartInfo.FileName = "mono";
-            oProceso.StartInfo.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CatastroOVC.exe") + "\" " + lnPuerto;
-            oProceso.StartInfo.UseShellExecute = false;
-            oProceso.StartInfo.RedirectStandardOutput = true;
-            ManualResetEvent loEscuchando = new ManualResetEvent(false);
-            oProceso.OutputDataReceived += (o, e) => { if (e.Data != null && e.Data.Contains("127.0.0.1:" + lnPuerto + "/")) loEscuchando.Set(); };
-            oProceso.Start();
-            oProceso.BeginOutputReadLine();
-            Assert.True(loEscuchando.WaitOne(20000), "El servidor del Catastro no arranca");
+            oProceso = ServidorPasarela.ArrancarSustituto("CatastroOVC.exe", lnPuerto);
         }
 
         /// <summary>
@@ -90,27 +80,9 @@ namespace Tests.Analizador
         /// <summary>
         /// Analiza la nota como lo hace la llamada pública tras comprobar su clave.
         /// </summary>
-        XmlDocument Analizar(string psReferencia, string psTomo = "Tomo")
+        static XmlDocument Analizar(string psReferencia, string psTomo = "Tomo")
         {
-            string lsNota = Path.Combine(sCarpeta, "nota.doc");
-            File.WriteAllText(lsNota, string.Format(Nota, psReferencia, psTomo));
-            BindingFlags lnFlags = BindingFlags.Instance | BindingFlags.NonPublic;
-            CAnalizadorNotasSimples loAnalizador = new CAnalizadorNotasSimples();
-            try
-            {
-                Assert.True((bool)typeof(CAnalizadorNotasSimples).GetMethod("CargarNotaWord", lnFlags).Invoke(loAnalizador, new object[] { lsNota, 0, 0 }));
-                return (XmlDocument)typeof(CAnalizadorNotasSimples).GetMethod("ObtenerDatosWord", lnFlags, null, new[] { typeof(int) }, null)
-                    .Invoke(loAnalizador, new object[] { 0 });
-            }
-            finally
-            {
-                loAnalizador.Dispose();
-            }
-        }
-
-        static string Valor(XmlDocument poXml, string psRuta)
-        {
-            return poXml.SelectSingleNode(psRuta).InnerText;
+            return AnalizaTexto(string.Format(Nota, psReferencia, psTomo));
         }
 
         [Fact]

@@ -25,16 +25,26 @@ namespace Tests.Pasarela
         public ServidorPasarela()
         {
             sUrl = "http://127.0.0.1:" + PuertoLibre() + "/";
-            oProceso = new Process();
-            oProceso.StartInfo.FileName = "mono";
-            oProceso.StartInfo.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PasarelaWebServer.exe") + "\" " + new Uri(sUrl).Port;
-            oProceso.StartInfo.UseShellExecute = false;
-            oProceso.StartInfo.RedirectStandardOutput = true;
+            oProceso = ArrancarSustituto("PasarelaWebServer.exe", new Uri(sUrl).Port);
+        }
+
+        /// <summary>
+        /// Arranca con mono un servidor sustituto de la carpeta de los tests en el puerto dado y
+        /// espera a que diga que escucha en él.
+        /// </summary>
+        public static Process ArrancarSustituto(string psExe, int pnPuerto)
+        {
+            Process loProceso = new Process();
+            loProceso.StartInfo.FileName = "mono";
+            loProceso.StartInfo.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, psExe) + "\" " + pnPuerto;
+            loProceso.StartInfo.UseShellExecute = false;
+            loProceso.StartInfo.RedirectStandardOutput = true;
             ManualResetEvent loEscuchando = new ManualResetEvent(false);
-            oProceso.OutputDataReceived += (o, e) => { if (e.Data != null && e.Data.Contains(sUrl)) loEscuchando.Set(); };
-            oProceso.Start();
-            oProceso.BeginOutputReadLine();
-            Assert.True(loEscuchando.WaitOne(20000), "El servidor de la pasarela no arranca");
+            loProceso.OutputDataReceived += (o, e) => { if (e.Data != null && e.Data.Contains("127.0.0.1:" + pnPuerto + "/")) loEscuchando.Set(); };
+            loProceso.Start();
+            loProceso.BeginOutputReadLine();
+            Assert.True(loEscuchando.WaitOne(20000), psExe + " no arranca");
+            return loProceso;
         }
 
         public static int PuertoLibre()
