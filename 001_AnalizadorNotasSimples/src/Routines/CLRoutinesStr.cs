@@ -26,9 +26,10 @@ namespace AnalizadorNotasSimples.Routines
         private static readonly char[] aSeparadoresPalabras = { ' ', '\t', '\v', '\n', '\r', '\f' };
 
         /// <summary>
-        /// Characters that may appear inside a figure, as in "1.234,50", "1/3" or "12'5".
+        /// Characters that may appear inside a figure, as in "1.234,50", "1/3" or "12'5":
+        /// CONST.Tokens_CaracteresEspecialesEnNumero.
         /// </summary>
-        private const string sSeparadoresCifra = ".,'/\\";
+        private static readonly string sSeparadoresCifra = String.Concat(CONST.Tokens_CaracteresEspecialesEnNumero());
 
         /// <summary>
         /// Signs that may close a figure, as in "50%", "100€", "3º" or "1ª".
@@ -512,7 +513,7 @@ namespace AnalizadorNotasSimples.Routines
         public static string ExtraePalabras(string psTexto, Int32 pnPalabras)
         {
             string[] laPalabras = DivideTextoEnPalabras(psTexto);
-            if (laPalabras == null || pnPalabras <= 0) return "";
+            if (laPalabras == null) return "";
 
             string lsTexto = "";
             for (int i = Math.Max(laPalabras.Length - pnPalabras, 0); i < laPalabras.Length; i++) lsTexto = lsTexto + " " + laPalabras[i];
@@ -550,7 +551,7 @@ namespace AnalizadorNotasSimples.Routines
         {
             string lsResto = "";
             string lsDelimitador = "";
-            return TextoHastaDelimitador(psTexto, ref lsResto, ref lsDelimitador, paDelimitadores);
+            return CortaEnDelimitador(psTexto, ref lsResto, ref lsDelimitador, paDelimitadores, false);
         }
 
         /// <summary>
@@ -560,7 +561,7 @@ namespace AnalizadorNotasSimples.Routines
         public static string TextoHastaDelimitador(string psTexto, ref string psResto)
         {
             string lsDelimitador = "";
-            return TextoHastaDelimitador(psTexto, ref psResto, ref lsDelimitador, null);
+            return CortaEnDelimitador(psTexto, ref psResto, ref lsDelimitador, null, false);
         }
 
         /// <summary>
@@ -569,22 +570,30 @@ namespace AnalizadorNotasSimples.Routines
         /// </summary>
         public static string TextoHastaDelimitador(string psTexto, ref string psResto, ref string psDelimitador)
         {
-            return TextoHastaDelimitador(psTexto, ref psResto, ref psDelimitador, null);
+            return CortaEnDelimitador(psTexto, ref psResto, ref psDelimitador, null, false);
         }
 
-        private static string TextoHastaDelimitador(string psTexto, ref string psResto, ref string psDelimitador, char[] paDelimitadores)
+        /// <summary>
+        /// Cuts the trimmed text at its first delimiter (or, with pbUltimo, its last one) and
+        /// returns the part before it (with pbUltimo, the part after it); psOtraParte gets the
+        /// other part and psDelimitador the delimiter. Without a delimiter the whole text is
+        /// returned and both are "".
+        /// </summary>
+        private static string CortaEnDelimitador(string psTexto, ref string psOtraParte, ref string psDelimitador, char[] paDelimitadores, Boolean pbUltimo)
         {
             string lsTexto = psTexto.Trim();
-            int liPosicion = PosicionDelimitador(lsTexto, paDelimitadores, false);
+            int liPosicion = PosicionDelimitador(lsTexto, paDelimitadores, pbUltimo);
             if (liPosicion < 0)
             {
-                psResto = "";
+                psOtraParte = "";
                 psDelimitador = "";
                 return lsTexto;
             }
-            psResto = lsTexto.Substring(liPosicion + 1).Trim();
+            string lsAntes = lsTexto.Substring(0, liPosicion).Trim();
+            string lsDespues = lsTexto.Substring(liPosicion + 1).Trim();
+            psOtraParte = pbUltimo ? lsAntes : lsDespues;
             psDelimitador = lsTexto[liPosicion].ToString();
-            return lsTexto.Substring(0, liPosicion).Trim();
+            return pbUltimo ? lsDespues : lsAntes;
         }
 
         /// <summary>
@@ -631,7 +640,7 @@ namespace AnalizadorNotasSimples.Routines
         {
             string lsAnterior = "";
             string lsDelimitador = "";
-            return TextoDesdeDelimitador(psTexto, ref lsAnterior, ref lsDelimitador, paDelimitadores);
+            return CortaEnDelimitador(psTexto, ref lsAnterior, ref lsDelimitador, paDelimitadores, true);
         }
 
         /// <summary>
@@ -641,7 +650,7 @@ namespace AnalizadorNotasSimples.Routines
         public static string TextoDesdeDelimitador(string psTexto, ref string psAnterior)
         {
             string lsDelimitador = "";
-            return TextoDesdeDelimitador(psTexto, ref psAnterior, ref lsDelimitador, null);
+            return CortaEnDelimitador(psTexto, ref psAnterior, ref lsDelimitador, null, true);
         }
 
         /// <summary>
@@ -650,22 +659,7 @@ namespace AnalizadorNotasSimples.Routines
         /// </summary>
         public static string TextoDesdeDelimitador(string psTexto, ref string psAnterior, ref string psDelimitador)
         {
-            return TextoDesdeDelimitador(psTexto, ref psAnterior, ref psDelimitador, null);
-        }
-
-        private static string TextoDesdeDelimitador(string psTexto, ref string psAnterior, ref string psDelimitador, char[] paDelimitadores)
-        {
-            string lsTexto = psTexto.Trim();
-            int liPosicion = PosicionDelimitador(lsTexto, paDelimitadores, true);
-            if (liPosicion < 0)
-            {
-                psAnterior = "";
-                psDelimitador = "";
-                return lsTexto;
-            }
-            psAnterior = lsTexto.Substring(0, liPosicion).Trim();
-            psDelimitador = lsTexto[liPosicion].ToString();
-            return lsTexto.Substring(liPosicion + 1).Trim();
+            return CortaEnDelimitador(psTexto, ref psAnterior, ref psDelimitador, null, true);
         }
 
         /// <summary>
@@ -766,10 +760,9 @@ namespace AnalizadorNotasSimples.Routines
             if (liFin <= 0)
             {
                 if (!pbNumerosEnLetra) return "";
-                string lsPalabraResto = "";
-                string lsPalabra = PrimeraPalabra(lsTexto, ref lsPalabraResto);
+                string lsPalabra = PrimeraPalabra(lsTexto);
                 if (!EsNumeroEnLetra(EliminaCaracteresNoAlfaNumericosInicioFin(lsPalabra))) return "";
-                liFin = lsTexto.IndexOf(lsPalabra) + lsPalabra.Length;
+                liFin = lsPalabra.Length;
                 while (liFin > 0 && !AlfaNumerico(lsTexto[liFin - 1])) liFin--;
             }
 
@@ -779,8 +772,7 @@ namespace AnalizadorNotasSimples.Routines
                 string lsSiguiente = lsTexto.Substring(liFin);
                 string lsConector = PrimeraPalabra(lsSiguiente);
                 if (!FormaParteDeUnNumero(lsConector)) break;
-                int liConector = liFin + lsSiguiente.IndexOf(lsConector) + lsConector.Length;
-                int liInicio = liConector;
+                int liInicio = liFin + lsSiguiente.IndexOf(lsConector) + lsConector.Length;
                 while (liInicio < lsTexto.Length && Char.IsWhiteSpace(lsTexto[liInicio])) liInicio++;
                 int liFinSiguiente = FinDeCifra(lsTexto, liInicio);
                 if (liFinSiguiente <= liInicio) break;
@@ -844,7 +836,6 @@ namespace AnalizadorNotasSimples.Routines
         {
             psNumero = "";
             string lsTexto = EliminaCaracteresNoAlfaNumericosInicio(psTexto);
-            if (lsTexto == "") return false;
 
             List<string> loPalabras = new List<string>();
             List<int> loInicios = new List<int>();
@@ -954,17 +945,7 @@ namespace AnalizadorNotasSimples.Routines
             loTokens.Sort((a, b) => b.Length.CompareTo(a.Length));
 
             string lsTexto = psTexto.Trim();
-            if (pePosicion == ePosicion.Todo)
-            {
-                string lsToken = "";
-                int liPosicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsTexto, loTokens, ref lsToken);
-                while (liPosicion >= 0 && lsToken != "")
-                {
-                    lsTexto = (lsTexto.Substring(0, liPosicion) + " " + lsTexto.Substring(liPosicion + lsToken.Length)).Trim();
-                    liPosicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsTexto, loTokens, ref lsToken);
-                }
-                return Reemplazar(lsTexto, "  ", " ").Trim(aPuntuacionClausula);
-            }
+            if (pePosicion == ePosicion.Todo) return QuitaPalabrasDeLista(lsTexto, loTokens).Trim(aPuntuacionClausula);
 
             Boolean lbQuitado = true;
             while (lbQuitado && lsTexto != "")
@@ -982,8 +963,7 @@ namespace AnalizadorNotasSimples.Routines
                     {
                         int i = 0;
                         while (i < lsNormal.Length && !AlfaNumerico(lsNormal[i])) i++;
-                        if (lsNormal.Length - i >= lsToken.Length && String.CompareOrdinal(lsNormal, i, lsToken, 0, lsToken.Length) == 0 &&
-                            (i + lsToken.Length == lsNormal.Length || !(AlfaNumerico(lsToken[lsToken.Length - 1]) && AlfaNumerico(lsNormal[i + lsToken.Length]))))
+                        if (EmpiezaToken(lsNormal, i, lsToken, true))
                         {
                             lsTexto = lsTexto.Substring(i + lsToken.Length).TrimStart(aPuntuacionClausula);
                             lbQuitado = true;
@@ -1081,7 +1061,6 @@ namespace AnalizadorNotasSimples.Routines
                     pnPosicion = liPosicion;
                     return true;
                 }
-                if (liPosicion + 1 >= lsTexto.Length) break;
                 liPosicion = lsTexto.IndexOf(lsBuscado, liPosicion + 1, StringComparison.Ordinal);
             }
             return false;
@@ -1197,8 +1176,8 @@ namespace AnalizadorNotasSimples.Routines
         }
 
         /// <summary>
-        /// True when the word closes a clause: it ends in ',', ';', ':' or '.' after a letter or
-        /// digit.
+        /// True when the word closes a clause: it has more than one character and ends in ',', ';',
+        /// ':' or '.'.
         /// </summary>
         private static Boolean CierraClausula(string psPalabra)
         {
@@ -1717,7 +1696,6 @@ namespace AnalizadorNotasSimples.Routines
             if (EsUnaFechaEnCifras(lsTexto)) return true;
 
             string[] laPalabras = DivideTextoEnPalabras(lsTexto);
-            if (laPalabras == null) return false;
             List<string> loMeses = (poMeses == null) ? CONST.Tokens_Meses() : poMeses;
             List<string> loPalabrasFecha = UneListas(CONST.Tokens_PalabrasEnFechas(), CONST.Tokens_PermitidosEnFechas());
 
@@ -1840,12 +1818,7 @@ namespace AnalizadorNotasSimples.Routines
         public static string FormateaPorcentaje(string psTexto)
         {
             string lsTexto = FormateaNumero(psTexto);
-            if (lsTexto != "" && ContieneNumeros(lsTexto))
-            {
-                string lsToken = "";
-                int liPosicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsTexto, CONST.Tokens_PorCiento(), ref lsToken);
-                if (!(liPosicion >= 0 && lsToken != "") && lsTexto.IndexOf(CONST.cPOR_CIENTO) < 0) lsTexto = lsTexto + CONST.sPOR_CIENTO;
-            }
+            if (ContieneNumeros(lsTexto) && !ContieneTokens(lsTexto, CONST.Tokens_PorCiento())) lsTexto = lsTexto + CONST.sPOR_CIENTO;
             return lsTexto;
         }
 
@@ -1899,8 +1872,7 @@ namespace AnalizadorNotasSimples.Routines
             foreach (char lcCaracter in psTexto)
             {
                 if (lcCaracter == (char)19) liNivelCodigo++;
-                else if (lcCaracter == (char)20) { if (liNivelCodigo > 0) liNivelCodigo--; }
-                else if (lcCaracter == (char)21) { if (liNivelCodigo > 0) liNivelCodigo--; }
+                else if (lcCaracter == (char)20 || lcCaracter == (char)21) { if (liNivelCodigo > 0) liNivelCodigo--; }
                 else if (liNivelCodigo == 0) loTexto.Append(lcCaracter);
             }
             return loTexto.ToString();
