@@ -1808,6 +1808,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                 if (sTexto != "")
                 {
+                    string sTextoTitular = sTexto;
                     //Obtenemos el DNI viniendo del nombre
                     if (poTitular.DNI == "")
                         CAnalizadorTitulares.BuscaTitularesDNI(sTexto, poTitular);
@@ -1886,7 +1887,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                     //Buscamos el DNI quitando los tipos de titular
                     if (poTitular.DNI == "")
-                        CAnalizadorTitulares.BuscaTitularesDNISinEtiquetas(sTexto, poTitular);
+                        CAnalizadorTitulares.BuscaTitularesDNISinEtiquetas(sTextoTitular, poTitular);
                 }
 
                 // The owner is added only if the coherence check passes. pbMirarAnterior is passed
