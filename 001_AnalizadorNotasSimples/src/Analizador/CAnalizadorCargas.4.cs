@@ -426,8 +426,8 @@ namespace AnalizadorNotasSimples.Analizador
                 else
                 {
                     // For the second set of easement tokens, a match counts only if the word right
-                    // after the token is in the allowed list. This stops loose uses of the word
-                    // from being taken as an easement.
+                    // after the token is in the allowed list, or if the token starts the text. This
+                    // stops loose uses of the word from being taken as an easement.
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                             TokensSeccionCargas_EsServidumbre2(),
                             ref sAux1,
@@ -444,7 +444,7 @@ namespace AnalizadorNotasSimples.Analizador
                             psTipoCarga = Literales.Default.CONST_TIPO_CARGA_SERVIDUMBRES;
                         }
                     }
-                    else
+                    if (psTipoCarga == "")
                     {
                         // alguna carga viene sin identificación de tipo: "SERVIDUMBRE DE PASO Y SERVICIO BA APROBADA EN".
                         // b) Si el token de 'servidumbre' está en la posición inicial de la CADENA, o bien está a continuación del 3er tabulador de la cadena, asumo que es una carga de tipo servidumbre.
