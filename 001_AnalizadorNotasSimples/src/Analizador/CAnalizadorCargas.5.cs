@@ -63,10 +63,8 @@ namespace AnalizadorNotasSimples.Analizador
                 // Hacemos la siguiente comprobación para guardar ese importe correctamente
                 if (lnInicioTags >= 0 && lsTag2 != "")
                 {
-                    // Starts after the "ImporteDe" tag, but the offset added is the position of
-                    // the plain "Importe" token, so the slice depends on both searches having
-                    // matched near the same place.
-                    string psTextoPrueba = psTextoCarga.Substring(lnInicioImporte + lsTag2.Length);
+                    // Starts right after the "ImporteDe" tag.
+                    string psTextoPrueba = psTextoCarga.Substring(lnInicioTags + lsTag2.Length);
                     string psTextoTag = "";
 
                     // Only the first "respondiendo" marker counts; the amount is read from the
