@@ -323,6 +323,7 @@ namespace AnalizadorNotasSimples.Analizador
                                                                            ref lsTokenPartir,
                                                                            eDescartarConsecutivos.NoDescartarConsecutivos,
                                                                            pnPosicionInicial);
+            int lnPosicionPlazo = lnPosicion;
 
             if ((lnPosicion >= 0) && (lsTokenPartir != ""))
             {
@@ -447,18 +448,18 @@ namespace AnalizadorNotasSimples.Analizador
                                                                                         TokensSeccionCargas_Plazo(),
                                                                                         ref lsTokenPartir,
                                                                                         eDescartarConsecutivos.NoDescartarConsecutivos,
-                                                                                        lnPosicion + 1);
+                                                                                        lnPosicionPlazo + 1);
                 if (lnPosicionSiguiente > 0)
-                    lsDevolver = ExtraeDatosCargaPlazo(psTextoCarga, lnPosicion + 1);
+                    lsDevolver = ExtraeDatosCargaPlazo(psTextoCarga, lnPosicionPlazo + 1);
                 else
                 {
                     lnPosicionSiguiente = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(psTextoCarga,
                                                                                         TokensSeccionCargas_PlazoAdicional(),
                                                                                         ref lsTokenPartir,
                                                                                         eDescartarConsecutivos.NoDescartarConsecutivos,
-                                                                                        lnPosicion + 1);
+                                                                                        lnPosicionPlazo + 1);
                     if (lnPosicionSiguiente > 0)
-                        lsDevolver = ExtraeDatosCargaPlazo(psTextoCarga, lnPosicion + 1);
+                        lsDevolver = ExtraeDatosCargaPlazo(psTextoCarga, lnPosicionPlazo + 1);
                 }
             }
 
