@@ -179,13 +179,15 @@ namespace AnalizadorNotasSimples.Analizador
                             psNumeroProcedimiento = lsResultado;
                             if (lsResto == "")
                                 lsResto = lsTextoToken;
-                            // This break leaves the while loop for the current token only; the
-                            // foreach goes on with the remaining tokens.
+                            // This break leaves the while loop; the foreach then stops too, so
+                            // the first number found is kept.
                             break;
                         }
                         ip = CLRoutinesGeneral.BuscaTokenEnCadena(lsTextoToken, lsToken, ref lsTokenEncontrado,
                                                     eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                     }
+                    if (psNumeroProcedimiento != "")
+                        break;
                 }
             }
 
