@@ -674,7 +674,7 @@ namespace AnalizadorNotasSimples.Analizador
                 olstTokens.Add("IMPORT INTERESSOS ANUAL");
 
                 olstTokens.Add("INTERESSOS ORDINARIS");
-                olstTokens.Add("INTERES ANY");
+                olstTokens.Add("INTERES ORDINARI");
                 olstTokens.Add("INTERESSOS REMUNERATORIS");
                 olstTokens.Add("INTERES REMUNERATORI");
 
