@@ -924,16 +924,16 @@ namespace AnalizadorNotasSimples.Analizador
         // Descripción de la finca sin los linderos, limitada al máximo de caracteres.
         private static string DescripcionFincaSinLinderos(string psSeccionFinca)
         {
-            string lsTexto = "";
+            string lsTexto = psSeccionFinca;
             int lnInicio = 0;
             int lnFin = 0;
             CAnalizadorFinca.PosicionLinderos(psSeccionFinca, ref lnInicio, ref lnFin);
             if (lnInicio > 0)
             {
                 lsTexto = psSeccionFinca.Substring(0, lnInicio) + " " + psSeccionFinca.Substring(lnFin);
-                if (lsTexto.Length > Constantes.Configuracion.Default.CONST_MAXIMO_CARACTERES_DESCRIPCION_FINCA_PARA_REGISTRALES)
-                    lsTexto = lsTexto.Substring(0, Constantes.Configuracion.Default.CONST_MAXIMO_CARACTERES_DESCRIPCION_FINCA_PARA_REGISTRALES);
             }
+            if (lsTexto.Length > Constantes.Configuracion.Default.CONST_MAXIMO_CARACTERES_DESCRIPCION_FINCA_PARA_REGISTRALES)
+                lsTexto = lsTexto.Substring(0, Constantes.Configuracion.Default.CONST_MAXIMO_CARACTERES_DESCRIPCION_FINCA_PARA_REGISTRALES);
             return lsTexto;
         }
 
