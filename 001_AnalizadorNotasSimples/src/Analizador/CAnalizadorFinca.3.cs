@@ -376,8 +376,8 @@ namespace AnalizadorNotasSimples.Analizador
 
             if (_tokens.Count == 0)
             {
-                _tokens.Add("KILOMTETRO:");
-                _tokens.Add("KILOMTETRO");
+                _tokens.Add("KILOMETRO:");
+                _tokens.Add("KILOMETRO");
                 _tokens.Add("KM.:");
                 _tokens.Add("KM:");
                 _tokens.Add("KM.");

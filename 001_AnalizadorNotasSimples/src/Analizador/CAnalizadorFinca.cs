@@ -396,10 +396,8 @@ namespace AnalizadorNotasSimples.Analizador
                 oTokens.Add("PUERTA");
                 oTokens.Add("LETRA:");
                 oTokens.Add("LETRA");
-                // "KILOMTETRO" is kept exactly as written. Matching depends on the text only, so
-                // changing the spelling changes which text matches.
-                oTokens.Add("KILOMTETRO:");                
-                oTokens.Add("KILOMTETRO");  
+                oTokens.Add("KILOMETRO:");                
+                oTokens.Add("KILOMETRO");  
                 oTokens.Add("KM.:");
                 oTokens.Add("KM:");
                 oTokens.Add("KM.");
@@ -656,8 +654,6 @@ namespace AnalizadorNotasSimples.Analizador
                 oTokens.Add("PROVINCIA");
                 oTokens.Add("MUNICIPIO");
                 oTokens.Add("NUMERO");
-                // This list spells "KILOMETRO", unlike the full delimiter list, so each list
-                // matches only its own spelling.
                 oTokens.Add("KILOMETRO");
                 oTokens.Add("BLOQUE");
                 oTokens.Add("PORTAL");
