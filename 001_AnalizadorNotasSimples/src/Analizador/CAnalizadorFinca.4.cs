@@ -64,7 +64,7 @@ namespace AnalizadorNotasSimples.Analizador
                 aTokensSeccionFinca_LinderosEste.Add("L'EST:");
                 aTokensSeccionFinca_LinderosEste.Add("L'EST");
                 aTokensSeccionFinca_LinderosEste.Add("EST:");
-                aTokensSeccionFinca_LinderosEste.Add("AQUEST,");
+                aTokensSeccionFinca_LinderosEste.Add("EST,");
                 aTokensSeccionFinca_LinderosEste.Add("I DRETA:");
                 aTokensSeccionFinca_LinderosEste.Add("I DRETA");
                 aTokensSeccionFinca_LinderosEste.Add("IA LA DRETA:");
