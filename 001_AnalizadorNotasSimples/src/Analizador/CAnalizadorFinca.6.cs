@@ -46,10 +46,9 @@ namespace AnalizadorNotasSimples.Analizador
                 // Only the part up to the first delimiter is checked for a garage token, so a
                 // garage mention later in the text does not discard the address.
                 string lsPosibleTipoVia = CLRoutinesStr.TextoHastaDelimitador(lsSinGaraje, null);
-                // This call reuses lnIndicePrimeraAparicion. When a garage token is found, the
-                // next search starts from the garage token's position plus the street-type token's
-                // length, not from the first street-type match.
-                lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsPosibleTipoVia, CONST.Tokens_Garaje(), ref lsGaraje, eDescartarConsecutivos.NoDescartarConsecutivos);
+                // Only the garage token found is needed, not its position. When a garage token is
+                // found, the next search starts just past the first street-type match.
+                CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsPosibleTipoVia, CONST.Tokens_Garaje(), ref lsGaraje, eDescartarConsecutivos.NoDescartarConsecutivos);
                 // No garage token means the first street-type match is accepted as the address.
                 if (lsGaraje == "")
                 {
