@@ -220,8 +220,8 @@ namespace AnalizadorNotasSimples.Analizador
                 oTokens.Add("DIRECCIO");
                 oTokens.Add("LOCALITZACIO");
                 oTokens.Add("SITUAT EN");
-                oTokens.Add("INDARS:");
-                oTokens.Add("INDARS");
+                oTokens.Add("LINDARS:");
+                oTokens.Add("LINDARS");
                 oTokens.Add("LINDA AMB:");
                 oTokens.Add("LINDA AMB");
                 oTokens.Add("CONTIGU:");
