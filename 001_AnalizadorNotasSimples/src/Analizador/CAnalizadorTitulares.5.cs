@@ -579,6 +579,7 @@ namespace AnalizadorNotasSimples.Analizador
 
 				// Tienene que haber encontrado tres tokens (alta y baja son opcionales) y que ningún caracter más de los tokens encontrados
 				if (lnTokens >= 3 || (lnTokens >= 2 && lsParrafo == "")) {
+					pnPosicionSecuencia = int.MaxValue;
 					if (lnPosTitular > 0) {
 						if (lnPosTitular < pnPosicionSecuencia) pnPosicionSecuencia = lnPosTitular + lsToken.Length;
 					}
@@ -606,6 +607,8 @@ namespace AnalizadorNotasSimples.Analizador
 					if (lnPosBaja > 0) {
 						if (lnPosBaja < pnPosicionSecuencia) pnPosicionSecuencia = lnPosBaja + lsTokenBaja.Length;
 					}
+
+					if (pnPosicionSecuencia == int.MaxValue) pnPosicionSecuencia = 0;
 
 					lbResultado = true;
 				}
