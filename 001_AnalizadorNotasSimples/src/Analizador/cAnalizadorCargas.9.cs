@@ -472,7 +472,6 @@ namespace AnalizadorNotasSimples.Analizador
             // one here, and Tipo does not.
             int liNumCamposInformados = 0;
             if (poOtras.Beneficiario != "") liNumCamposInformados++;
-            if (poOtras.Beneficiario != "") liNumCamposInformados++;
             if (poOtras.Importe != "") liNumCamposInformados++;
             if (poOtras.Moneda != "") liNumCamposInformados++;
             if (poOtras.ValorCompra != "") liNumCamposInformados++;
