@@ -80,6 +80,7 @@ namespace AnalizadorNotasSimples.Routines
                 // Starts a fresh page after each image so pages do not overlap at the origin.
                 documento.NewPage();
             }
+            bitmap.Dispose();
 
 
             documento.Close();
