@@ -31,6 +31,11 @@ namespace Microsoft.Office.Interop.Word
         wdStory = 6
     }
 
+    public enum WdMovementType
+    {
+        wdMove = 0
+    }
+
     public enum WdGoToItem
     {
         wdGoToPage = 1

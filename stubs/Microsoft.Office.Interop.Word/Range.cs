@@ -142,37 +142,25 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// Mueve el inicio Count unidades (1 si falta), hacia delante o hacia atrás; devuelve
-        /// cuántas ha movido.
+        /// Va al principio de la unidad en que empieza la selección, como HomeKey.
         /// </summary>
-        public int MoveStart(ref object Unit, ref object Count)
+        public int StartOf(ref object Unit, ref object Extend)
         {
-            int lnMovidas = 0;
-            for (int lnPendientes = Cuenta(Count); lnPendientes != 0; lnPendientes -= Math.Sign(lnPendientes), lnMovidas++)
-            {
-                int lnPosicion = lnPendientes > 0 ? FinUnidad(nInicio, (WdUnits)Unit) : InicioUnidad(Math.Max(0, nInicio - 1), (WdUnits)Unit);
-                if (lnPosicion == nInicio)
-                    break;
-                Start = lnPosicion;
-            }
-            return lnMovidas;
+            return HomeKey(ref Unit, ref Extend);
         }
 
         /// <summary>
-        /// Mueve el fin Count unidades (1 si falta), hacia delante o hacia atrás; devuelve
-        /// cuántas ha movido.
+        /// Va al final de la unidad en que acaba la selección, detrás de su marca de fin; con
+        /// Extend true (o 1) solo mueve el fin.
         /// </summary>
-        public int MoveEnd(ref object Unit, ref object Count)
+        public int EndOf(ref object Unit, ref object Extend)
         {
-            int lnMovidas = 0;
-            for (int lnPendientes = Cuenta(Count); lnPendientes != 0; lnPendientes -= Math.Sign(lnPendientes), lnMovidas++)
-            {
-                int lnPosicion = lnPendientes > 0 ? FinUnidad(nFin, (WdUnits)Unit) : InicioUnidad(Math.Max(0, nFin - 1), (WdUnits)Unit);
-                if (lnPosicion == nFin)
-                    break;
-                End = lnPosicion;
-            }
-            return lnMovidas;
+            int lnPosicion = FinUnidad(nFin, (WdUnits)Unit);
+            int lnMovido = lnPosicion - nFin;
+            nFin = lnPosicion;
+            if (!Extiende(Extend))
+                nInicio = lnPosicion;
+            return lnMovido;
         }
 
         /// <summary>

@@ -186,8 +186,8 @@ namespace AnalizadorNotasSimples.WordApplication
         }
 
         /// <summary>
-        /// Quits with false so Word closes without saving any open documents; oApplication is not
-        /// cleared, so Dispose can still reach it afterwards.
+        /// Quits with false so Word closes without saving any open documents; oApplication is
+        /// cleared, so a later Dispose does not touch the closed Word.
         /// </summary>
         public void CerrarWord()
         {
@@ -195,6 +195,8 @@ namespace AnalizadorNotasSimples.WordApplication
             {
                 object objFalse = false;
                 oApplication.Quit(ref objFalse);
+                oApplication = null;
+                oDocument = null;
             }
         }
 
@@ -234,7 +236,7 @@ namespace AnalizadorNotasSimples.WordApplication
                 }
                 catch
                 {
-                    oDocument = DocumentoActivo;
+                    CLRoutinesStr.AnadirError(CLRoutinesStr.TituloError("AbreDocumento") + Default.ERROR_ACTIVANDO_WORD);
                 }
             }
         }
@@ -434,11 +436,10 @@ namespace AnalizadorNotasSimples.WordApplication
             {
                 object Unit, Count;
                 Unit = WdUnits.wdParagraph;
-                // MoveStart and MoveEnd with a count of 1 move only that end of the selection
-                // forward by one paragraph, which can extend the selection instead of just placing
-                // the cursor.
-                Count = 1;
-                oSel.MoveStart(ref Unit, ref Count);
+                // StartOf and EndOf with wdMove place the cursor at that end of the current
+                // paragraph without extending the selection.
+                Count = WdMovementType.wdMove;
+                oSel.StartOf(ref Unit, ref Count);
             }
         }
 
@@ -449,8 +450,8 @@ namespace AnalizadorNotasSimples.WordApplication
             {
                 object Unit, Count;
                 Unit = WdUnits.wdParagraph;
-                Count = 1;
-                oSel.MoveEnd(ref Unit, ref Count);
+                Count = WdMovementType.wdMove;
+                oSel.EndOf(ref Unit, ref Count);
             }
         }
 
