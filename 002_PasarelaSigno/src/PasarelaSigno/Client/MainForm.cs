@@ -84,7 +84,15 @@ namespace PasarelaSigno.Client {
 			//
 			// Make sure the input file dialog opens in the right directory.
 			//
-			InputFileDialog.InitialDirectory = Path.GetFullPath(InputFileTextBox.Text);
+			string initialPath = InputFileTextBox.Text;
+			if (File.Exists(initialPath))
+			{
+				initialPath = Path.GetDirectoryName(Path.GetFullPath(initialPath));
+			}
+			if (Directory.Exists(initialPath))
+			{
+				InputFileDialog.InitialDirectory = Path.GetFullPath(initialPath);
+			}
 			
 			//
 			// Show the input file selection dialog
