@@ -199,6 +199,19 @@ namespace Tests.Analizador
             Assert.Equal(new[] { "33,33", "33,33", "33,33" }, new[] { loParticipaciones[0].InnerText, loParticipaciones[1].InnerText, loParticipaciones[2].InnerText });
         }
 
+        /// <summary>
+        /// Un DNI sin etiqueta detrás del título del titular se busca en todo el texto del titular.
+        /// </summary>
+        [Fact]
+        public void Titulares_DNISinEtiquetaTrasElTitulo()
+        {
+            XmlDocument loXml = AnalizaTexto(sCabecera +
+                "DOÑA MARÍA GARCÍA LÓPEZ, titular del 100,00% del pleno dominio por título de compraventa, 12345678Z.\n");
+
+            Assert.Equal(new[] { "MARIA GARCIA LOPEZ", "12345678Z" },
+                Valores(loXml, "/NotaSimple/Titulares/Titular/", "NombreCompleto", "DNI"));
+        }
+
         #endregion
 
         #region Reglas de las cargas
@@ -239,6 +252,21 @@ namespace Tests.Analizador
                 Valores(loXml, "/NotaSimple/Cargas/Carga[1]/", "TipoCarga", "Embargo/Beneficiario", "Embargo/Principal", "Embargo/RecargoApremio", "Embargo/LetraAnotacion"));
             Assert.Equal(new[] { "SERVIDUMBRES", "SERVIDUMBRE DE PASO", "FINCA NUMERO 12346" },
                 Valores(loXml, "/NotaSimple/Cargas/Carga[2]/", "TipoCarga", "Servidumbre/TipoServidumbre", "Servidumbre/Beneficiario"));
+        }
+
+        /// <summary>
+        /// Un embargo del que responde la finca por menos toma ese importe como principal, y de
+        /// varios números de procedimiento el primero.
+        /// </summary>
+        [Fact]
+        public void Cargas_EmbargoRespondiendoLaFincaYPrimerNumeroDeProcedimiento()
+        {
+            XmlDocument loXml = AnalizaTexto(sCabecera + sTitular + "CARGAS\n" +
+                "ANOTACIÓN PREVENTIVA DE EMBARGO letra A, a favor de BANCO EJEMPLO, S.A., en reclamación de 12.000,00 euros de principal, " +
+                "respondiendo la finca de 10.000,00 euros, procedimiento 123/2020, expediente 456/2021, según mandamiento de fecha 5 de mayo de 2020.\n");
+
+            Assert.Equal(new[] { "10000 EUROS", "123/2020" },
+                Valores(loXml, "/NotaSimple/Cargas/Carga/Embargo/", "Principal", "NumeroProcedimiento"));
         }
 
         /// <summary>

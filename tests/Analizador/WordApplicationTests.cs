@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using AnalizadorNotasSimples;
 using AnalizadorNotasSimples.Routines;
 using AnalizadorNotasSimples.WordApplication;
 using Xunit;
@@ -44,6 +45,35 @@ namespace Tests.Analizador
             {
                 loWord.Dispose();
                 File.Delete(lsFichero);
+            }
+        }
+
+        /// <summary>
+        /// Un documento que Word no puede abrir deja anotado el error, y el documento con que se
+        /// trabajaba sigue siendo el mismo aunque otro esté activo.
+        /// </summary>
+        [Fact]
+        public void DocumentoQueNoSeAbre_DaErrorYNoTomaElActivo()
+        {
+            string lsFichero = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            string lsDanado = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
+            File.WriteAllText(lsFichero, "NOTA SIMPLE\n");
+            File.WriteAllText(lsDanado, "PK dañado");
+            CAnalizadorNotasSimples.sErrores = null;
+            CLWordApplication loWord = new CLWordApplication(true, lsFichero);
+            try
+            {
+                loWord.NuevoDocumento(new List<string> { "OTRO DOCUMENTO" });
+                loWord.AbreDocumento(lsDanado);
+
+                Assert.Equal(lsFichero, loWord.oDocument.FullName);
+                Assert.Contains(CAnalizadorNotasSimples.sErrores, lsError => lsError.StartsWith(CLRoutinesStr.TituloError("AbreDocumento")));
+            }
+            finally
+            {
+                loWord.Dispose();
+                File.Delete(lsFichero);
+                File.Delete(lsDanado);
             }
         }
     }
