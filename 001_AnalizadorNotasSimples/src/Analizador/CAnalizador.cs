@@ -1816,7 +1816,7 @@ namespace AnalizadorNotasSimples.Analizador
                     //Obtenemos los datos de títulos del titular
                     NotaSimpleTitularTitulo oUltimoTitulo = new NotaSimpleTitularTitulo();
                     // The first title starts from data already on the owner. Later titles start
-                    // empty (1761).
+                    // empty.
                     CAnalizadorTitulares.CopiaTitulo(poTitular, oUltimoTitulo);
 
                     // Each pass handles one title and continues with the text after it

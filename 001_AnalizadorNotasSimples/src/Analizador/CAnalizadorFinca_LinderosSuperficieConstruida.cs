@@ -43,8 +43,8 @@ namespace AnalizadorNotasSimples.Analizador
 
                     // Each pass removes the matched unwanted token, so the text gets shorter and
                     // the loop ends once no such token is found. Only the text before the token
-                    // and what line 46 writes to ls_linea are kept; the result of line 46 itself
-                    // is overwritten at line 47.
+                    // and what TextoHastaDelimitador writes to ls_linea are kept; the text it
+                    // returns is overwritten on the next line.
                     while (li_pos >= 0 && ls_token != "")
                     {
                         ls_texto_adicional = ls_texto.Substring(li_pos + ls_token.Length).Trim();
@@ -72,8 +72,9 @@ namespace AnalizadorNotasSimples.Analizador
 
                     li_pos = CLRoutinesGeneral.BuscaTokenEnCadena(ls_texto, TokensSeccionFinca_LinderosNorte(), ref ls_linderos_Norte_Token, eDescartarConsecutivos.NoDescartarConsecutivos);
                     // Each direction takes everything from its token to the end of the text, so it
-                    // also holds any directions written after it. The blocks from line 101 cut
-                    // that tail away, so these four searches may run in any order.
+                    // also holds any directions written after it. The cuts at the other
+                    // directions below take that tail away, so these four searches may run in any
+                    // order.
                     if (li_pos >= 0 && ls_linderos_Norte_Token != "") ls_linderos_Norte = ls_texto.Substring(li_pos + ls_linderos_Norte_Token.Length, ls_texto.Length - li_pos - ls_linderos_Norte_Token.Length).Trim();
 
                     li_pos = CLRoutinesGeneral.BuscaTokenEnCadena(ls_texto, TokensSeccionFinca_LinderosSur(), ref ls_linderos_Sur_Token, eDescartarConsecutivos.NoDescartarConsecutivos);
@@ -96,8 +97,8 @@ namespace AnalizadorNotasSimples.Analizador
                     ls_linderos_Oeste = CLRoutinesStr.TextoHastaDelimitador(ls_linderos_Oeste, new char[] { '.', ';', '\t', '\n' });
 
                     // Collapse the spaces inside each left/right dwelling phrase so the cuts below
-                    // treat it as one unit; lines 163-168 put the spaces back, so every step in
-                    // between sees only the collapsed form.
+                    // treat it as one unit; the matching loop after the cuts puts the spaces back,
+                    // so every step in between sees only the collapsed form.
                     foreach (string s in CONST.Tokens_ViviendaIzquierdaDerecha())
                     {
                         ls_linderos_Norte = ls_linderos_Norte.Replace(s, s.Replace(" ", ""));
@@ -177,7 +178,7 @@ namespace AnalizadorNotasSimples.Analizador
                             if (li_pos >= 0 && li_pos == ls_linderos_Oeste.Length - 1) ls_linderos_Oeste = ls_linderos_Oeste.Substring(0, li_pos).Trim();
                     }
 
-                    // Restores the spaces removed at lines 90-95. It must run after the cuts at
+                    // Restores the spaces removed before the cuts. It must run after the cuts at
                     // the other directions and before the clean-up calls, or the saved text would
                     // keep the collapsed phrases.
                     foreach (string s in CONST.Tokens_ViviendaIzquierdaDerecha())
@@ -348,7 +349,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                             // When the usable-area token sits inside the figure, only the part
                             // before it is the built area, and the following text is cleared so
-                            // line 328 cannot add a usable-area number to it.
+                            // ContinuacionDeNumero below cannot add a usable-area number to it.
                             if (li_pos >= 0 && ls_token != "")
                             {
                                 ls_cifras = ls_cifras.Substring(0, li_pos).Trim();
@@ -358,7 +359,7 @@ namespace AnalizadorNotasSimples.Analizador
                             else
                             {
                                 // Otherwise the following text is cut at the usable-area token, so
-                                // only the built-area continuation can be added at line 332.
+                                // only the built-area continuation can be added below.
                                 li_pos = CLRoutinesGeneral.BuscaTokenEnCadena(ls_cifras_posteriores, TokensSeccionFinca_SuperficieUtil(), ref ls_token, eDescartarConsecutivos.NoDescartarConsecutivos);
 
                                 if (li_pos >= 0 && ls_token != "") ls_cifras_posteriores = ls_cifras_posteriores.Substring(0, li_pos).Trim();
@@ -420,7 +421,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                         // With no usable-area token in the figure, a usable-area marker counts
                         // only if it is the very last word of the preceding text; any earlier
-                        // match is discarded at line 383.
+                        // match is discarded by the position check below.
                         if (ls_cifras_posteriores != "" && ls_token == "")
                         {
                             //Si en esta vuelta no contiene el token puede ser que el numero este escrito a partir del inicio. Lo comprueba e compone el numero

@@ -16,8 +16,8 @@ namespace AnalizadorNotasSimples.Analizador
         {
             List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_NOMBRE_PROHIBIDO, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
             // Defaults are used only when the main token file has no entries for this section. Any
-            // non-empty section replaces the whole built-in list, including the delimiters added
-            // at line 19.
+            // non-empty section replaces the whole built-in list, including the name delimiters
+            // that start it.
             if (Res.Count == 0)
             {
                 Res = TokensSeccionTitulares_DelimitadoresNombre();
@@ -473,7 +473,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// <summary>
         /// Names of ownership-right types as they appear in the text. Each Spanish entry has a
         /// Catalan counterpart. Every entry here except "TOTAL FINCA" also needs a matching branch
-        /// at line 522, or it is returned unmapped.
+        /// in Conversor_TokensSeccionTitulares_Participacion, or it is returned unmapped.
         /// </summary>
         private static List<string> TokensSeccionTitulares_Participacion()
         {
@@ -544,7 +544,8 @@ namespace AnalizadorNotasSimples.Analizador
         }
         /// <summary>
         /// Returns "" for any enum value that has no case below. The caller relies on that empty
-        /// result together with the check at line 536.
+        /// result together with its empty-result check in
+        /// Conversor_TokensSeccionTitulares_Participacion.
         /// </summary>
         private static string Conversor_TokensSeccionTitulares_ParticipacionEtiqueta(Routines.eTipoParticipacion peTipoParticipacion)
         {
