@@ -22,15 +22,7 @@ namespace AnalizadorNotasSimples.WordApplication
 
         private Application oApplication
         {
-            get
-            {
-                Application oApplication = null;
-
-                if (FoApplication != null)
-                    oApplication = FoApplication;
-
-                return oApplication;
-            }
+            get { return FoApplication; }
             set { FoApplication = value; }
         }
 
@@ -266,10 +258,10 @@ namespace AnalizadorNotasSimples.WordApplication
             {
                 int nContador = 1;
                 oApplication.Visible = true;
-                Object o_Type = Type.Missing, o_NewTemplate = Type.Missing;
-                Object NewTemplate = WdNewDocumentType.wdNewBlankDocument;
+                Object Template = Type.Missing, NewTemplate = Type.Missing;
+                Object DocumentType = WdNewDocumentType.wdNewBlankDocument;
                 Object Visible = Type.Missing;
-                oApplication.Documents.Add(ref o_Type, ref o_NewTemplate, ref NewTemplate, ref Visible);
+                oApplication.Documents.Add(ref Template, ref NewTemplate, ref DocumentType, ref Visible);
 
 
                 foreach (var sTexto in psPaginas)
@@ -384,10 +376,10 @@ namespace AnalizadorNotasSimples.WordApplication
             Selection oSel = Seleccion;
             if (oSel != null)
             {
-                object Unit, Count;
+                object Unit, Extend;
                 Unit = WdUnits.wdStory;
-                Count = Type.Missing;
-                oSel.HomeKey(ref Unit, ref Count);
+                Extend = Type.Missing;
+                oSel.HomeKey(ref Unit, ref Extend);
             }
         }
 
@@ -396,10 +388,10 @@ namespace AnalizadorNotasSimples.WordApplication
             Selection oSel = Seleccion;
             if (oSel != null)
             {
-                object Unit, Count;
+                object Unit, Extend;
                 Unit = WdUnits.wdStory;
-                Count = Type.Missing;
-                oSel.EndKey(ref Unit, ref Count);
+                Extend = Type.Missing;
+                oSel.EndKey(ref Unit, ref Extend);
             }
         }
 
@@ -408,12 +400,11 @@ namespace AnalizadorNotasSimples.WordApplication
             Selection oSel = Seleccion;
             if (oSel != null)
             {
-                object Unit, Count;
+                object Unit, Extend;
                 Unit = WdUnits.wdLine;
-                // Count here carries Word's Extend argument; false moves the cursor without
-                // extending the selection.
-                Count = false;
-                oSel.HomeKey(ref Unit, ref Count);
+                // Extend false moves the cursor without extending the selection.
+                Extend = false;
+                oSel.HomeKey(ref Unit, ref Extend);
             }
         }
 
@@ -422,10 +413,10 @@ namespace AnalizadorNotasSimples.WordApplication
             Selection oSel = Seleccion;
             if (oSel != null)
             {
-                object Unit, Count;
+                object Unit, Extend;
                 Unit = WdUnits.wdLine;
-                Count = false;
-                oSel.EndKey(ref Unit, ref Count);
+                Extend = false;
+                oSel.EndKey(ref Unit, ref Extend);
             }
         }
 
@@ -434,12 +425,12 @@ namespace AnalizadorNotasSimples.WordApplication
             Selection oSel = Seleccion;
             if (oSel != null)
             {
-                object Unit, Count;
+                object Unit, Extend;
                 Unit = WdUnits.wdParagraph;
                 // StartOf and EndOf with wdMove place the cursor at that end of the current
                 // paragraph without extending the selection.
-                Count = WdMovementType.wdMove;
-                oSel.StartOf(ref Unit, ref Count);
+                Extend = WdMovementType.wdMove;
+                oSel.StartOf(ref Unit, ref Extend);
             }
         }
 
@@ -448,10 +439,10 @@ namespace AnalizadorNotasSimples.WordApplication
             Selection oSel = Seleccion;
             if (oSel != null)
             {
-                object Unit, Count;
+                object Unit, Extend;
                 Unit = WdUnits.wdParagraph;
-                Count = WdMovementType.wdMove;
-                oSel.EndOf(ref Unit, ref Count);
+                Extend = WdMovementType.wdMove;
+                oSel.EndOf(ref Unit, ref Extend);
             }
         }
 
