@@ -684,7 +684,7 @@ public class CLConversor
     {
         psValor = "";
         bool bEsta = false;
-        if (!bEsta) foreach (Mes oCantidad in oMeses) if (oCantidad.sNombre.ToUpper() == psNombre.ToUpper()) { bEsta = true; psValor = oCantidad.sValor; break; }
+        if (!bEsta) foreach (Mes oMes in oMeses) if (oMes.sNombre.ToUpper() == psNombre.ToUpper()) { bEsta = true; psValor = oMes.sValor; break; }
         return bEsta;
     }
 
@@ -1192,7 +1192,7 @@ public class CLConversor
             else
             {
                 // Prosigue
-                int nPuntos = 0;
+                int nBarras = 0;
                 int nNumeros = 0;
                 int nOtros = 0;
                 // The loop stops at the first character that is not a digit or a slash. nOtros is
@@ -1200,10 +1200,10 @@ public class CLConversor
                 foreach (char caracter in sOrigen)
                 {
                     if (CLRoutinesStr.EsUnNumero(caracter)) nNumeros += 1;                    
-                    else if (caracter == '/' || caracter == '\\') nPuntos += 1;
+                    else if (caracter == '/' || caracter == '\\') nBarras += 1;
                     else { nOtros += 1; break; }
                 }
-                if (nOtros == 0 && nNumeros > 1 && nPuntos == 1) sCadenaResultado = sOrigen; // Puede que aunque no tenga Tanto por ciento sea un porcentaje
+                if (nOtros == 0 && nNumeros > 1 && nBarras == 1) sCadenaResultado = sOrigen; // Puede que aunque no tenga Tanto por ciento sea un porcentaje
                 else
                 {
                     if (nNumeros == 0)
