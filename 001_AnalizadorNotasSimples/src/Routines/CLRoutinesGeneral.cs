@@ -49,7 +49,7 @@ namespace AnalizadorNotasSimples.Routines
                 if (lbOk && lsDNI.IndexOf('/') >= 0) lbOk = false;
                 // A run of five zeros, a '/' or a '%' marks dates, references or percentages
                 // rather than identity numbers.
-                if (lbOk && lsDNI.IndexOf("00000") >= 0) lbOk = false;
+                if (lbOk && lsDNI.IndexOf(CONST.s5CEROS) >= 0) lbOk = false;
                 if (lbOk && lsDNI.IndexOf('%') >= 0) lbOk = false;
             }
             return lbOk;
@@ -374,7 +374,7 @@ namespace AnalizadorNotasSimples.Routines
                                 int liChecksum = CLRoutinesStr.Cad_Int(lsDocumento[2]) + CLRoutinesStr.Cad_Int(psDocumento[4]) + CLRoutinesStr.Cad_Int(psDocumento[6]);
                                 for (int n = 1; n <= 4; n++)
                                 {
-                                    liChecksum = liChecksum + (((2 * CLRoutinesStr.Cad_Int(lsDocumento[(2 * n) - 1])) % 10) + (int)((2 * CLRoutinesStr.Cad_Int(lsDocumento[(2 * n) - 1])) / 10));
+                                    liChecksum = liChecksum + (((2 * CLRoutinesStr.Cad_Int(lsDocumento[(2 * n) - 1])) % 10) + ((2 * CLRoutinesStr.Cad_Int(lsDocumento[(2 * n) - 1])) / 10));
                                 }
                                 // The control value is 10 minus the last digit of the sum. A sum
                                 // of 30 gives 10, which the letter branch maps to 'J' (64 + 10)
@@ -462,7 +462,7 @@ namespace AnalizadorNotasSimples.Routines
             String lsCadena = psCadena.Trim();
             if (lsCadena != "")
             { 
-                String lsMatados = "----";
+                String lsMatados = CONST.s4GUIONES;
                 int liAux = lsCadena.IndexOf(lsMatados);
                 if (liAux >= 0) lsCadena = lsCadena.Substring(0, liAux).Trim();
             }
@@ -680,8 +680,7 @@ namespace AnalizadorNotasSimples.Routines
                 String lsAux1 = "";
                 String lsAux2 = "";
                 String lsTokenEncontrado = "";
-                List<String> llTokens = new List<String>();
-                llTokens = CLRoutinesStr.UneListas(CONST.Tokens_Monedas(), CONST.Tokens_NumerosPoliza());
+                List<String> llTokens = CLRoutinesStr.UneListas(CONST.Tokens_Monedas(), CONST.Tokens_NumerosPoliza());
                 int liIndice = BuscaTokenEnCadenaElPrimero(lsCadena, llTokens, ref lsTokenEncontrado);
                 while (liIndice >= 0 && lsTokenEncontrado != "")
                 {
@@ -1154,10 +1153,7 @@ namespace AnalizadorNotasSimples.Routines
                         String lsToken = poTokens[n]; // Es un = y no un +=
                         if (!lbEncontrado && lsToken != "" && liIndiceDesde>= 0)
                         {
-                            Int32 m = 0;
-                            Int32 m1 = -1;
-                            if (m > 0) m1 = m;
-                            m = CLRoutinesStr.QuitaAcentoMayMin(lsCadena).ToUpper().LastIndexOf(CLRoutinesStr.QuitaAcentoMayMin(lsToken).ToUpper(), liIndiceDesde);
+                            Int32 m = CLRoutinesStr.QuitaAcentoMayMin(lsCadena).ToUpper().LastIndexOf(CLRoutinesStr.QuitaAcentoMayMin(lsToken).ToUpper(), liIndiceDesde);
                             Boolean lbSeguir = true;
                             while (lbSeguir)
                             {

@@ -178,7 +178,7 @@ namespace AnalizadorNotasSimples.Routines
 
             // Paths are resolved against the current working directory, which can differ from the
             // executable's folder.
-            string lsRutaFichero = Environment.CurrentDirectory.ToString();
+            string lsRutaFichero = Environment.CurrentDirectory;
 
             lsRutaFichero = Path.Combine(lsRutaFichero, psFichero);
 
@@ -218,7 +218,7 @@ namespace AnalizadorNotasSimples.Routines
         {
             string lsResultado = psValorPorDefecto;
 
-            string lsRutaFichero = Environment.CurrentDirectory.ToString();
+            string lsRutaFichero = Environment.CurrentDirectory;
 
             lsRutaFichero = Path.Combine(lsRutaFichero, AnalizadorNotasSimples.Constantes.Configuracion.Default.CONST_FICHERO_CONFIGURACION);
 
@@ -235,7 +235,7 @@ namespace AnalizadorNotasSimples.Routines
             // GetPrivateProfileString truncates to the buffer size, so values longer than 254
             // characters come back cut short.
             StringBuilder lsTemporal = new StringBuilder(255);
-            int i = GetPrivateProfileString(psSection, psKey, psDefault, lsTemporal, 255, psFileName);
+            GetPrivateProfileString(psSection, psKey, psDefault, lsTemporal, 255, psFileName);
 
             return lsTemporal.ToString();
         }
