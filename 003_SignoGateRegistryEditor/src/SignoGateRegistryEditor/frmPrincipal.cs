@@ -135,16 +135,16 @@ namespace SignoGateRegistryEditor
         }
 
         private void msContext_AddValue(object sender, System.EventArgs e){
-            bool addValue = false;
+            bool tieneContenido = false;
             // tomamos precasuciones para que un nodo sólo pueda contener un valor
             foreach (TreeNode tn in tvRegistry.SelectedNode.Nodes)
             {
-               // Only direct children are checked. addValue ends true when one of them already
+               // Only direct children are checked. tieneContenido ends true when one of them already
                // holds content.
-               if (tn.Text.IndexOf(RegistrySettings.ValueTag) >= 0) addValue = true;
+               if (tn.Text.IndexOf(RegistrySettings.ValueTag) >= 0) tieneContenido = true;
             }
 
-            if (!addValue)
+            if (!tieneContenido)
             {
                 MostrarMant();
                 txtNombre.Visible = false;

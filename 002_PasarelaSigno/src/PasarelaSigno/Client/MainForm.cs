@@ -185,12 +185,11 @@ namespace PasarelaSigno.Client {
         private void RunLegacyLayerButton_Click(object sender, System.EventArgs e)
         {
 		    //
-            // Execute the selected service in this capa of the layers
+            // Execute the selected service in the legacy layer
             //
             try
             {
-                // Despite its name, this holds the status codes returned by the library, not XML.
-                string xmlFileContent;
+                string status;
                 //
 		        // Create a Service object to fire the execution
 		        //
@@ -205,14 +204,14 @@ namespace PasarelaSigno.Client {
                     if (rbInputFile.Checked)
                     {
                         // SetXmlFile and SetXmlString return a status code, with "0" for success.
-                        xmlFileContent = Signog.SetXmlFile(InputFileTextBox.Text);
+                        status = Signog.SetXmlFile(InputFileTextBox.Text);
                     } else {
-                        xmlFileContent = Signog.SetXmlString(InputStringTextBox.Text);
+                        status = Signog.SetXmlString(InputStringTextBox.Text);
                     }
                     
                     // The codes and documents are sent, and DoService is called, only when the XML
                     // loaded.
-                    if (xmlFileContent == "0")
+                    if (status == "0")
                     {
                         Signog.SetCodigoNotario(CuvTextBox.Text);
                         Signog.SetEmisor(IssuerTextBox.Text);
@@ -228,13 +227,12 @@ namespace PasarelaSigno.Client {
                             Signog.SetDocumentos(docs);
                         }
 
-                        // The status from DoService is kept but not logged. The response is read
-                        // below.
-                        xmlFileContent = Signog.DoService();
+                        // The status from DoService is not logged. The response is read below.
+                        Signog.DoService();
                     }
                     else
                     {
-                        LogMessage("Service failed: " + xmlFileContent);
+                        LogMessage("Service failed: " + status);
                     }
 
                     // This runs whether or not the XML loaded, so the response is logged even when
