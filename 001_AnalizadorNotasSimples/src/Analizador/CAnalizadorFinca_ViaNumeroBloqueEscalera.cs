@@ -13,9 +13,9 @@ namespace AnalizadorNotasSimples.Analizador
         {
             //Datos
             string lsSeccionFinca = CLRoutinesGeneral.LimpiaPlazasAparcamiento(psSeccionFinca, CONST.Tokens_Plaza(), CONST.Tokens_Garaje());
-            // lsRestoCadena receives the token that matched; an empty value after a search means
+            // lsTipoViaEncontrado receives the token that matched; an empty value after a search means
             // no token was found, even when the returned index is not negative.
-            string lsRestoCadena = "";
+            string lsTipoViaEncontrado = "";
 
             // Comprobar si está entre los linderos
             int lnPosicion_Inicio = PosicionLinderos(lsSeccionFinca);
@@ -32,16 +32,16 @@ namespace AnalizadorNotasSimples.Analizador
             // auxiliary list. The auxiliary pass never recurses again, because the retry below is
             // guarded by !pbAuxiliar.
             if(!pbAuxiliar)
-                lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoVia(), ref lsRestoCadena, eDescartarConsecutivos.DescartarConsecutivos, 0, lnPosicion_Inicio, lnPosicion_Fin);
+                lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoVia(), ref lsTipoViaEncontrado, eDescartarConsecutivos.DescartarConsecutivos, 0, lnPosicion_Inicio, lnPosicion_Fin);
             else
-                lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsRestoCadena, eDescartarConsecutivos.DescartarConsecutivos, 0, lnPosicion_Inicio, lnPosicion_Fin);
+                lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsTipoViaEncontrado, eDescartarConsecutivos.DescartarConsecutivos, 0, lnPosicion_Inicio, lnPosicion_Fin);
             //
-            if (lnIndicePrimeraAparicion >= 0 && lsRestoCadena != "")
+            if (lnIndicePrimeraAparicion >= 0 && lsTipoViaEncontrado != "")
             {
                 // Text after the matched street-type token is the candidate street. Example: a
                 // token "PASEO " found at index 10 gives Substring(10 + 6) = "DE LA CASTELLANA,
                 // ...".
-                string lsSinGaraje = lsSeccionFinca.Substring(lnIndicePrimeraAparicion + lsRestoCadena.Length);
+                string lsSinGaraje = lsSeccionFinca.Substring(lnIndicePrimeraAparicion + lsTipoViaEncontrado.Length);
                 string lsGaraje = "";
                 // Only the part up to the first delimiter is checked for a garage token, so a
                 // garage mention later in the text does not discard the address.
@@ -53,7 +53,7 @@ namespace AnalizadorNotasSimples.Analizador
                 if (lsGaraje == "")
                 {
                     // No indica garaje en la cadena por lo que se ha encontrado una dirección
-                    poFinca.Direccion.TipoVia = lsRestoCadena;
+                    poFinca.Direccion.TipoVia = lsTipoViaEncontrado;
                     // Via keeps the whole remainder of the section. It is cut down to the real
                     // street name and number later in BuscaFincaDireccionVia.
                     poFinca.Direccion.Via = lsSinGaraje;
@@ -63,15 +63,15 @@ namespace AnalizadorNotasSimples.Analizador
                     // A garage token was found right after the first match, so the search moves on
                     // to a later street-type occurrence within the same boundary limits.
                     if (!pbAuxiliar)
-                        lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsSeccionFinca, TokensSeccionFincaDireccion_TipoVia(), ref lsRestoCadena, eDescartarConsecutivos.DescartarConsecutivos, lnIndicePrimeraAparicion + lsRestoCadena.Length, lnPosicion_Inicio, lnPosicion_Fin);
+                        lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsSeccionFinca, TokensSeccionFincaDireccion_TipoVia(), ref lsTipoViaEncontrado, eDescartarConsecutivos.DescartarConsecutivos, lnIndicePrimeraAparicion + lsTipoViaEncontrado.Length, lnPosicion_Inicio, lnPosicion_Fin);
                     else
-                        lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsSeccionFinca, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsRestoCadena, eDescartarConsecutivos.DescartarConsecutivos, lnIndicePrimeraAparicion + lsRestoCadena.Length, lnPosicion_Inicio, lnPosicion_Fin);
+                        lnIndicePrimeraAparicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsSeccionFinca, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsTipoViaEncontrado, eDescartarConsecutivos.DescartarConsecutivos, lnIndicePrimeraAparicion + lsTipoViaEncontrado.Length, lnPosicion_Inicio, lnPosicion_Fin);
                     //
-                    if (lnIndicePrimeraAparicion >= 0 && lsRestoCadena != "")
+                    if (lnIndicePrimeraAparicion >= 0 && lsTipoViaEncontrado != "")
                     {
                         // TIENE para una finca GARAJE
                         // Se coge la primera dirección encontrada
-                        poFinca.Direccion.TipoVia = lsRestoCadena;
+                        poFinca.Direccion.TipoVia = lsTipoViaEncontrado;
                         // lsSinGaraje still holds the text after the first match and is not
                         // recomputed from the second one, so only TipoVia changes with the later
                         // occurrence.
@@ -187,8 +187,8 @@ namespace AnalizadorNotasSimples.Analizador
                             {
                                 // When the designated-number token is followed by something that
                                 // looks like a number, that value replaces the list collected
-                                // above. psNumero is cleared and the value is appended at line
-                                // 152.
+                                // above. psNumero is cleared and the value is appended by the
+                                // "if (lsTemp != "")" step below.
                                 lsTemp = lsSobra.Substring(lnIndice + lsNumeroSeñalado.Length);
                                 lsTemp = LimpiaNumeroDireccion(lsTemp);
                                 if (CLRoutinesStr.PareceUnNumero(lsTemp, false))
@@ -319,24 +319,23 @@ namespace AnalizadorNotasSimples.Analizador
             // Comprobar si no hay dirección de finca
             if (poFinca.Direccion.Via == "")
             {
-                string lsResto = "";
+                string lsTokenVia = "";
                 // Comprobar garaje
                 // Comprobar si usa en garaje la dirección de otra finca
                 string lsSeccionFinca = CLRoutinesGeneral.LimpiaPlazasAparcamiento(psSeccionFinca, CONST.Tokens_Plaza(), CONST.Tokens_Garaje());
-                // Despite their names, lsTemp and lsTemp2 are the boundary start and end positions
-                // used to limit all searches in this block.
-                int lsTemp = PosicionLinderos(lsSeccionFinca);
-                int lsTemp2 = 0;
-                if (lsTemp > 0)
-                    lsTemp2 = PosicionLinderosFin(lsSeccionFinca, lsTemp);
-                int lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_Via(), ref lsResto, eDescartarConsecutivos.DescartarConsecutivos, 0, lsTemp, lsTemp2);
+                // The boundary start and end positions limit all searches in this block.
+                int lnLinderosInicio = PosicionLinderos(lsSeccionFinca);
+                int lnLinderosFin = 0;
+                if (lnLinderosInicio > 0)
+                    lnLinderosFin = PosicionLinderosFin(lsSeccionFinca, lnLinderosInicio);
+                int lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_Via(), ref lsTokenVia, eDescartarConsecutivos.DescartarConsecutivos, 0, lnLinderosInicio, lnLinderosFin);
                 string lsTextoVia = "";
-                if (lnIndice >= 0 && lsResto != "")
+                if (lnIndice >= 0 && lsTokenVia != "")
                 {
                     string lsAuxiliar="";
                     // Text after the street token. A copy is kept in lsSobra so that a later
                     // recursive call can retry on it.
-                    lsTextoVia = lsSeccionFinca.Substring(lnIndice + lsResto.Length).Trim();
+                    lsTextoVia = lsSeccionFinca.Substring(lnIndice + lsTokenVia.Length).Trim();
                     
                     // Guarda el texto sobrante
                     lsSobra = lsTextoVia;
@@ -348,7 +347,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // Comprueba si en el texto siguiente hay tipo de via
                     string lsTipoViaAux = "";
                     // A street token is only accepted when the text after it has at least two
-                    // words and includes a street type. Otherwise lsResto is cleared and the
+                    // words and includes a street type. Otherwise lsTokenVia is cleared and the
                     // search moves on to the street-type lists.
                     if (CLRoutinesStr.NumeroDePalabras(lsTextoVia, null) >= 2)
                     {
@@ -363,27 +362,27 @@ namespace AnalizadorNotasSimples.Analizador
                             CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsTextoVia, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsTipoViaAux, eDescartarConsecutivos.DescartarConsecutivos, 0, lnPosicion_Inicio, lnPosicion_Fin);
                     }
                     if(lsTipoViaAux == "")
-                        lsResto = "";
+                        lsTokenVia = "";
                 }
                 // Comprueba si hay tipo de via antes de Garaje
-                if (lsResto == "")
+                if (lsTokenVia == "")
                 {
                     // The main street-type list is tried first, then the auxiliary list. The type
                     // found is kept in lsTipoVia as a possible value for TipoVia.
-                    lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoVia(), ref lsResto, eDescartarConsecutivos.DescartarConsecutivos, 0, lsTemp, lsTemp2);
-                    if (lsResto == "")
-                        lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsResto, eDescartarConsecutivos.DescartarConsecutivos, 0, lsTemp, lsTemp2);
+                    lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoVia(), ref lsTokenVia, eDescartarConsecutivos.DescartarConsecutivos, 0, lnLinderosInicio, lnLinderosFin);
+                    if (lsTokenVia == "")
+                        lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_TipoViaAuxiliar(), ref lsTokenVia, eDescartarConsecutivos.DescartarConsecutivos, 0, lnLinderosInicio, lnLinderosFin);
                     //
-                    lsTipoVia = lsResto;
+                    lsTipoVia = lsTokenVia;
                 }
                 // When no street type is found either, the code goes back to the street-token
                 // search without the two-word and street-type check.
-                if (lsResto == "")
-                    lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_Via(), ref lsResto, eDescartarConsecutivos.DescartarConsecutivos, 0, lsTemp, lsTemp2);
+                if (lsTokenVia == "")
+                    lnIndice = CLRoutinesGeneral.BuscaTokenEnCadenaElPrimero(lsSeccionFinca, TokensSeccionFincaDireccion_Via(), ref lsTokenVia, eDescartarConsecutivos.DescartarConsecutivos, 0, lnLinderosInicio, lnLinderosFin);
                 // Si encuentra una via y el posible número después
-                if (lnIndice >= 0 && lsResto != "")
+                if (lnIndice >= 0 && lsTokenVia != "")
                 {
-                    lsSobra = lsSeccionFinca.Substring(lnIndice + lsResto.Length).Trim();
+                    lsSobra = lsSeccionFinca.Substring(lnIndice + lsTokenVia.Length).Trim();
                     //
                     string lsAux2 = "";
                     // The split receives the TipoVia already on record, not the lsTipoVia just
