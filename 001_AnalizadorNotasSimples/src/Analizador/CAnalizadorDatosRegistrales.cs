@@ -289,7 +289,7 @@ namespace AnalizadorNotasSimples.Analizador
             if (lnPosicion == 0 && lsToken != "") lsTexto = lsTexto.Substring(lnPosicion + lsToken.Length);
 
             lsTexto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsTexto);
-            lsTexto = CLRoutinesStr.TextoHastaDelimitador(lsTexto, (char[])null);
+            lsTexto = CLRoutinesStr.TextoHastaDelimitador(lsTexto, null);
 
             // UltimaPalabra returns the last word and leaves the rest in lsTexto, e.g. "MADRID 12"
             // gives "12" and leaves "MADRID".
@@ -610,7 +610,7 @@ namespace AnalizadorNotasSimples.Analizador
             if (lnPosicion >= 0 && lsToken != "")
             {
                 string lsPlaza = psTexto.Substring(lnPosicion + lsToken.Length);
-                lsPlaza = CLRoutinesStr.TextoHastaDelimitador(lsPlaza, (char[])null);
+                lsPlaza = CLRoutinesStr.TextoHastaDelimitador(lsPlaza, null);
                 if (CLRoutinesStr.NumeroDePalabras(lsPlaza, null) > 2) lsPlaza = "";
                 return lsPlaza;
             }
@@ -875,7 +875,7 @@ namespace AnalizadorNotasSimples.Analizador
                 if (lnPosicion >= 0 && lsToken != "")
                 {
                     lsTexto = lsTexto.Substring(lnPosicion + lsToken.Length).Trim();
-                    lsTexto = CLRoutinesStr.TextoHastaFinDeCadenas(CLRoutinesStr.TextoHastaDelimitador(lsTexto, (char[])null));
+                    lsTexto = CLRoutinesStr.TextoHastaFinDeCadenas(CLRoutinesStr.TextoHastaDelimitador(lsTexto, null));
                     lsTexto = EliminaTextoSiguienteToken(lsTexto, null);
                     lsSeccion = lsTexto.Trim();
                     if (CONST.Tokens_CapitalesProvincia().IndexOf(lsSeccion) >= 0) lsSeccion = "";
@@ -896,7 +896,7 @@ namespace AnalizadorNotasSimples.Analizador
                             if (CLRoutinesStr.NumeroDePalabras(lsAnterior, null) <= lnPalabrasMaximas)
                             {
                                 lsTexto = lsTexto.Substring(lnPosicion + lsToken.Length).Trim();
-                                lsTexto = CLRoutinesStr.TextoHastaFinDeCadenas(CLRoutinesStr.TextoHastaDelimitador(lsTexto, (char[])null));
+                                lsTexto = CLRoutinesStr.TextoHastaFinDeCadenas(CLRoutinesStr.TextoHastaDelimitador(lsTexto, null));
                                 lsTexto = EliminaTextoSiguienteToken(lsTexto, null);
                                 lsSeccion = lsTexto.Trim();
                                 if (CONST.Tokens_CapitalesProvincia().IndexOf(lsSeccion) >= 0) lsSeccion = "";

@@ -57,9 +57,9 @@ namespace AnalizadorNotasSimples.Analizador
                         if(CLRoutinesStr.ContieneTokens(lsAnejoAux, TokensSeccionFinca_TiposAnejos()))
                             lsAnejos = lsAnejoAux;
                         lsAnejos = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsAnejos);
-                        string lsDelim = "";
-                        lsAnejoAux = CLRoutinesStr.TextoHastaDelimitador(lsAnejos, ref lsDelim);
-                        lsAnejos = lsDelim;
+                        string lsResto = "";
+                        lsAnejoAux = CLRoutinesStr.TextoHastaDelimitador(lsAnejos, ref lsResto);
+                        lsAnejos = lsResto;
 
                         lsAnejoAux = CLRoutinesStr.QuitaPalabrasIrrelevantes(lsAnejoAux, true, true);
                         lsAnejoAux = EliminaTextoSiguienteTokenAnejo(lsAnejoAux);
@@ -127,15 +127,15 @@ namespace AnalizadorNotasSimples.Analizador
                 lsCuota = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsCuota);
                 if (lsCuota != "")
                 {
-                    string lsCuotaCCalc = "";
+                    string lsCuotaResto = "";
                     string lsDelim = "";
-                    string lsStr = CLRoutinesStr.TextoHastaDelimitador(lsCuota, ref lsCuotaCCalc, ref lsDelim);
-                    if (lsCuotaCCalc.Trim() != "")
+                    string lsStr = CLRoutinesStr.TextoHastaDelimitador(lsCuota, ref lsCuotaResto, ref lsDelim);
+                    if (lsCuotaResto.Trim() != "")
                     {
                         string lsContinuacionNumero = "";
                         // Shares written as "N enteros con M" span a delimiter, so the
                         // continuation past the delimiter is rejoined to keep the whole number.
-                        if (CLRoutinesStr.ContinuacionDeNumero(lsCuotaCCalc, ref lsContinuacionNumero))
+                        if (CLRoutinesStr.ContinuacionDeNumero(lsCuotaResto, ref lsContinuacionNumero))
                             lsStr += lsDelim + lsContinuacionNumero;
                     }
 
@@ -348,42 +348,42 @@ namespace AnalizadorNotasSimples.Analizador
                     // Tipo de vía
                     System.Xml.XmlNode loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "tv");
                     if (loNode3 != null)
-                        poOVC.Direccion.TipoVia = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.TipoVia = loNode3.InnerXml.Trim();
 
                     // Nombre de vía pública
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "nv");
                     if (loNode3 != null)
-                        poOVC.Direccion.Via = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Via = loNode3.InnerXml.Trim();
 
                     // Primer número de policía
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "pnp");
                     if (loNode3 != null)
-                        poOVC.Direccion.Numero1 = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Numero1 = loNode3.InnerXml.Trim();
 
                     // Primer plano
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "plp");
                     if (loNode3 != null)
-                        poOVC.Direccion.Duplicado1 = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Duplicado1 = loNode3.InnerXml.Trim();
 
                     // Segundo número de policía
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "snp");
                     if (loNode3 != null)
-                        poOVC.Direccion.Numero2 = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Numero2 = loNode3.InnerXml.Trim();
 
                     // Segundo plano
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "slp");
                     if (loNode3 != null)
-                        poOVC.Direccion.Duplicado2 = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Duplicado2 = loNode3.InnerXml.Trim();
 
                     // Kilómetro por donde se accede
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "km");
                     if (loNode3 != null)
-                        poOVC.Direccion.Kilometro = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Kilometro = loNode3.InnerXml.Trim();
 
                     // Texto adicional
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "td");
                     if (loNode3 != null)
-                        poOVC.Direccion.Resto = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Resto = loNode3.InnerXml.Trim();
                 }
 
                 // Bloque o portal.
@@ -393,28 +393,28 @@ namespace AnalizadorNotasSimples.Analizador
                     // Identificador del bloque
                     System.Xml.XmlNode loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "bq");
                     if (loNode3 != null)
-                        poOVC.Direccion.Bloque = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Bloque = loNode3.InnerXml.Trim();
 
                     // Escalera
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "es");
                     if (loNode3 != null)
-                        poOVC.Direccion.Escalera = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Escalera = loNode3.InnerXml.Trim();
 
                     // Planta
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "pt");
                     if (loNode3 != null)
-                        poOVC.Direccion.Planta = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Planta = loNode3.InnerXml.Trim();
 
                     // Puerta
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "pu");
                     if (loNode3 != null)
-                        poOVC.Direccion.Puerta = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Puerta = loNode3.InnerXml.Trim();
                 }
 
                 // Codigo postal
                 loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "dp");
                 if (loNode2 != null)
-                    poOVC.Direccion.CodPostal = loNode2.InnerXml.ToString().Trim();
+                    poOVC.Direccion.CodPostal = loNode2.InnerXml.Trim();
             }
             // Localización rústica: poligono, parcela y paraje
             loNode = CLRoutinesGeneral.DevuelveNodo(poNodo.ChildNodes, "lorus");
@@ -427,17 +427,17 @@ namespace AnalizadorNotasSimples.Analizador
                     // Poligono fiscal
                     System.Xml.XmlNode loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "cpo");
                     if (loNode3 != null)
-                        poOVC.Direccion.Poligono = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Poligono = loNode3.InnerXml.Trim();
                     
                     // Parcela
                     loNode3 = CLRoutinesGeneral.DevuelveNodo(loNode2.ChildNodes, "cpa");
                     if (loNode3 != null)
-                        poOVC.Direccion.Parcela = loNode3.InnerXml.ToString().Trim();
+                        poOVC.Direccion.Parcela = loNode3.InnerXml.Trim();
                 }
                 // paraje
                 loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "npa");
                 if (loNode2 != null)
-                    poOVC.Direccion.Paraje = loNode2.InnerXml.ToString().Trim();
+                    poOVC.Direccion.Paraje = loNode2.InnerXml.Trim();
             }
         }
 
@@ -480,7 +480,7 @@ namespace AnalizadorNotasSimples.Analizador
                     System.Xml.XmlDocument loDoc = new System.Xml.XmlDocument();
                     // The returned node is reloaded into a fresh document so the lookups below
                     // start from a root whose first child is "consulta_dnp".
-                    loDoc.LoadXml(loNode.OuterXml.ToString());
+                    loDoc.LoadXml(loNode.OuterXml);
                     
                     // Obtenemos el primer nodo, que se llama 'consulta_dnp'
                     System.Xml.XmlNode loConsultaNode = CLRoutinesGeneral.DevuelveNodo(loDoc.ChildNodes, "consulta_dnp");
@@ -516,15 +516,15 @@ namespace AnalizadorNotasSimples.Analizador
                                 {
                                     System.Xml.XmlNode loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "np");
                                     if (loNode2 != null)
-                                        poOVC.Direccion.Provincia = loNode2.InnerText.ToString().Trim();
+                                        poOVC.Direccion.Provincia = loNode2.InnerText.Trim();
                                     
                                     loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "nm");
                                     if (loNode2 != null)
-                                        poOVC.Direccion.Municipio = loNode2.InnerText.ToString().Trim();
+                                        poOVC.Direccion.Municipio = loNode2.InnerText.Trim();
                                     
                                     loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "nem");
                                     if (loNode2 != null)
-                                        poOVC.Direccion.EntidadMenor = loNode2.InnerText.ToString().Trim();
+                                        poOVC.Direccion.EntidadMenor = loNode2.InnerText.Trim();
                                     
                                     // Localización
                                     loNode = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "locs");
@@ -549,7 +549,7 @@ namespace AnalizadorNotasSimples.Analizador
                                 // Datos de la localización del Bien Inmueble
                                 loNode = CLRoutinesGeneral.DevuelveNodo(loNodeBico.ChildNodes, "ldt");
                                 if (loNode != null)
-                                    poOVC.DireccionCompleta = loNode.InnerXml.ToString().Trim();
+                                    poOVC.DireccionCompleta = loNode.InnerXml.Trim();
 
                                 // Datos específicos del Bien Inmueble
                                 loNode = CLRoutinesGeneral.DevuelveNodo(loNodeBico.ChildNodes, "debi");
@@ -558,22 +558,22 @@ namespace AnalizadorNotasSimples.Analizador
                                     // Lista de los usos del Bien Inmueble
                                     System.Xml.XmlNode loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "luso");
                                     if (loNode2 != null)
-                                        poOVC.DescripcionFinca = loNode2.InnerXml.ToString().Trim();
+                                        poOVC.DescripcionFinca = loNode2.InnerXml.Trim();
                                     
                                     // Superficie construida del Bien Inmueble
                                     loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "sfc");
                                     if (loNode2 != null)
-                                        poOVC.SuperficieConstruida = loNode2.InnerXml.ToString().Trim();
+                                        poOVC.SuperficieConstruida = loNode2.InnerXml.Trim();
                                     
                                     // Coeficiente de participación del Bien Inmueble en la propiedad
                                     loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "cpt");
                                     if (loNode2 != null)
-                                        poOVC.CuotaCopropiedad = loNode2.InnerXml.ToString().Trim();
+                                        poOVC.CuotaCopropiedad = loNode2.InnerXml.Trim();
                                     
                                     // Antigüedad del Bien Inmueble
                                     loNode2 = CLRoutinesGeneral.DevuelveNodo(loNode.ChildNodes, "ant");
                                     if (loNode2 != null)
-                                        poOVC.Antiguedad = loNode2.InnerXml.ToString().Trim();
+                                        poOVC.Antiguedad = loNode2.InnerXml.Trim();
                                 }
                             }
 
@@ -607,7 +607,7 @@ namespace AnalizadorNotasSimples.Analizador
                                                         // discard the areas already summed.
                                                         try
                                                         {
-                                                            liSupConstruidaCalc += CLRoutinesStr.Cad_Int(loNodeDspr.InnerXml.ToString().Trim());
+                                                            liSupConstruidaCalc += CLRoutinesStr.Cad_Int(loNodeDspr.InnerXml.Trim());
                                                         }
                                                         catch { }
                                                     }

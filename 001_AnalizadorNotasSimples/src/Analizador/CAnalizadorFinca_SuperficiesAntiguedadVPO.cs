@@ -17,17 +17,17 @@ namespace AnalizadorNotasSimples.Analizador
         public static void BuscaFincaSuperficieUtil(string psSeccionFinca, NotaSimpleFinca poFinca)
         {
             string sToken = "";
-            string sv = psSeccionFinca.Trim();
+            string sSeccionFinca = psSeccionFinca.Trim();
 
             //Eliminamos los caracteres delimitadores entre caracteres numericos
-            sv = EliminaDelimitadoresEnSuperficies(sv);
+            sSeccionFinca = EliminaDelimitadoresEnSuperficies(sSeccionFinca);
             
             //Superficie Util Sin token si no hay palabra 'construida' antes
-            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieUtilAntes(), ref sToken); 
+            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, TokensSeccionFinca_SuperficieUtilAntes(), ref sToken); 
             
             if (nPos >= 0 && sToken != "") //SuperficieUtil
             {
-                string sAux = sv.Substring(0, nPos);
+                string sAux = sSeccionFinca.Substring(0, nPos);
                 sAux = CLRoutinesStr.QuitaPalabrasDeLista(sAux, TokensSeccionFinca_SuperficieZonasComunes());
                 sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                 sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux);
@@ -43,10 +43,10 @@ namespace AnalizadorNotasSimples.Analizador
             //Superficie Util Sin token si no hay palabra 'construida' después
             if (poFinca.SuperficieUtil == "")
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieUtil(), ref sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, TokensSeccionFinca_SuperficieUtil(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
-                    string sAux = sv.Substring(nPos + sToken.Length).Trim();
+                    string sAux = sSeccionFinca.Substring(nPos + sToken.Length).Trim();
                     sAux = CLRoutinesStr.QuitaPalabrasDeLista(sAux, TokensSeccionFinca_SuperficieZonasComunes());
                     sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                     sAux = EliminaDelimitadoresEnSuperficies(sAux);
@@ -96,10 +96,10 @@ namespace AnalizadorNotasSimples.Analizador
             // surface word.
             if (poFinca.SuperficieUtil == "") //Superficie Util sin tokens, pero con palabras relevantes y las cantidades detrás.
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_PermitidosEnSuperficiesExtendido(), ref sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, CONST.Tokens_PermitidosEnSuperficiesExtendido(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
-                    string sAux = sv.Substring(0, nPos);
+                    string sAux = sSeccionFinca.Substring(0, nPos);
                     sAux = CLRoutinesStr.QuitaPalabrasDeLista(sAux, TokensSeccionFinca_SuperficieZonasComunes());
                     sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                     sAux = EliminaDelimitadoresEnSuperficies(sAux);
@@ -108,16 +108,16 @@ namespace AnalizadorNotasSimples.Analizador
                     if (CLRoutinesStr.PareceUnNumero(sAux))
                     {
                         //Miramos si hay 'construida' y lo eliminamos
-                        int nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieConstruida(), ref sToken);
+                        CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieConstruida(), ref sToken);
                         // When there is text after the delimiter, the figure is kept only if that
                         // text does not end with a 'construida' word. A match anywhere other than
                         // at the very end is ignored.
                         if (sRestoTexto != "" && sToken == "")
                         {
                            sRestoTexto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosFin(sRestoTexto);
-                           int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieConstruidaDespues(), ref sToken);
+                           int nPosConstruida = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieConstruidaDespues(), ref sToken);
                            if (sToken != "")
-                                if (nPosUtil != sRestoTexto.Length-sToken.Length)
+                                if (nPosConstruida != sRestoTexto.Length-sToken.Length)
                                     sToken = "";
                         }
 
@@ -190,15 +190,15 @@ namespace AnalizadorNotasSimples.Analizador
         public static void BuscaFincaSuperficies(string psSeccionFinca, NotaSimpleFinca poFinca)
         {
             string sToken = "";
-            string sv = psSeccionFinca.Trim();
+            string sSeccionFinca = psSeccionFinca.Trim();
 
             // Only the first unit word counts: the area is the text up to and including it, and it
             // goes to either the useful or the built area.
-            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_Cuadrados(), ref sToken); 
+            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, CONST.Tokens_Cuadrados(), ref sToken); 
             if (nPos >= 0 && sToken != "")
             {
                 bool bUtil = false;
-                string sInf = sv.Substring(0, nPos+sToken.Length);
+                string sInf = sSeccionFinca.Substring(0, nPos+sToken.Length);
                 string sToken2 = "";
                 nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sToken, CONST.Tokens_SuperficieUtil(), ref sToken2);
                 if (nPos >= 0 && sToken2 != "")
@@ -237,13 +237,13 @@ namespace AnalizadorNotasSimples.Analizador
         public static void BuscaFincaSuperficieTotal(string psSeccionFinca, NotaSimpleFinca poFinca)
         {
             string sToken = "";
-            string sv = psSeccionFinca.Trim();
+            string sSeccionFinca = psSeccionFinca.Trim();
             
             //Superficie Total con la palabra detrás de la cantidad
-            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieTotalAntes(), ref sToken); 
+            int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, TokensSeccionFinca_SuperficieTotalAntes(), ref sToken); 
             if (nPos >= 0 && sToken != "") //Superficie Totla sea la que sea
             {
-                string sAux = sv.Substring(0, nPos);
+                string sAux = sSeccionFinca.Substring(0, nPos);
                 sAux = CLRoutinesStr.QuitaPalabrasDeLista(sAux, TokensSeccionFinca_SuperficieZonasComunes());
                 sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                 sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux);
@@ -259,10 +259,10 @@ namespace AnalizadorNotasSimples.Analizador
             //Superficie Total con la cantidad detrás del token
             if (poFinca.SuperficieConstruida == "")
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, TokensSeccionFinca_SuperficieTotal(), ref sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, TokensSeccionFinca_SuperficieTotal(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
-                    string sAux = sv.Substring(nPos + sToken.Length).Trim();
+                    string sAux = sSeccionFinca.Substring(nPos + sToken.Length).Trim();
                     sAux = CLRoutinesStr.QuitaPalabrasDeLista(sAux, TokensSeccionFinca_SuperficieZonasComunes());
                     sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                     sAux = EliminaDelimitadoresEnSuperficies(sAux);
@@ -310,10 +310,10 @@ namespace AnalizadorNotasSimples.Analizador
             // word.
             if (poFinca.SuperficieConstruida == "") //Superficie Total sin tokens, pero con palabras relevantes y las cantidades detrás.
             {
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sv, CONST.Tokens_PermitidosEnSuperficiesExtendido(), ref sToken);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sSeccionFinca, CONST.Tokens_PermitidosEnSuperficiesExtendido(), ref sToken);
                 if (nPos >= 0 && sToken != "")
                 {
-                    string sAux = sv.Substring(0, nPos);
+                    string sAux = sSeccionFinca.Substring(0, nPos);
                     sAux = CLRoutinesStr.QuitaPalabrasDeLista(sAux, TokensSeccionFinca_SuperficieZonasComunes());
                     sAux = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sAux);
                     sAux = EliminaDelimitadoresEnSuperficies(sAux);
@@ -323,15 +323,15 @@ namespace AnalizadorNotasSimples.Analizador
                     if (CLRoutinesStr.PareceUnNumero(sAux))
                     {
                         //Miramos si hay 'util' y lo eliminamos
-                        int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieUtil(), ref sToken);
+                        CLRoutinesGeneral.BuscaTokenEnCadena(sAux, TokensSeccionFinca_SuperficieUtil(), ref sToken);
                         // When there is text after the delimiter, the figure is kept only if that
                         // text does not end with an 'útil' word; a match elsewhere is ignored.
                         if (sRestoTexto != "" && sToken == "")
                         {
                            sRestoTexto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosFin(sRestoTexto);
-                           int nPosTotal = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieUtilDespues(), ref sToken);
+                           int nPosUtil = CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(sRestoTexto, TokensSeccionFinca_SuperficieUtilDespues(), ref sToken);
                            if (sToken != "")
-                                if (nPosTotal != sRestoTexto.Length-sToken.Length)
+                                if (nPosUtil != sRestoTexto.Length-sToken.Length)
                                     sToken = "";
                         }
 
@@ -429,19 +429,19 @@ namespace AnalizadorNotasSimples.Analizador
         /// <returns></returns>
         private static void BuscaFincaAntiguedadPorPartes(string psSeccionFinca, NotaSimpleFinca poFinca, int pnIndiceDesde = 0)
         {
-            string InfTextoAntesLinderos = psSeccionFinca.Trim();
+            string sTexto = psSeccionFinca.Trim();
 
             string sToken = "";
-            if (InfTextoAntesLinderos != "" && poFinca.Antiguedad == "")
+            if (sTexto != "" && poFinca.Antiguedad == "")
             {
                 // Consecutive repeats of a token are skipped, and the search begins at
                 // pnIndiceDesde, which the retries move forward.
-                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_Antiguedad(), ref sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
+                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sTexto, TokensSeccionFinca_Antiguedad(), ref sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
                 if (nPos >= 0 && sToken != "")
                 {
                     // The age is taken from the text right after the token, up to the next
                     // delimiter.
-                    string sAux = InfTextoAntesLinderos.Substring(nPos + sToken.Length).Trim();
+                    string sAux = sTexto.Substring(nPos + sToken.Length).Trim();
                     if (sAux != "")
                     {
                         sAux = EliminaTextoSiguienteToken(sAux);
@@ -508,14 +508,14 @@ namespace AnalizadorNotasSimples.Analizador
         /// <returns></returns>
         public static void BuscaFincaVPOPorPartes(string psSeccionFinca, NotaSimpleFinca poFinca, int pnIndiceDesde = 0)
         {
-            string InfTextoAntesLinderos = psSeccionFinca.Trim();
+            string sTexto = psSeccionFinca.Trim();
 
             string sToken = "";
             // The guard is on VPOFecha, not on VPO, so a recursive retry can keep looking for a
             // date after VPO was already set to "SI".
-            if (InfTextoAntesLinderos != "" && poFinca.VPOFecha == "")
+            if (sTexto != "" && poFinca.VPOFecha == "")
             {
-                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_VPO(), ref sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
+                int nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sTexto, TokensSeccionFinca_VPO(), ref sToken, eDescartarConsecutivos.DescartarConsecutivos, pnIndiceDesde); 
                 if (nPos >= 0 && sToken != "")
                 {
                     // The mere presence of a VPO token marks the property as VPO, even if no date
@@ -525,12 +525,12 @@ namespace AnalizadorNotasSimples.Analizador
                     string sToken2 = "";
                     // The date token is only searched from the VPO token's position onwards, so a
                     // date phrase that comes before the VPO mention is ignored.
-                    int nPosVPO = CLRoutinesGeneral.BuscaTokenEnCadena(InfTextoAntesLinderos, TokensSeccionFinca_VPOFecha(), ref sToken2, eDescartarConsecutivos.DescartarConsecutivos, nPos);
+                    int nPosVPO = CLRoutinesGeneral.BuscaTokenEnCadena(sTexto, TokensSeccionFinca_VPOFecha(), ref sToken2, eDescartarConsecutivos.DescartarConsecutivos, nPos);
                     if (nPosVPO >= 0 && sToken2 != "")
                     {
                         // The date is looked for right after the date token, skipping text that
                         // belongs to the next token.
-                        string sAux = InfTextoAntesLinderos.Substring(nPosVPO + sToken2.Length).Trim();
+                        string sAux = sTexto.Substring(nPosVPO + sToken2.Length).Trim();
                         if (sAux != "")
                         {
                             string sAux2 = EliminaTextoSiguienteToken(sAux);
@@ -561,7 +561,7 @@ namespace AnalizadorNotasSimples.Analizador
                         // Without an explicit date token, the date is looked for in at most 70
                         // characters starting at the VPO token, so a far-off date is not taken for
                         // the VPO date.
-                        string sAux = InfTextoAntesLinderos.Substring(nPos);
+                        string sAux = sTexto.Substring(nPos);
                         if (sAux.Length > 70) sAux = sAux.Substring(0, 70);
                         string sAux2 = EliminaTextoSiguienteToken(sAux);
                         // Same rule: the trimmed text is used only when it is not empty.

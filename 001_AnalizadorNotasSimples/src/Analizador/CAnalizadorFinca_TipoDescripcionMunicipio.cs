@@ -472,7 +472,7 @@ namespace AnalizadorNotasSimples.Analizador
                             if (nPos2 >= 0 && lsEncontrado2 != "")
                                 lsTextoSiguiente = lsTextoSiguiente.Substring(0, nPos2);
 
-                            //cortamos el texto porque a veces viene así: FINCA DE SON CAÑAS ((NUMERO VEINTE,CONST_TIPO_FINCA_URBANA
+                            //cortamos el texto porque a veces viene así: FINCA DE SON CAÑAS ((NUMERO VEINTE,URBANA
                             //y tampoco queremos que ese número se separe en el cod. postal si no es detectado antes
                             //Nota: Cambio de "(", a un buscar por la cadena más genérica de "NÚMERO" por el motivo descrito antes
                             if (lsTextoSiguiente.IndexOf(Literales.Default.CONST_NUMERO3) > 0)
@@ -550,7 +550,7 @@ namespace AnalizadorNotasSimples.Analizador
                                         // are applied, with the same > 0 rule.
                                         if (nPos2 >= 0 && lsEncontrado2 != "")
                                             lsTextoSiguiente = lsTextoSiguiente.Substring(0, nPos2);
-                                        //cortamos el texto porque a veces viene así: SON CAÑAS ((NUMERO VEINTE,CONST_TIPO_FINCA_URBANA, ...
+                                        //cortamos el texto porque a veces viene así: SON CAÑAS ((NUMERO VEINTE,URBANA, ...
                                         if (lsTextoSiguiente.IndexOf(Literales.Default.CONST_NUMERO3) > 0)
                                             lsTextoSiguiente = lsTextoSiguiente.Substring(0, lsTextoSiguiente.IndexOf(Literales.Default.CONST_NUMERO3));
                                         if (lsTextoSiguiente.IndexOf(Literales.Default.CONST_NUMERO4) > 0)

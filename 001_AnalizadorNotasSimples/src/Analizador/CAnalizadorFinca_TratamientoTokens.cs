@@ -385,10 +385,8 @@ namespace AnalizadorNotasSimples.Analizador
             lsAux = "";
             if (lauPalabras != null)
             {
-                string lsPalabra;
-                foreach (string lsPalabra_loopVariable in lauPalabras)
+                foreach (string lsPalabra in lauPalabras)
                 {
-                    lsPalabra = lsPalabra_loopVariable;
                     if (!CLRoutinesStr.PareceUnNumero(lsPalabra)) lsAux += " " + lsPalabra;
                 }
             }
@@ -538,10 +536,8 @@ namespace AnalizadorNotasSimples.Analizador
             if (lauPalabras != null)
             {
                 bool lbEsUnNumero = true;
-                string lsPalabra;
-                foreach (string lsPalabra_loopVariable in lauPalabras)
+                foreach (string lsPalabra in lauPalabras)
                 {
-                    lsPalabra = lsPalabra_loopVariable;
                     if (!CLRoutinesStr.EsUnNumero(lsPalabra) && CONST.Tokens_Y().IndexOf(lsPalabra) < 0)
                     {
                         lbEsUnNumero = false;
@@ -685,10 +681,8 @@ namespace AnalizadorNotasSimples.Analizador
                 string[] lauPalabras = CLRoutinesStr.DivideTextoEnPalabras(lsRetorno);
                 if (lauPalabras != null)
                 {
-                    string lsPalabra;
-                    foreach (string lsPalabra_loopVariable in lauPalabras)
+                    foreach (string lsPalabra in lauPalabras)
                     {
-                        lsPalabra = lsPalabra_loopVariable;
                         if (CLRoutinesStr.ContieneNumeros(lsPalabra))
                             lsRetorno = lsPalabra;
                         break;
