@@ -409,7 +409,7 @@ namespace AnalizadorNotasSimples.Analizador
                     
                     oAplicacionWord.IrAlInicioDeDocumento();
 
-                    string sTokenBuscado = oLista[nConTokens].ToString();
+                    string sTokenBuscado = oLista[nConTokens];
 
                     // The search wraps around (wdFindContinue), so after the last match it jumps
                     // back to an earlier position. The loop ends when Start stops increasing,
@@ -496,7 +496,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                     oAplicacionWord.IrAlInicioDeDocumento();
 
-                    string sTokenBuscado = oLista[nConTokens].ToString();
+                    string sTokenBuscado = oLista[nConTokens];
 
                     while (sTokenBuscado != "" &&
                         oAplicacionWord.Buscar(sTokenBuscado, false, true, false, false, false, true, Word.WdFindWrap.wdFindContinue, false) &&
@@ -526,7 +526,7 @@ namespace AnalizadorNotasSimples.Analizador
                         oAplicacionWord.Seleccion.End = nLugarAnterior;
                         // Word Find moved the selection onto the match, so the text in front of it
                         // is read by reselecting a range. Seleccion.Start is then set back to the
-                        // match at 504.
+                        // match when the text in front of it qualifies.
                         string sEncontradoAntes = oAplicacionWord.Seleccion.Text;
                         sEncontradoAntes = CLRoutinesStr.TextoDesdeDelimitador(sEncontradoAntes);
                         sEncontradoAntes = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(sEncontradoAntes);
@@ -591,7 +591,7 @@ namespace AnalizadorNotasSimples.Analizador
                     
                     oAplicacionWord.IrAlInicioDeDocumento();
 
-                    string sTokenBuscado = oLista[nConTokens].ToString();
+                    string sTokenBuscado = oLista[nConTokens];
 
                     while (sTokenBuscado != "" &&
                         oAplicacionWord.Buscar(sTokenBuscado, false, true, false, false, false, true, Word.WdFindWrap.wdFindContinue, false) &&
@@ -668,7 +668,7 @@ namespace AnalizadorNotasSimples.Analizador
                     
                     oAplicacionWord.IrAlInicioDeDocumento();
 
-                    string sTokenBuscado = oLista[nConTokens].ToString();
+                    string sTokenBuscado = oLista[nConTokens];
 
                     while (sTokenBuscado != "" &&
                         oAplicacionWord.Buscar(sTokenBuscado, false, true, false, false, false, true, Word.WdFindWrap.wdFindContinue, false) &&
@@ -928,10 +928,10 @@ namespace AnalizadorNotasSimples.Analizador
                 int nPagina = 1;
                 if (FBM_DatosRegistrales != null && FBM_DatosRegistrales.Range.Text != null)
                 {
-                    sTexto = FBM_DatosRegistrales.Range.Text.ToString();
+                    sTexto = FBM_DatosRegistrales.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_DatosRegistrales.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                             oParrafosDatosRegistrales.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
                     }
@@ -975,10 +975,10 @@ namespace AnalizadorNotasSimples.Analizador
                 //Obtenemos los parrafos de la sección
                 if (FBM_Finca != null && FBM_Finca.Range.Text != null)
                 {
-                    sTexto = FBM_Finca.Range.Text.ToString();
+                    sTexto = FBM_Finca.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_Finca.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                             oParrafosFinca.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
                     }
@@ -1024,10 +1024,10 @@ namespace AnalizadorNotasSimples.Analizador
                 //Obtenemos los parrafos de la sección
                 if (FBM_Titulares != null && FBM_Titulares.Range.Text != null)
                 {
-                    sTexto = FBM_Titulares.Range.Text.ToString();
+                    sTexto = FBM_Titulares.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_Titulares.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                             oParrafosTitulares.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
                     }
@@ -1073,10 +1073,10 @@ namespace AnalizadorNotasSimples.Analizador
                 //Obtenemos los parrafos de la sección
                 if (FBM_Cargas != null && FBM_Cargas.Range.Text != null)
                 {
-                    sTexto = FBM_Cargas.Range.Text.ToString();
+                    sTexto = FBM_Cargas.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_Cargas.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                             oParrafosCargas.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
                     }
@@ -1172,10 +1172,10 @@ namespace AnalizadorNotasSimples.Analizador
                 SeleccionaSeccionDatosRegistrales();
                 if (FBM_DatosRegistrales != null && FBM_DatosRegistrales.Range.Text != null)
                 {
-                    sTexto = FBM_DatosRegistrales.Range.Text.ToString();
+                    sTexto = FBM_DatosRegistrales.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_DatosRegistrales.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                         {
                             // In this mode every paragraph of the chosen section goes into all
@@ -1215,10 +1215,10 @@ namespace AnalizadorNotasSimples.Analizador
                 SeleccionaSeccionTitulares();
                 if (FBM_Titulares != null && FBM_Titulares.Range.Text != null)
                 {
-                    sTexto = FBM_Titulares.Range.Text.ToString();
+                    sTexto = FBM_Titulares.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_Titulares.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                         {
                             oParrafosDatosRegistrales.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
@@ -1256,10 +1256,10 @@ namespace AnalizadorNotasSimples.Analizador
                 SeleccionaSeccionFinca();
                 if (FBM_Finca != null && FBM_Finca.Range.Text != null)
                 {
-                    sTexto = FBM_Finca.Range.Text.ToString();
+                    sTexto = FBM_Finca.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_Finca.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                         {
                             oParrafosDatosRegistrales.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
@@ -1297,10 +1297,10 @@ namespace AnalizadorNotasSimples.Analizador
                 SeleccionaSeccionCargas();
                 if (FBM_Cargas != null && FBM_Cargas.Range.Text != null)
                 {
-                    sTexto = FBM_Cargas.Range.Text.ToString();
+                    sTexto = FBM_Cargas.Range.Text;
                     foreach (Word.Paragraph oParrafo in FBM_Cargas.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                         {
                             oParrafosDatosRegistrales.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
@@ -1343,10 +1343,10 @@ namespace AnalizadorNotasSimples.Analizador
 
                 if (oBookmark != null && oBookmark.Range.Text != null)
                 {
-                    sTexto = oBookmark.Range.Text.ToString();
+                    sTexto = oBookmark.Range.Text;
                     foreach (Word.Paragraph oParrafo in oBookmark.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                         {
                             oParrafosDatosRegistrales.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
@@ -1389,10 +1389,10 @@ namespace AnalizadorNotasSimples.Analizador
 
                 if (oBookmark != null && oBookmark.Range.Text != null)
                 {
-                    sTexto = oBookmark.Range.Text.ToString();
+                    sTexto = oBookmark.Range.Text;
                     foreach (Word.Paragraph oParrafo in oBookmark.Range.Paragraphs)
                     {
-                        string sLinea = oParrafo.Range.Text.ToString().Trim();
+                        string sLinea = oParrafo.Range.Text.Trim();
                         if (sLinea != "")
                         {
                             oParrafosDatosRegistrales.Add(CLRoutinesStr.TextoFormateadoParaAnalisis(sLinea));
@@ -1599,13 +1599,13 @@ namespace AnalizadorNotasSimples.Analizador
             sTextoFinca = CLRoutinesStr.LimpiaCodigosWord(sTextoFinca);
             sTextoFinca = CAnalizadorCargasRoutines.LimpiaTexto(sTextoFinca);
 
-            int nNumeroPalabrasInicial = 0;
-            int nIndicePalabrasInicial = 0;
-            string sPrecio = "";
-            string sPrecioSinPalabra = "";
-            // PosicionLinderos fills sPrecio and sPrecioSinPalabra. Most of the address and
-            // feature searches below read these values, not the property text.
-            CAnalizadorFinca.PosicionLinderos(sTextoFinca, ref nNumeroPalabrasInicial, ref nIndicePalabrasInicial, ref sPrecio, ref sPrecioSinPalabra);
+            int nPosicionLinderosInicio = 0;
+            int nPosicionLinderosFin = 0;
+            string sTextoAntesLinderos = "";
+            string sTextoDespuesLinderos = "";
+            // PosicionLinderos fills sTextoAntesLinderos and sTextoDespuesLinderos. Most of the
+            // address and feature searches below read these values, not the property text.
+            CAnalizadorFinca.PosicionLinderos(sTextoFinca, ref nPosicionLinderosInicio, ref nPosicionLinderosFin, ref sTextoAntesLinderos, ref sTextoDespuesLinderos);
 
 
             string sTextoDatosRegistrales = sSeccionDatosRegistrales;
@@ -1647,27 +1647,27 @@ namespace AnalizadorNotasSimples.Analizador
                 //Siempre se buscará el nombre de la vía si hay TipoVía encontrado
                 CAnalizadorFinca.BuscaFincaDireccionVia(sTextoFinca, poNotaSimple.Finca);
                 if(poNotaSimple.Finca.Direccion.Numero=="")
-                    CAnalizadorFinca.BuscaFincaDireccionNumero(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionNumero(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Direccion.Kilometro == "")
-                    CAnalizadorFinca.BuscaFincaDireccionKilometro(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionKilometro(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if(poNotaSimple.Finca.Direccion.Bloque == "")
-                    CAnalizadorFinca.BuscaFincaDireccionBloque(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionBloque(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Direccion.Escalera == "")
-                    CAnalizadorFinca.BuscaFincaDireccionEscalera(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionEscalera(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Direccion.Planta == "")
-                    CAnalizadorFinca.BuscaFincaDireccionPlanta(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionPlanta(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Direccion.Puerta == "")
-                    CAnalizadorFinca.BuscaFincaDireccionPuerta(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionPuerta(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Direccion.Paraje == "")
-                    CAnalizadorFinca.BuscaFincaDireccionParaje(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionParaje(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 // Polygon and parcel are first taken from the cadastral reference, and only when
                 // both are empty. Searching the text fills whichever is still missing.
                 if (poNotaSimple.Finca.Direccion.Poligono == "" && poNotaSimple.Finca.Direccion.Parcela == "")
                     CAnalizadorFinca.BuscaFincaDireccionPoligonoParcelaEnReferenciaCatastral(poNotaSimple.DatosRegistrales.ReferenciaCatastral, poNotaSimple.Finca);
                 if (poNotaSimple.Finca.Direccion.Poligono == "")
-                    CAnalizadorFinca.BuscaFincaDireccionPoligono(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionPoligono(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Direccion.Parcela == "")
-                    CAnalizadorFinca.BuscaFincaDireccionParcela(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaDireccionParcela(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Linderos == "")
                     CAnalizadorFinca.BuscaFincaLinderos(sTextoFinca, poNotaSimple.Finca);
                 if (poNotaSimple.Finca.SuperficieConstruida == "")
@@ -1675,9 +1675,9 @@ namespace AnalizadorNotasSimples.Analizador
                 if (poNotaSimple.Finca.SuperficieUtil == "")
                     CAnalizadorFinca.BuscaFincaSuperficieUtil(sTextoFinca, poNotaSimple.Finca);
                 if (poNotaSimple.Finca.Antiguedad == "")
-                    CAnalizadorFinca.BuscaFincaAntiguedad(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaAntiguedad(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.VPO == "")
-                    CAnalizadorFinca.BuscaFincaVPO(poNotaSimple.Finca, sPrecio, sPrecioSinPalabra);
+                    CAnalizadorFinca.BuscaFincaVPO(poNotaSimple.Finca, sTextoAntesLinderos, sTextoDespuesLinderos);
                 if (poNotaSimple.Finca.Anejos == "")
                     CAnalizadorFinca.BuscaFincaAnejos(sTextoFinca, poNotaSimple.Finca);
                 if (poNotaSimple.Finca.CuotaCopropiedad == "")
@@ -1736,9 +1736,9 @@ namespace AnalizadorNotasSimples.Analizador
                 poNotaSimple.Finca.SuperficieConstruida == poNotaSimple.Finca.SuperficieUtil)
             {
                 string sToken = "";
-                int nConTokens = CLRoutinesGeneral.BuscaTokenEnCadena(poNotaSimple.Finca.DescripcionFinca, CONST.Tokens_Solar(), ref sToken);
+                CLRoutinesGeneral.BuscaTokenEnCadena(poNotaSimple.Finca.DescripcionFinca, CONST.Tokens_Solar(), ref sToken);
                 if (sToken == "")
-                    nConTokens = CLRoutinesGeneral.BuscaTokenEnCadena(poNotaSimple.Finca.DescripcionFinca, CONST.Tokens_Garaje(), ref sToken);
+                    CLRoutinesGeneral.BuscaTokenEnCadena(poNotaSimple.Finca.DescripcionFinca, CONST.Tokens_Garaje(), ref sToken);
                 if (sToken != "")
                     poNotaSimple.Finca.SuperficieConstruida = "";
                 else
