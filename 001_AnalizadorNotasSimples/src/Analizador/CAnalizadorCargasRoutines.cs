@@ -1147,16 +1147,16 @@ namespace AnalizadorNotasSimples.Analizador
         }
         public static void AnadeHipoteca(NotaSimpleCarga poCarga, NotaSimpleCargaHipotecaEstado poHipotecaEstado)
         {
-            NotaSimpleCargaHipotecaEstado[] lCargasTemp = null;
+            NotaSimpleCargaHipotecaEstado[] aEstadosTemp = null;
             // As in AnadeCarga, a single null slot counts as no states, so the new state takes
             // slot 0.
             if (poCarga.Hipoteca.HipotecaEstados == null || (poCarga.Hipoteca.HipotecaEstados.GetUpperBound(0) == 0 && poCarga.Hipoteca.HipotecaEstados[0] == null))
             {
-                lCargasTemp = new NotaSimpleCargaHipotecaEstado[1];
+                aEstadosTemp = new NotaSimpleCargaHipotecaEstado[1];
             }
             else
             {
-                lCargasTemp = new NotaSimpleCargaHipotecaEstado[poCarga.Hipoteca.HipotecaEstados.GetUpperBound(0) + 2];
+                aEstadosTemp = new NotaSimpleCargaHipotecaEstado[poCarga.Hipoteca.HipotecaEstados.GetUpperBound(0) + 2];
             }
 
             int i = 0;
@@ -1164,12 +1164,12 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 foreach (NotaSimpleCargaHipotecaEstado c in poCarga.Hipoteca.HipotecaEstados)
                 {
-                    lCargasTemp[i] = c;
+                    aEstadosTemp[i] = c;
                     i++;
                 }
             }
-            lCargasTemp[lCargasTemp.GetUpperBound(0)] = poHipotecaEstado;
-            poCarga.Hipoteca.HipotecaEstados = lCargasTemp;
+            aEstadosTemp[aEstadosTemp.GetUpperBound(0)] = poHipotecaEstado;
+            poCarga.Hipoteca.HipotecaEstados = aEstadosTemp;
             // The state's text is appended on a new line, so the charge text collects the wording
             // of every change.
             poCarga.Texto = poCarga.Texto + System.Environment.NewLine + poHipotecaEstado.Texto;
@@ -1393,9 +1393,8 @@ namespace AnalizadorNotasSimples.Analizador
             {
                 // Only the exact unit and ten entries of the conversor lists are matched. A
                 // compound count that is in neither list is left as it is.
-                foreach (CLConversor.Cantidad p in CLConversor.ListaUnidades())
+                foreach (CLConversor.Cantidad c in CLConversor.ListaUnidades())
                 {
-                    CLConversor.Cantidad c = p;
                     string sAExtraer = "EUROS POR " + c.sNombre + " AÑOS DE";
                     string sAPoner = "EUROS DE";
                     // The replacement is left-padded with spaces to the exact length of the phrase
@@ -1411,9 +1410,8 @@ namespace AnalizadorNotasSimples.Analizador
                     sTexto = sTexto.Replace(sAExtraer, sAPoner);
                     
                 }
-                foreach (CLConversor.Cantidad p in CLConversor.ListaDecenas())
+                foreach (CLConversor.Cantidad c in CLConversor.ListaDecenas())
                 {
-                    CLConversor.Cantidad c = p;
                     string sAExtraer = "EUROS POR " + c.sNombre + " AÑOS DE";
                     string sAPoner = "EUROS DE";
                     sAPoner = CLRoutinesStr.CaracterRepetido(' ', sAExtraer.Length - sAPoner.Length) + sAPoner;

@@ -366,8 +366,6 @@ namespace AnalizadorNotasSimples.Analizador
                     lsTextoCargaCostes = psTextoCarga.Substring(0, lnPosicionCostes);
                     // Extraer a partir de la posición
                     string lsTextoCostes = psTextoCarga.Substring(lnPosicionCostes + lsTokenBuscar.Length);
-                    // Extraer a partir de la posición
-                    lsTextoCostes = psTextoCarga.Substring(lnPosicionCostes + lsTokenBuscar.Length);
 
                     // Borrar si pone "INTERESES DE" sin demora
                     int lnPosicionTextoExcluido = CLRoutinesGeneral.BuscaTokenEnCadena(lsTextoCostes, TokensSeccionCargas_InteresRemuneratorio(), ref lsTokenBuscar, eDescartarConsecutivos.NoDescartarConsecutivos);

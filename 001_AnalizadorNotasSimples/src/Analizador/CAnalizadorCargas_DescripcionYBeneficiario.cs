@@ -692,16 +692,17 @@ namespace AnalizadorNotasSimples.Analizador
             string sAux1 = "";
 
             // The beneficiary is looked for in three stages. First come explicit beneficiary
-            // tokens. Next comes a "has subrogated" token (b2), where the name comes before the
-            // token. Last comes a "subrogated" token (b), where the name comes after it.
+            // tokens. Next comes a "has subrogated" token (bSeHaSubrogado), where the name comes
+            // before the token. Last comes a "subrogated" token (bSubrogado), where the name comes
+            // after it.
             List<string> listaTokens = TokensSeccionCargas_Beneficiario();
 
             // incluimos en busqueda como tokens también a los de busqueda de entidad
             if (peTipoCarga == eTipoCarga.ArrendamientosFinancieros)
                 listaTokens = CLRoutinesStr.UneListas(listaTokens, TokensSeccionCargas_Entidad(false));
 
-            bool b = false;
-            bool b2 = false;
+            bool bSubrogado = false;
+            bool bSeHaSubrogado = false;
             int iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                     listaTokens,
                     ref sAux1,
@@ -714,23 +715,23 @@ namespace AnalizadorNotasSimples.Analizador
                     TokensSeccionCargas_BeneficiarioSeHaSubrogado(),
                     ref sAux1,
                     eDescartarConsecutivos.NoDescartarConsecutivos);
-                if (sAux1 != "") b2 = true;
+                if (sAux1 != "") bSeHaSubrogado = true;
                 else
                 {
                     iPos = CLRoutinesGeneral.BuscaTokenEnCadena(psTextoCarga,
                     TokensSeccionCargas_BeneficiarioSubrogado(),
                     ref sAux1,
                     eDescartarConsecutivos.NoDescartarConsecutivos);
-                    if (sAux1 != "") b = true;
+                    if (sAux1 != "") bSubrogado = true;
                 }
 
             }
             if (iPos >= 0 && sAux1 != "")
             {
-                // For b2, the text before the token is used, and the piece after the last
-                // delimiter is kept. For every other match, the text after the token is used, up
-                // to the first delimiter.
-                if (b2)
+                // For bSeHaSubrogado, the text before the token is used, and the piece after the
+                // last delimiter is kept. For every other match, the text after the token is used,
+                // up to the first delimiter.
+                if (bSeHaSubrogado)
                     // primero porque si nos quedamos con lo que hay "DEBE", nos quedamos con lo que nos interesa porque lo que sigue, puede estar con espacios y luego devolverá una coincidencia incorrecta.
                     sAux = psTextoCarga.Substring(0, iPos);
                 else
@@ -742,7 +743,7 @@ namespace AnalizadorNotasSimples.Analizador
                     CONST.Tokens_InicialesSociedad(),
                     true);
 
-                if (b2)
+                if (bSeHaSubrogado)
                     sAux = CLRoutinesStr.TextoDesdeDelimitador(sAux);
                 else
                     sAux = CLRoutinesStr.TextoHastaDelimitador(sAux);
@@ -766,9 +767,9 @@ namespace AnalizadorNotasSimples.Analizador
                 // que con la técnica empleada, nos queda; lo hacemos por el caso
                 // de un préstamo hipotecario a favor de un banco seguido de nombres de personas,
                 // donde estamos interesados en quedarnos con el nombre del banco
-                if (b || b2)
+                if (bSubrogado || bSeHaSubrogado)
                 {
-                    bool b3 = false;
+                    bool bEsEntidad = false;
                     List<string> listaTokensEntidad = CONST.Tokens_Banco();
                     listaTokensEntidad = CLRoutinesStr.UneListas(listaTokensEntidad, CONST.Tokens_InicialesSociedad());
 
@@ -778,12 +779,12 @@ namespace AnalizadorNotasSimples.Analizador
                         // case-sensitive match. The tokens must be in the same case as the text.
                         if (sAux.IndexOf(s) >= 0)
                         {
-                            b3 = true;
+                            bEsEntidad = true;
                             break;
                         }
                     }
 
-                    if (!b3) sAux = "";
+                    if (!bEsEntidad) sAux = "";
                 }
             }
 
@@ -807,16 +808,12 @@ namespace AnalizadorNotasSimples.Analizador
         private static string ExtraeDatosCargaImporte(string psTextoCarga,
             eTipoCarga peTipoCarga)
         {
-            string sRes = "";
-
-            string sAux = "";
+            string sMoneda = "";
 
             // cantidad del importe
-            sAux = ExtraeDatosCargaImporte(psTextoCarga,
+            return ExtraeDatosCargaImporte(psTextoCarga,
                 peTipoCarga,
-                ref sRes);
-
-            return sAux.Trim();
+                ref sMoneda).Trim();
         }
         #endregion
 

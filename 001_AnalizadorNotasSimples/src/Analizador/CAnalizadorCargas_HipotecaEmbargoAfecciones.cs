@@ -237,7 +237,6 @@ namespace AnalizadorNotasSimples.Analizador
         private static string ExtraeDatosCargaAdministradorConcursal(string psTextoCarga)
         {
             string lsResultado = "";
-            string lsResto = "";
             string lsTokenEncontrado = "";
 
             // Extraemos el datos del administrador concursal
@@ -280,10 +279,8 @@ namespace AnalizadorNotasSimples.Analizador
             }
 
             // Eliminamos fallos del PDFTEXTO y dejamos el texto con formatos adecuados
-            lsResto = CLRoutinesGeneral.EliminaMatados(lsResultado);
-
             // The method returns an empty string when no administrator token is found.
-            return lsResto.Trim();
+            return CLRoutinesGeneral.EliminaMatados(lsResultado).Trim();
 
         }
 

@@ -237,12 +237,12 @@ namespace AnalizadorNotasSimples.Analizador
                 // it.
                 lsTextoExtraeImporte = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicio(lsTextoExtraeImporte) + " " + lsTag;
 
-                string psMoneda = "";
+                string lsResto = "";
                 lsResultado = CLRoutinesStr.ExtraeUltimoImporte(lsTextoExtraeImporte);
                 // If there is no formatted amount, a bare quantity is accepted, but only within
                 // the configured number of words of the tag.
                 if (lsResultado == "")
-                    lsResultado = CLRoutinesStr.ExtraeUltimaCantidad(lsTextoExtraeImporte, ref psMoneda, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
+                    lsResultado = CLRoutinesStr.ExtraeUltimaCantidad(lsTextoExtraeImporte, ref lsResto, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
             }
             else
             {
@@ -284,10 +284,10 @@ namespace AnalizadorNotasSimples.Analizador
                         // the token belongs to some other concept.
                         if ((TokensSeccionCargas_Interes().IndexOf(CLRoutinesStr.UltimaPalabra(lsTextoExtraeImporteAux)) == -1) && (CONST.Tokens_De().IndexOf(CLRoutinesStr.PrimeraPalabra(lsTextoExtraeImporteAux)) == -1) && CLRoutinesStr.PareceUnNumero(lsTextoExtraeImporteAux))
                         {
-                            string psMoneda = "";
+                            string lsResto = "";
                             lsResultado = CLRoutinesStr.ExtraeUltimoImporte(lsTextoExtraeInteres);
                             if (lsResultado == "")
-                                lsResultado = CLRoutinesStr.ExtraeUltimaCantidad(lsTextoExtraeInteres, ref psMoneda, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
+                                lsResultado = CLRoutinesStr.ExtraeUltimaCantidad(lsTextoExtraeInteres, ref lsResto, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
                         }
                     }
                 }
@@ -341,13 +341,13 @@ namespace AnalizadorNotasSimples.Analizador
 
                     lsTextoCarga2 = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicio(lsTextoCarga2);
 
-                    string psMoneda = "";
+                    string lsResto = "";
                     // The first amount after the tag. A bare quantity within the word limit is the
                     // fallback, and a "resulta" amount, when present, replaces the first one.
                     lsResultado = CLRoutinesStr.ExtraePrimerImporte(lsTextoCarga2);
 
                     if (lsResultado == "")
-                        lsResultado = CLRoutinesStr.ExtraePrimeraCantidad(lsTextoCarga2, ref psMoneda, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
+                        lsResultado = CLRoutinesStr.ExtraePrimeraCantidad(lsTextoCarga2, ref lsResto, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
                     else
                     {
                         string lsResultadoAux;
@@ -381,10 +381,10 @@ namespace AnalizadorNotasSimples.Analizador
                         if (lnInicioImporteDe >= 0 && lsTag != "")
                             lsTextoExtraeImporte = lsTextoExtraeImporte.Substring(lnInicioImporteDe + lsTag.Length);
 
-                        psMoneda = "";
+                        lsResto = "";
                         lsResultado = CLRoutinesStr.ExtraeUltimoImporte(lsTextoExtraeImporte);
                         if (lsResultado == "")
-                            lsResultado = CLRoutinesStr.ExtraeUltimaCantidad(lsTextoExtraeImporte, ref psMoneda, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
+                            lsResultado = CLRoutinesStr.ExtraeUltimaCantidad(lsTextoExtraeImporte, ref lsResto, Constantes.Configuracion.Default.CONST_PALABRAS_MAXIMA_DISTANCIA_PARA_CANTIDAD);
                     }
                 }
             }

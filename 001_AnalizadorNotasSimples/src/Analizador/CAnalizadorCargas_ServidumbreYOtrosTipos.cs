@@ -91,11 +91,11 @@ namespace AnalizadorNotasSimples.Analizador
                         if (lsToken == "") liPosicion = CLRoutinesGeneral.BuscaTokenEnCadena(lsTipoServidumbreTmp, TokensSeccionCargas_EsServidumbre2(), ref lsToken);
                         if (liPosicion >= 0 && lsToken != "")
                         {
-                            string lsTBTmp = lsTipoServidumbreTmp.Substring(liPosicion);
-                            lsTBTmp = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsTBTmp);
-                            lsTBTmp = CLRoutinesStr.TextoHastaDelimitador(lsTBTmp, null);
-                            if (lsTBTmp != "")
-                                lsTipoServidumbre = lsTBTmp;
+                            string lsTipoServidumbreAlternativo = lsTipoServidumbreTmp.Substring(liPosicion);
+                            lsTipoServidumbreAlternativo = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsTipoServidumbreAlternativo);
+                            lsTipoServidumbreAlternativo = CLRoutinesStr.TextoHastaDelimitador(lsTipoServidumbreAlternativo, null);
+                            if (lsTipoServidumbreAlternativo != "")
+                                lsTipoServidumbre = lsTipoServidumbreAlternativo;
                         }
                     }
 

@@ -352,13 +352,13 @@ internal partial class CAnalizadorCargas
         if (sTipoCarga == "")
         {
             // Asumimos que debe estar al principio del párrafo
-            List<string> TokensSeccionCargas_InicioCargasPermitidos = CAnalizadorCargasRoutines.TokensSeccionCargas_InicioCargasPermitidos();
+            List<string> loTokensPermitidos = CAnalizadorCargasRoutines.TokensSeccionCargas_InicioCargasPermitidos();
             // Paragraphs that open with a tax-lien token are also allowed as a start for the
             // urban-planning test, so an urban-planning charge written as an afección is caught
             // here before the AFECCION branch claims it.
-            TokensSeccionCargas_InicioCargasPermitidos = CLRoutinesStr.UneListas(TokensSeccionCargas_InicioCargasPermitidos, TokensSeccionCargas_EsAfeccion());
+            loTokensPermitidos = CLRoutinesStr.UneListas(loTokensPermitidos, TokensSeccionCargas_EsAfeccion());
 
-            if (CAnalizadorCargasRoutines.ComienzoDeCarga(psTextoCarga, TokensSeccionCargas_EsCargaUrbanistica(), ref sTokenInicio, ref sTokenResto, TokensSeccionCargas_InicioCargasPermitidos))
+            if (CAnalizadorCargasRoutines.ComienzoDeCarga(psTextoCarga, TokensSeccionCargas_EsCargaUrbanistica(), ref sTokenInicio, ref sTokenResto, loTokensPermitidos))
             {
                 peTipoCarga = eTipoCarga.CargasUrbanisticas;
                 sTipoCarga = Literales.Default.CONST_TIPO_CARGA_CARGAS_URBANISTICAS;
