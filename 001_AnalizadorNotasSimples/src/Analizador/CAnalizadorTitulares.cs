@@ -12,12 +12,12 @@ namespace AnalizadorNotasSimples.Analizador
 		/// </summary>
 		public static bool CompruebaCoherenciaTitular(NotaSimpleTitular poTitular)
 		{
-			bool e = true;
+			bool bCoherente = true;
 			if (poTitular != null)
 			{
 				poTitular.NombreCompleto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(poTitular.NombreCompleto);
 				poTitular.DNI = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(poTitular.DNI);
-				bool bTitularPareceMorales = false;
+				bool bTitularPareceFisica = false;
 				string sToken = "";
 				// The spouse token may sit anywhere in the name. Everything up to and including it
 				// is cut, so any text before the token is lost as well.
@@ -39,14 +39,14 @@ namespace AnalizadorNotasSimples.Analizador
 				liPos = CLRoutinesGeneral.BuscaTokenEnCadena(poTitular.NombreCompleto, CLComunes.TokensComunes_Don(), ref sToken);
 				if (liPos == 0 && sToken != "")
 				{
-					bTitularPareceMorales = true;
+					bTitularPareceFisica = true;
 					poTitular.NombreCompleto = poTitular.NombreCompleto.Substring(liPos + sToken.Length);
 					poTitular.NombreCompleto = poTitular.NombreCompleto.Trim();
 				}
 				liPos = CLRoutinesGeneral.BuscaTokenEnCadena(poTitular.Nombre, CLComunes.TokensComunes_Don(), ref sToken);
 				if (liPos == 0 && sToken != "")
 				{
-					bTitularPareceMorales = true;
+					bTitularPareceFisica = true;
 					poTitular.Nombre = poTitular.Nombre.Substring(liPos + sToken.Length);
 					poTitular.Nombre = poTitular.Nombre.Trim();
 				}
@@ -97,20 +97,20 @@ namespace AnalizadorNotasSimples.Analizador
 						// The maximum word count applies even to owners with a courtesy prefix.
 						// Only the minimum word count and the minimum length are waived for them.
 						if (CLRoutinesStr.NumeroDePalabras(poTitular.NombreCompleto) > Configuracion.Default.CONST_PALABRAS_MAXIMO_NOMBRE)
-							e = false;
-						if (!bTitularPareceMorales && CLRoutinesStr.NumeroDePalabras(poTitular.NombreCompleto, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)
-							e = false;
-						if (!bTitularPareceMorales && poTitular.NombreCompleto.Length <= Configuracion.Default.CONST_TITULARES_NOMBRE_LONGITUD_MINIMA)
-							e = false;
+							bCoherente = false;
+						if (!bTitularPareceFisica && CLRoutinesStr.NumeroDePalabras(poTitular.NombreCompleto, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)
+							bCoherente = false;
+						if (!bTitularPareceFisica && poTitular.NombreCompleto.Length <= Configuracion.Default.CONST_TITULARES_NOMBRE_LONGITUD_MINIMA)
+							bCoherente = false;
 					}
 				}
-				if (e)
+				if (bCoherente)
 					if (!CLRoutinesGeneral.PareceUnNombre(poTitular.NombreCompleto, poTitular.DNI, TokensSeccionTitulares_NombreProhibido(), CONST.Tokens_InicialesSociedad()))
-						e = false;
+						bCoherente = false;
 				// A rejected owner keeps its ID unchanged. An accepted owner loses an ID that
 				// neither looks like one nor has enough digits, so later merging by ID ignores
 				// such noise.
-				if (e)
+				if (bCoherente)
 				{
 					if (!CLRoutinesGeneral.PareceUnDNI(poTitular.DNI))
 					{
@@ -119,7 +119,7 @@ namespace AnalizadorNotasSimples.Analizador
 					}
 				}
 			}
-			return e;
+			return bCoherente;
 		}
 
 		/// <summary>
@@ -191,11 +191,9 @@ namespace AnalizadorNotasSimples.Analizador
 							oTitulos = new NotaSimpleTitularTitulo[oTit.Titulos.GetUpperBound(0) + 2];
 						for (int i = 0; i <= oTit.Titulos.GetUpperBound(0); i++)
 							oTitulos[i] = oTit.Titulos[i];
-						NotaSimpleTitularTitulo oTula = new NotaSimpleTitularTitulo();
 						// The stored title is the incoming owner's own title object, so later
 						// changes to one also show in the other.
-						oTula = poTitular.Titulos[0];
-						oTitulos[oTitulos.GetUpperBound(0)] = oTula;
+						oTitulos[oTitulos.GetUpperBound(0)] = poTitular.Titulos[0];
 						oTit.Titulos = oTitulos;
 					}
 				}

@@ -26,7 +26,7 @@ namespace AnalizadorNotasSimples.Analizador
 			string lsNombre1;
 			string lsNombre2;
 			string lsDataDNI;
-			string lsDataTomo;
+			string lsDataDNI2;
 			bool lbDetectaDNI;
 			string lsTextoResto;
 			string lsLineaReferencia;
@@ -113,8 +113,8 @@ namespace AnalizadorNotasSimples.Analizador
 						if (laPalabras != null) {
 							lsTitular2DNI = "";
 
-							foreach (string lsDataFolioAux in laPalabras) {
-								lsPalabra = lsDataFolioAux;
+							foreach (string lsTitular2DNIAux in laPalabras) {
+								lsPalabra = lsTitular2DNIAux;
 
 								if (lsTitular2DNI == "") {
 									if (Routines.CLRoutinesGeneral.EsUnCif(lsPalabra) || Routines.CLRoutinesGeneral.EsUnNie(lsPalabra) || Routines.CLRoutinesGeneral.EsUnNif(lsPalabra) || Routines.CLRoutinesGeneral.PareceUnDNI(Routines.CLRoutinesGeneral.LimpiaCIFNIF(lsPalabra, TokensSeccionTitulares_DNIIniciales()))) {
@@ -212,17 +212,17 @@ namespace AnalizadorNotasSimples.Analizador
 						lsNombre1 = "";
 						lsNombre2 = "";
 						lsDataDNI = "";
-						lsDataTomo = "";
+						lsDataDNI2 = "";
 
-						Routines.CLRoutinesGeneral.DivideEnNombreYDNI(lsTitular1Nombre, ref lsNombre1, ref lsDataDNI, ref lsDataTomo);
+						Routines.CLRoutinesGeneral.DivideEnNombreYDNI(lsTitular1Nombre, ref lsNombre1, ref lsDataDNI, ref lsDataDNI2);
 
-						// The identity and volume data split out of holder 1's text are kept as
-						// holder 1's and holder 2's identities.
+						// The two identities split out of holder 1's text are kept as holder 1's
+						// and holder 2's identities.
 						lsTitular1Nombre = lsNombre1;
 						lsTitular1DNI = lsDataDNI;
-						lsTitular2DNI = lsDataTomo;
+						lsTitular2DNI = lsDataDNI2;
 
-						Routines.CLRoutinesGeneral.DivideEnNombreYDNI(lsTitular2Nombre, ref lsNombre2, ref lsDataDNI, ref lsDataTomo);
+						Routines.CLRoutinesGeneral.DivideEnNombreYDNI(lsTitular2Nombre, ref lsNombre2, ref lsDataDNI, ref lsDataDNI2);
 
 						lsTitular2Nombre = lsNombre2;
 
@@ -230,7 +230,7 @@ namespace AnalizadorNotasSimples.Analizador
 						// text gave no identity.
 						if (lsTitular1DNI == "") {
 							lsTitular1DNI = lsDataDNI;
-							lsTitular2DNI = lsDataTomo;
+							lsTitular2DNI = lsDataDNI2;
 						}
 
 						// When a courtesy token is present, the name is cut to start at it,
@@ -359,15 +359,15 @@ namespace AnalizadorNotasSimples.Analizador
 				lseTextoTitular.Add(Constantes.Literales.Default.CONST_TITULAR + " " + lsTitular1Nombre + " " + Constantes.Literales.Default.CONST_IDENTIFICACION + " " + lsTitular1DNI);
 				lseTextoTitular.Add(Constantes.Literales.Default.CONST_TITULAR + " " + lsTitular2Nombre + " " + Constantes.Literales.Default.CONST_IDENTIFICACION + " " + lsTitular2DNI);
 
-				bool lbSeenriendaTextoPostParrafo = false;
+				bool lbReferenciaEncontrada = false;
 				// Paragraphs before the one holding the anchor are dropped; from the anchor onward
 				// everything is copied, the first one starting at the anchor itself.
 				foreach (string lsSeccionTitularesIter in poParrafosTitulares) {
-					if (lbSeenriendaTextoPostParrafo) lseTextoTitular.Add(lsSeccionTitularesIter);
+					if (lbReferenciaEncontrada) lseTextoTitular.Add(lsSeccionTitularesIter);
 					else {
 						if (lsSeccionTitularesIter.IndexOf(lsLineaReferencia) >= 0) {
 							lseTextoTitular.Add(lsSeccionTitularesIter.Substring(lsSeccionTitularesIter.IndexOf(lsLineaReferencia)).Trim());
-							lbSeenriendaTextoPostParrafo = true;
+							lbReferenciaEncontrada = true;
 						}
 					}
 				}
@@ -406,10 +406,10 @@ namespace AnalizadorNotasSimples.Analizador
 
 				// The last notary, authorised or protocol-date token is used, so only the text
 				// after the final occurrence is checked.
-				int lnTokensNotario = Routines.CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(lseParrafoAnterior, lseTokensNotario, ref lsToken);
-				if (lnTokensNotario >= 0 && lsToken != "") {
+				int lnPosTokenNotario = Routines.CLRoutinesGeneral.BuscaTokenEnCadenaLaUltima(lseParrafoAnterior, lseTokensNotario, ref lsToken);
+				if (lnPosTokenNotario >= 0 && lsToken != "") {
 					// Extrae de que empieza el parrafo ante mi
-					lseParrafoAnterior = lseParrafoAnterior.Substring(lnTokensNotario + lsToken.Length).Trim();
+					lseParrafoAnterior = lseParrafoAnterior.Substring(lnPosTokenNotario + lsToken.Length).Trim();
 
 					// A token at the very end of the previous paragraph counts as a notary
 					// lead-in.

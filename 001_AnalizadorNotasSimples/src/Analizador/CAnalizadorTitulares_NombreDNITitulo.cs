@@ -36,9 +36,9 @@ namespace AnalizadorNotasSimples.Analizador
             {
 
                 string lsRestoParrafo = "";
-                string lsRestoParrafoMinusculas = "";
+                string lsTextoAntesEtiqueta = "";
                 string lsNombre = "";
-                string lsSeccionTitularesResto = "";
+                string lsDNI = "";
                 string lsRestoNombre = "";
 
                 bool lbTokenAdecuado = pbDirecto;
@@ -58,7 +58,7 @@ namespace AnalizadorNotasSimples.Analizador
                         lbTokenAdecuado = true;
                         // The text before the label is kept as a fallback source for the name,
                         // used when the text after the label yields nothing usable.
-                        lsRestoParrafoMinusculas = lsParrafo.Substring(0, lnPos);
+                        lsTextoAntesEtiqueta = lsParrafo.Substring(0, lnPos);
                         lsRestoParrafo = lsParrafo.Substring(lnPos + lsToken.Length);
 
                         // ADVERTENCIA: Si hay más de 1 Token, devolver .Restoparrafo el último no el primero ------------------------------------------------------------
@@ -92,28 +92,28 @@ namespace AnalizadorNotasSimples.Analizador
                     lsRestoParrafo = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsRestoParrafo, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
                     
                     //  Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                    CLRoutinesGeneral.DivideEnNombreYDNI(lsRestoParrafo, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
+                    CLRoutinesGeneral.DivideEnNombreYDNI(lsRestoParrafo, ref lsNombre, ref lsDNI, ref psDNITitular2);
                     // After each split, IntercambiaDNIs may adjust which identity number stays
                     // with this holder and which goes to the second holder, using the holders
                     // already in poTitulares.
-                    IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                    IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
 
                     //  Buscar segmentos de numeros seguidos, que pudiera de hecho ser un DNIs
-                    if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
+                    if ((lsDNI == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                     {
                         // This runs only when no identity number was split off but the name holds
                         // a digit run of at least the minimum DNI length. Digits separated by
                         // spaces or symbols are joined, and the split is tried again.
                         lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                        IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                        IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
                     }
 
                     //  Eliminar Texto que Suele Continuar al Nombre
                     lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                     //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                    int lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                    CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                     // A result shorter than CONST_MINIMO_PALABRAS_NOMBRE words is discarded unless
                     // it contains a company marker. Company names may be short, but a short
                     // non-company fragment is taken to be a label or noise rather than a person's
@@ -121,32 +121,32 @@ namespace AnalizadorNotasSimples.Analizador
                     if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                     // Advertencia: Entrar en el Resto del Párrafo
-                    if ((lsNombre == "") && (lsRestoParrafoMinusculas != ""))
+                    if ((lsNombre == "") && (lsTextoAntesEtiqueta != ""))
                     {
                         // This second pass applies the same cleaning sequence to the text that
                         // came before the label.
-                        lsNombre = lsRestoParrafoMinusculas;
+                        lsNombre = lsTextoAntesEtiqueta;
 
                         // Limpiezas Finales
                         lsNombre = CLRoutinesStr.TextoDesdePrimerAlfanumerico(lsNombre);
                         lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombre, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
 
                         // Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                        IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                        IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
 
-                        if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
+                        if ((lsDNI == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                         {
                             lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                            CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                            IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                            CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                            IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
                         }
 
                         //  Eliminar Texto que Suele Continuar al Nombre
                         lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                         //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                        lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                        CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                         if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                     }
@@ -177,7 +177,7 @@ namespace AnalizadorNotasSimples.Analizador
 
                                 if ((lnPos >= 0) && (lsToken != ""))
                                 {
-                                    lsRestoParrafoMinusculas = lsNombre.Substring(0, lnPos);
+                                    lsTextoAntesEtiqueta = lsNombre.Substring(0, lnPos);
                                     lsNombre = lsNombre.Substring(lnPos + lsToken.Length);
 
                                     // ADVERTENCIA: Si hay más de 1 Token, devolver .Restoparrafo el último no el primero ------------------------------------------------------------
@@ -200,48 +200,48 @@ namespace AnalizadorNotasSimples.Analizador
                                 lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombre, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
 
                                 //  Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                                CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                                IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                                CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                                IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
 
                                 //  Buscar segmentos de numeros seguidos, que pudiera de hecho ser un DNIs
-                                if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
+                                if ((lsDNI == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                                 {
                                     lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                                    IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                                    IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
                                 }
 
                                 //  Eliminar Texto que Suele Continuar al Nombre
                                 lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                                 //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                                lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                                 if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                                 // Advertencia: Entrar en el Resto del Párrafo
-                                if ((lsNombre == "") && (lsRestoParrafoMinusculas != ""))
+                                if ((lsNombre == "") && (lsTextoAntesEtiqueta != ""))
                                 {
-                                    lsNombre = lsRestoParrafoMinusculas;
+                                    lsNombre = lsTextoAntesEtiqueta;
 
                                     // Limpiezas Finales
                                     lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(CLRoutinesGeneral.LimpiaCIFNIF(lsNombre, TokensSeccionTitulares_DNIIniciales()), CONST.Tokens_InicialesSociedad(), false);
 
                                     //  Buscar pistas en el Texto sobre si es Nombre o DNI: Debe tener una única presentación con CaracteresDNIPreferencia
-                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                                    IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                                    CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                                    IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
 
-                                    if ((lsSeccionTitularesResto == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
+                                    if ((lsDNI == "") && (CLRoutinesStr.ContieneNumeros(lsNombre, Configuracion.Default.CONST_TITULARES_DNI_LONGITUD_MINIMA)))
                                     {
                                         lsNombre = CLRoutinesStr.UneNumeros(lsNombre);
-                                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsSeccionTitularesResto, ref psDNITitular2);
-                                        IntercambiaDNIs(poTitulares, ref lsSeccionTitularesResto, ref psDNITitular2);
+                                        CLRoutinesGeneral.DivideEnNombreYDNI(lsNombre, ref lsNombre, ref lsDNI, ref psDNITitular2);
+                                        IntercambiaDNIs(poTitulares, ref lsDNI, ref psDNITitular2);
                                     }
 
                                     //  Eliminar Texto que Suele Continuar al Nombre
                                     lsNombre = EliminaTextoSiguienteTokenNombre(lsNombre, ref lsRestoNombre);
 
                                     //  Advertencia: Comprobar si es Sociedad que no deberia serlo
-                                    lnPos2 = CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
+                                    CLRoutinesGeneral.BuscaTokenEnCadena(lsNombre, CONST.Tokens_InicialesSociedad(), ref lsToken, eDescartarConsecutivos.NoDescartarConsecutivos, 0, 0, 0);
                                     if ((lsToken == "") && (CLRoutinesStr.NumeroDePalabras(lsNombre, CONST.Tokens_Separadores_Palabras()) < Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE)) lsNombre = "";
 
                                 }
@@ -261,7 +261,7 @@ namespace AnalizadorNotasSimples.Analizador
                     if (lsNombre != "")
                     {
                         //  Buscar Token AND al final de la cadena y dividir en dos nombres
-                        string lsToken2 = "";
+                        string lsNombreTitular2 = "";
                         // A conjunction inside the name may separate two holders. The text is
                         // split only when both sides reach the minimum word count, so a
                         // conjunction inside a single compound name stays intact.
@@ -270,9 +270,9 @@ namespace AnalizadorNotasSimples.Analizador
                         {
                             // This assumes the conjunction is a single character, because one
                             // character is skipped rather than lsToken.Length.
-                            lsToken2 = lsNombre.Substring(lnPos3 + 1).Trim();
+                            lsNombreTitular2 = lsNombre.Substring(lnPos3 + 1).Trim();
                             string lsNombre0 = lsNombre.Substring(0, lnPos3).Trim();
-                            if ((CLRoutinesStr.NumeroDePalabras(lsToken2, CONST.Tokens_Separadores_Palabras()) >= Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE) && (CLRoutinesStr.NumeroDePalabras(lsNombre0, CONST.Tokens_Separadores_Palabras()) >= Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE))
+                            if ((CLRoutinesStr.NumeroDePalabras(lsNombreTitular2, CONST.Tokens_Separadores_Palabras()) >= Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE) && (CLRoutinesStr.NumeroDePalabras(lsNombre0, CONST.Tokens_Separadores_Palabras()) >= Configuracion.Default.CONST_MINIMO_PALABRAS_NOMBRE))
                             {
                                 psNombreCompletoTitular2 = lsNombre.Substring(lnPos3 + 1).Trim();
                                 lsNombre = lsNombre.Substring(0, lnPos3).Trim();
@@ -301,7 +301,7 @@ namespace AnalizadorNotasSimples.Analizador
                     // earlier passes, which all pass false.
                     lsNombre = CLRoutinesGeneral.LimpiaNombreSociedad(lsNombre, CONST.Tokens_InicialesSociedad(), true);
                     poTitular.NombreCompleto = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsNombre);
-                    poTitular.DNI = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsSeccionTitularesResto);
+                    poTitular.DNI = CLRoutinesStr.EliminaCaracteresNoAlfaNumericosInicioFin(lsDNI);
                     // If no labelled identity number was found, the name text itself is scanned
                     // for a word that looks like one.
                     if (poTitular.DNI == "") BuscaTitularesDNISinEtiquetas(lsNombre, poTitular);

@@ -96,9 +96,9 @@ namespace AnalizadorNotasSimples.Analizador
                 m_lTokens.Add("NOMBRE TITULARES");    // dan relevancia al token
                 m_lTokens.Add("NOMBRE DEL TITULAR");    // dan relevancia al token
                 m_lTokens.Add("NOMBRE DE LOS TITULARES");    // dan relevancia al token
-                // Per the original note, the plural must come before the singular. A scan that
-                // takes the first hit in list order would otherwise match "TITULAR" inside
-                // "TITULARES" and cut the word short. Keep longer forms ahead of their prefixes
+                // The plural must come before the singular. A scan that takes the first hit in
+                // list order would otherwise match "TITULAR" inside "TITULARES" and cut the word
+                // short. Keep longer forms ahead of their prefixes
                 // when adding entries.
                 m_lTokens.Add("TITULARES");    // dan relevancia al token (siempre se tiene que especificar el plural primero)
                 m_lTokens.Add("TITULAR/ES");    // dan relevancia al token
