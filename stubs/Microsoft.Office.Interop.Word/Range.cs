@@ -133,12 +133,7 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public int EndKey(ref object Unit, ref object Extend)
         {
-            int lnPosicion = Math.Max(0, FinUnidad(nFin, (WdUnits)Unit) - 1);
-            int lnMovido = lnPosicion - nFin;
-            nFin = lnPosicion;
-            if (!Extiende(Extend))
-                nInicio = lnPosicion;
-            return lnMovido;
+            return MueveFin(Math.Max(0, FinUnidad(nFin, (WdUnits)Unit) - 1), Extend);
         }
 
         /// <summary>
@@ -155,11 +150,19 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public int EndOf(ref object Unit, ref object Extend)
         {
-            int lnPosicion = FinUnidad(nFin, (WdUnits)Unit);
-            int lnMovido = lnPosicion - nFin;
-            nFin = lnPosicion;
-            if (!Extiende(Extend))
-                nInicio = lnPosicion;
+            return MueveFin(FinUnidad(nFin, (WdUnits)Unit), Extend);
+        }
+
+        /// <summary>
+        /// Lleva el fin a pnPosicion, y el inicio con él salvo con Extend; devuelve cuánto se ha
+        /// movido.
+        /// </summary>
+        private int MueveFin(int pnPosicion, object poExtend)
+        {
+            int lnMovido = pnPosicion - nFin;
+            nFin = pnPosicion;
+            if (!Extiende(poExtend))
+                nInicio = pnPosicion;
             return lnMovido;
         }
 
