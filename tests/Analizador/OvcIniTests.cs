@@ -140,5 +140,42 @@ namespace Tests.Analizador
 
             Assert.Equal("1200", Valor(Analizar("4872103VK4747S0012PL", "Volumen"), "/NotaSimple/DatosRegistrales/Tomo"));
         }
+
+        /// <summary>
+        /// Una sección configurada en AnalizadorNotasSimplesTokens.ini sustituye solo su lista: las
+        /// demás listas siguen con sus palabras de siempre. Cada caso cambia una línea de la nota.
+        /// </summary>
+        [Theory]
+        [InlineData("CARGAS_ES_EMBARGO", "ANOTACION PREVENTIVA DE EMBARGO;EMBARGO", 8,
+            "CERTIFICACIÓN: expedida el 5 de mayo de 2020 para el procedimiento de ejecución hipotecaria número 123/2020 del Juzgado de Primera Instancia número 3 de Madrid.",
+            "Cargas/Carga/TipoCarga", "CERTIFICACIONES")]
+        [InlineData("DATOSREGISTRALES_FECHANOTA", "FECHA DE EMISION:;FECHA:", 0,
+            "REGISTRO DE LA PROPIEDAD DE MADRID Solicitante: Juan Ruiz", "DatosRegistrales/PlazaRegistro", "MADRID")]
+        [InlineData("FINCA_DIRECCION_MUNICIPIOREGISTRO", "DE ESTA CAPITAL;EN ESTA CAPITAL", 4,
+            "URBANA: VIVIENDA en término municipal de Alcalá. Situación: Mayor número 10.", "Finca/Direccion/Via", "MAYOR")]
+        [InlineData("FINCA_DIRECCION_DESCRIPCIONFINCA", "NATURALEZA DE LA FINCA:;NATURALEZA DE LA FINCA", 4,
+            "URBANA: VIVIENDA situada en la calle Mayor, número 10, de Madrid.", "Finca/DescripcionFinca", "VIVIENDA")]
+        [InlineData("TITULARES_DNI", "D.N.I.;DNI", 6,
+            "Apellidos: GARCÍA LÓPEZ Nombre: MARÍA DNI: 12345678Z, titular del 100,00% del pleno dominio por título de compraventa.",
+            "Titulares/Titular/Nombre", "MARIA")]
+        [InlineData("TITULARES_PARTICIPACION", "PLENO DOMINIO;USUFRUCTO", 6,
+            "DOÑA MARÍA GARCÍA LÓPEZ, con D.N.I. 12345678Z, titular del 100,00%. Clase de derecho: nuda propiedad. Título: compraventa.",
+            "Titulares/Titular/Titulos/Titulo/TipoParticipacion", "NUDA PROPIEDAD")]
+        public void SeccionConfiguradaPorIni_NoSustituyeLasOtrasListas(string psSeccion, string psPalabras, int pnLinea, string psLinea, string psRuta, string psEsperado)
+        {
+            string[] laPalabras = psPalabras.Split(';');
+            string lsIni = "[" + psSeccion + "]\r\nNumPalabras=" + laPalabras.Length + "\r\n";
+            for (int i = 0; i < laPalabras.Length; i++)
+                lsIni += (i + 1) + "=" + laPalabras[i] + "\r\n";
+            File.WriteAllText("AnalizadorNotasSimplesTokens.ini", lsIni);
+            string[] laLineas = {
+                "REGISTRO DE LA PROPIEDAD DE MADRID Nº 28", "DATOS REGISTRALES", "FINCA DE MADRID Nº: 12345", "DESCRIPCIÓN DE LA FINCA",
+                "URBANA: VIVIENDA situada en la calle Mayor, número 10, de Madrid.", "TITULARIDADES",
+                "DOÑA MARÍA GARCÍA LÓPEZ, con D.N.I. 12345678Z, titular del 100,00% del pleno dominio por título de compraventa.",
+                "CARGAS", "No hay cargas." };
+            laLineas[pnLinea] = psLinea;
+
+            Assert.Equal(psEsperado, Valor(AnalizaTexto(string.Join("\n", laLineas) + "\n"), "/NotaSimple/" + psRuta));
+        }
     }
 }

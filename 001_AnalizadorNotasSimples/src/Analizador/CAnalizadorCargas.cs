@@ -530,11 +530,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// es: Devuelve una lista de tokens sección. Cuando la carga está asociada a una certificación.
         public static List<string> TokensSeccionCargas_EsCertificacion()
         {
-            // This method reads and extends the configuration under
-            // CONST_SECCION_CARGAS_ES_EMBARGO, the same section key used by
-            // TokensSeccionCargas_EsEmbargo. A configured list for that key is returned by both
-            // methods.
-            List<string> lTokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_CARGAS_ES_EMBARGO, Configuracion.Default.CONST_FICHERO_TOKENS);
+            List<string> lTokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_CARGAS_ES_CERTIFICACION, Configuracion.Default.CONST_FICHERO_TOKENS);
 
             if (lTokens.Count == 0)
             {
@@ -564,7 +560,7 @@ namespace AnalizadorNotasSimples.Analizador
                 #endregion
             }
 
-            lTokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(lTokens, Tokens.Default.CONST_SECCION_CARGAS_ES_EMBARGO, Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
+            lTokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(lTokens, Tokens.Default.CONST_SECCION_CARGAS_ES_CERTIFICACION, Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return lTokens;
         }
 

@@ -39,9 +39,7 @@ namespace AnalizadorNotasSimples.Analizador
 
         private static List<string> TokensSeccionDatosRegistrales_Delimitadores()
         {
-            // This reads the same configuration section as the date keywords, so overriding that
-            // section changes both the date keywords and the delimiters.
-            return TokensSeccion(Constantes.Tokens.Default.CONST_SECCION_DATOSREGISTRALES_FECHANOTA,
+            return TokensSeccion(Constantes.Tokens.Default.CONST_SECCION_DATOSREGISTRALES_DELIMITADORES,
                 "FECHA", "EMISION", "SOLICITANTE", "PETICIONARIO", "FINCA", "HORA", "REGISTRO", "IDUFIR",
                 "IDENTIFICADOR", "IDENTIFICACION", "FINCA", "SUBFINCA", "SUBF", "SECCION", "SECC", "SEC", "SUB",
                 "TOMO", "LIBRO", "FOLIO", "REFERENCIA", "CATASTRAL", "EMISSIO", "SOL·LICITANT", "PETICIONARI",

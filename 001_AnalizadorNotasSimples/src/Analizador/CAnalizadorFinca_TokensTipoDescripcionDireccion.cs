@@ -51,8 +51,6 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         static private List<string> TokensSeccionFinca_Descripcion()
         {
-            // The section key here is the same one TokensSeccionFinca_DescripcionAdicional reads.
-            // Any tokens configured under it feed both methods.
             List<string> tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA,
                                                                                   Configuracion.Default.CONST_FICHERO_TOKENS);
 
@@ -82,10 +80,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         static private List<string> TokensSeccionFinca_DescripcionAdicional()
         {
-            // This reads the same configuration section as TokensSeccionFinca_Descripcion. When
-            // that section has entries, this method returns the same configured tokens, and none
-            // of the property-kind defaults below are used.
-            List<string> tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA,
+            List<string> tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA_ADICIONAL,
                                                                                   Configuracion.Default.CONST_FICHERO_TOKENS);
 
             if (tokens.Count == 0)
@@ -225,10 +220,8 @@ namespace AnalizadorNotasSimples.Analizador
                 tokens.Add("PARCEL·LA DE TERRENY");
             }
 
-            // Same follow-up file and section key as TokensSeccionFinca_Descripcion. Any extra
-            // tokens added there show up in both lists.
             tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(tokens,
-                                                                           Tokens.Default.CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA,
+                                                                           Tokens.Default.CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA_ADICIONAL,
                                                                            Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return tokens;
         } //TokensSeccionFinca_DescripcionAdicional
@@ -277,7 +270,6 @@ namespace AnalizadorNotasSimples.Analizador
         static private List<string> TokensSeccionFincaDireccion_MunicipioDelRegistro()
         {
             // These phrases refer to the town of the registry itself rather than naming a town.
-            // The section key used here is the same one TokensSeccionFincaDireccion_Via reads.
             List<string> tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_FINCA_DIRECCION_MUNICIPIOREGISTRO,
                                                                                   Configuracion.Default.CONST_FICHERO_TOKENS);
 
@@ -758,10 +750,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         static private List<string> TokensSeccionFincaDireccion_Via()
         {
-            // This reads the same section key as TokensSeccionFincaDireccion_MunicipioDelRegistro.
-            // When that section has entries, the street labels below are replaced by the
-            // registry-town phrases. Follow-up tokens for that key go to both lists.
-            List<string> tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_FINCA_DIRECCION_MUNICIPIOREGISTRO,
+            List<string> tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Tokens.Default.CONST_SECCION_FINCA_DIRECCION_VIA,
                                                                                   Configuracion.Default.CONST_FICHERO_TOKENS);
 
             if (tokens.Count == 0)
@@ -800,7 +789,7 @@ namespace AnalizadorNotasSimples.Analizador
             }
 
             tokens = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(tokens,
-                                                                           Tokens.Default.CONST_SECCION_FINCA_DIRECCION_MUNICIPIOREGISTRO,
+                                                                           Tokens.Default.CONST_SECCION_FINCA_DIRECCION_VIA,
                                                                            Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return tokens;
         } //TokensSeccionFincaDireccion_Via

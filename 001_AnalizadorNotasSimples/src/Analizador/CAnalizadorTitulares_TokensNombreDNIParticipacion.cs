@@ -319,7 +319,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         private static List<string> TokensSeccionTitulares_ConDNI()
         {
-            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
+            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_CON_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
             if (Res.Count == 0)
             {
                 Res.Add("CON CIF");
@@ -341,7 +341,7 @@ namespace AnalizadorNotasSimples.Analizador
                 Res.Add("AMB D.N.I.");
                 Res.Add("AMB TARGETA");
             }
-            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
+            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_CON_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return Res;
         }
         /// <summary>
@@ -389,7 +389,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         private static List<string> TokensSeccionTitulares_Apellidos()
         {
-            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
+            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_APELLIDOS, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
             if (Res.Count == 0)
             {
                 Res.Add("APELLIDOS TITULAR");
@@ -413,7 +413,7 @@ namespace AnalizadorNotasSimples.Analizador
                 Res.Add("COGNOMS");
                 Res.Add("COGNOM");
             }
-            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
+            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_APELLIDOS, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return Res;
         }
         /// <summary>
@@ -423,7 +423,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         private static List<string> TokensSeccionTitulares_Nombre()
         {
-            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
+            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_NOMBRE, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
             if (Res.Count == 0)
             {
                 Res.Add("NOMBRE TITULAR");
@@ -453,7 +453,7 @@ namespace AnalizadorNotasSimples.Analizador
                 Res.Add("TITULAR/S");
                 Res.Add("TITULAR:");
             }
-            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_DNI, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
+            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_NOMBRE, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return Res;
         }
 
@@ -514,7 +514,7 @@ namespace AnalizadorNotasSimples.Analizador
         /// </summary>
         private static List<string> TokensSeccionTitulares_Participacion2()
         {
-            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_PARTICIPACION, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
+            List<string> Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracion(Constantes.Tokens.Default.CONST_SECCION_TITULARES_PARTICIPACION2, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS);
             if (Res.Count == 0) //si no se reciben datos del fichero de configuración devuelvo estos valores por defecto
             {
                 Res.Add("CLASE DERECHO");
@@ -539,7 +539,7 @@ namespace AnalizadorNotasSimples.Analizador
                 Res.Add("DRET:");
                 Res.Add("PARTICIPACIO:");
             }
-            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_PARTICIPACION, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
+            Res = CLRoutinesIO.TokensSeccion_FicheroConfiguracionAnadir(Res, Constantes.Tokens.Default.CONST_SECCION_TITULARES_PARTICIPACION2, Constantes.Configuracion.Default.CONST_FICHERO_TOKENS_SIGUIENTES);
             return Res;
         }
         /// <summary>

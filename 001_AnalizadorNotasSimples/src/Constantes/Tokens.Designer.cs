@@ -356,6 +356,15 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CERTIFICACION")]
+        public string CONST_SECCION_CARGAS_ES_CERTIFICACION {
+            get {
+                return ((string)(this["CONST_SECCION_CARGAS_ES_CERTIFICACION"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("CARGAS_ES_CONCURSO_ACREEDORES")]
         public string CONST_SECCION_CARGAS_ES_CONCURSO_ACREEDORES {
             get {
@@ -914,6 +923,15 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_DELIMITADORES")]
+        public string CONST_SECCION_DATOSREGISTRALES_DELIMITADORES {
+            get {
+                return ((string)(this["CONST_SECCION_DATOSREGISTRALES_DELIMITADORES"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("DATOSREGISTRALES_FECHANOTA")]
         public string CONST_SECCION_DATOSREGISTRALES_FECHANOTA {
             get {
@@ -1175,6 +1193,15 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_DESCRIPCIONFINCA_ADICIONAL")]
+        public string CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA_ADICIONAL {
+            get {
+                return ((string)(this["CONST_SECCION_FINCA_DIRECCION_DESCRIPCIONFINCA_ADICIONAL"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_ESCALERA")]
         public string CONST_SECCION_FINCA_DIRECCION_ESCALERA {
             get {
@@ -1418,6 +1445,15 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("FINCA_DIRECCION_VIA")]
+        public string CONST_SECCION_FINCA_DIRECCION_VIA {
+            get {
+                return ((string)(this["CONST_SECCION_FINCA_DIRECCION_VIA"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("FINCA_LINDEROS")]
         public string CONST_SECCION_FINCA_LINDEROS {
             get {
@@ -1598,6 +1634,24 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_APELLIDOS")]
+        public string CONST_SECCION_TITULARES_APELLIDOS {
+            get {
+                return ((string)(this["CONST_SECCION_TITULARES_APELLIDOS"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_CON_DNI")]
+        public string CONST_SECCION_TITULARES_CON_DNI {
+            get {
+                return ((string)(this["CONST_SECCION_TITULARES_CON_DNI"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_DELIMITADORES")]
         public string CONST_SECCION_TITULARES_DELIMITADORES {
             get {
@@ -1643,6 +1697,15 @@ namespace AnalizadorNotasSimples.Constantes {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_NOMBRE")]
+        public string CONST_SECCION_TITULARES_NOMBRE {
+            get {
+                return ((string)(this["CONST_SECCION_TITULARES_NOMBRE"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_NOMBRE_HASTA")]
         public string CONST_SECCION_TITULARES_NOMBRE_HASTA {
             get {
@@ -1683,6 +1746,15 @@ namespace AnalizadorNotasSimples.Constantes {
         public string CONST_SECCION_TITULARES_PARTICIPACION {
             get {
                 return ((string)(this["CONST_SECCION_TITULARES_PARTICIPACION"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("TITULARES_PARTICIPACION2")]
+        public string CONST_SECCION_TITULARES_PARTICIPACION2 {
+            get {
+                return ((string)(this["CONST_SECCION_TITULARES_PARTICIPACION2"]));
             }
         }
         
