@@ -162,9 +162,40 @@ namespace Tests.Analizador
                 Valores(loXml, "/NotaSimple/Finca/", "SuperficieConstruida", "SuperficieUtil", "CuotaCopropiedad", "CuotaGastos"));
         }
 
+        /// <summary>
+        /// Sin superficie construida ni útil con etiqueta, la primera medida es útil si lo dice
+        /// antes de la unidad.
+        /// </summary>
+        [Fact]
+        public void Finca_PrimeraMedidaSinEtiquetaEsUtilSiLoDice()
+        {
+            XmlDocument loXml = AnalizaTexto(
+                "REGISTRO DE LA PROPIEDAD DE MADRID Nº 28\n" +
+                "DATOS REGISTRALES\n" +
+                "FINCA DE MADRID Nº: 12345\n" +
+                "DESCRIPCIÓN DE LA FINCA\n" +
+                "URBANA: VIVIENDA situada en la calle Mayor, número 10, de Madrid. Mide útiles ochenta metros cuadrados.\n" +
+                "TITULARIDADES\n" + sTitular);
+
+            Assert.Equal(new[] { "", "80 METROS CUADRADOS" }, Valores(loXml, "/NotaSimple/Finca/", "SuperficieConstruida", "SuperficieUtil"));
+        }
+
         #endregion
 
         #region Reglas de los titulares
+
+        /// <summary>
+        /// Un apellido compuesto con "DE LA" queda entero en el segundo apellido.
+        /// </summary>
+        [Fact]
+        public void Titulares_ApellidoCompuestoConDeLa()
+        {
+            XmlDocument loXml = AnalizaTexto(sCabecera +
+                "DON JUAN GARCÍA PÉREZ DE LA TORRE, con D.N.I. 12345678Z, titular del 100,00% del pleno dominio por título de compraventa.\n");
+
+            Assert.Equal(new[] { "JUAN", "GARCIA", "PEREZ DE LA TORRE" },
+                Valores(loXml, "/NotaSimple/Titulares/Titular/", "Nombre", "Apellido1", "Apellido2"));
+        }
 
         /// <summary>
         /// Dos titulares en un mismo párrafo se separan, cada uno con su DNI, y "por partes

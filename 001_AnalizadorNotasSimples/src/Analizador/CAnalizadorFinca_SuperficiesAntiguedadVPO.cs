@@ -200,7 +200,7 @@ namespace AnalizadorNotasSimples.Analizador
                 bool bUtil = false;
                 string sInf = sSeccionFinca.Substring(0, nPos+sToken.Length);
                 string sToken2 = "";
-                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sToken, CONST.Tokens_SuperficieUtil(), ref sToken2);
+                nPos = CLRoutinesGeneral.BuscaTokenEnCadena(sInf, CONST.Tokens_SuperficieUtil(), ref sToken2);
                 if (nPos >= 0 && sToken2 != "")
                     bUtil = true;
 

@@ -834,27 +834,27 @@ namespace AnalizadorNotasSimples.Routines
 
             if (!pbInverso)
             {
-                if (lsNombre.IndexOf("DE ") == 0) lsNombre = "DE_" + lsNombre.Substring(3);
-                lsNombre = lsNombre.Replace(" DE ", "_DE_");
-
-                if (lsNombre.IndexOf("DEL ") == 0) lsNombre = "DEL_" + lsNombre.Substring(4);
-                lsNombre = lsNombre.Replace(" DEL ", "_DEL_");
-
                 if (lsNombre.IndexOf("DE LA ") == 0) lsNombre = "DE_LA_" + lsNombre.Substring(6);
                 lsNombre = lsNombre.Replace(" DE LA ", "_DE_LA_");
 
                 if (lsNombre.IndexOf("DE LOS ") == 0) lsNombre = "DE_LOS_" + lsNombre.Substring(7);
                 lsNombre = lsNombre.Replace(" DE LOS ", "_DE_LOS_");
 
+                if (lsNombre.IndexOf("DE ") == 0) lsNombre = "DE_" + lsNombre.Substring(3);
+                lsNombre = lsNombre.Replace(" DE ", "_DE_");
+
+                if (lsNombre.IndexOf("DEL ") == 0) lsNombre = "DEL_" + lsNombre.Substring(4);
+                lsNombre = lsNombre.Replace(" DEL ", "_DEL_");
+
                 if (lsNombre.IndexOf("DELS ") == 0) lsNombre = "DELS_" + lsNombre.Substring(5);
                 lsNombre = lsNombre.Replace(" DELS ", "_DELS_");
             }
             else
             {
-                lsNombre = lsNombre.Replace("_DE_", " DE ").Replace("DE_", "DE ");
-                lsNombre = lsNombre.Replace("_DEL_", " DEL ").Replace("DEL_", "DEL ");
                 lsNombre = lsNombre.Replace("_DE_LA_", " DE LA ").Replace("DE_LA_", "DE LA ");
                 lsNombre = lsNombre.Replace("_DE_LOS_", " DE LOS ").Replace("DE_LOS_", "DE LOS ");
+                lsNombre = lsNombre.Replace("_DE_", " DE ").Replace("DE_", "DE ");
+                lsNombre = lsNombre.Replace("_DEL_", " DEL ").Replace("DEL_", "DEL ");
                 lsNombre = lsNombre.Replace("_DELS_", " DELS ").Replace("DELS_", "DELS ");
             }
             return lsNombre.Trim();
