@@ -371,10 +371,9 @@ namespace AnalizadorNotasSimples.Analizador
                         lsDNI = EliminaTextoSiguienteToken(lsDNI);
                     }
 
+                    // A label with nothing usable after it clears any identity number already set.
+                    poTitular.DNI = lsDNI.Trim();
                 }
-
-                // A label with nothing usable after it clears any identity number already set.
-                poTitular.DNI = lsDNI.Trim();
             }
 
             // This cleanup runs even when the input is empty, so poTitular.DNI must not be null on
