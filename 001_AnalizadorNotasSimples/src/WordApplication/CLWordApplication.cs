@@ -27,6 +27,7 @@ namespace AnalizadorNotasSimples.WordApplication
         }
 
         private Document FoDocument;
+        private Document oDocumentoDelUsuario;
 
         public Document oDocument
         {
@@ -139,11 +140,11 @@ namespace AnalizadorNotasSimples.WordApplication
 
 
                 // With no file name, the document already active in Word becomes the working
-                // document, or null if Word has none open.
+                // document, or null if Word has none open. It is the user's, so Dispose leaves it open.
                 if (oApplication != null && psFichero != "")
                     AbreDocumento(psFichero);
                 else if (psFichero == "")
-                    oDocument = DocumentoActivo;
+                    oDocument = oDocumentoDelUsuario = DocumentoActivo;
 
                 // Word is hidden only after the document is opened or picked up, and stays hidden
                 // until Dispose or NuevoDocumento shows it.
@@ -152,13 +153,14 @@ namespace AnalizadorNotasSimples.WordApplication
         }
 
         /// <summary>
-        /// The document is closed first, while oApplication is still set, then the saved options
-        /// and window state are restored and Word is made visible again; Word itself is left
-        /// running.
+        /// The document is closed first, while oApplication is still set, unless it is the user's
+        /// document that was active when Word was attached; then the saved options and window state
+        /// are restored and Word is made visible again; Word itself is left running.
         /// </summary>
         public void Dispose()
         {
-            CierraDocumento();
+            if (FoDocument != oDocumentoDelUsuario)
+                CierraDocumento();
             if (oApplication != null)
             {
                 oApplication.Options.CheckGrammarAsYouType = bCheckGrammarAsYouType;
