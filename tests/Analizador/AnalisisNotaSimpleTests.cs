@@ -22,7 +22,7 @@ namespace Tests.Analizador
         /// <summary>
         /// Datos registrales y finca mínimos de las notas de las reglas de titulares y cargas.
         /// </summary>
-        private const string sCabecera =
+        internal const string sCabecera =
             "REGISTRO DE LA PROPIEDAD DE MADRID Nº 28\n" +
             "DATOS REGISTRALES\n" +
             "FINCA DE MADRID Nº: 12345\n" +
@@ -30,7 +30,7 @@ namespace Tests.Analizador
             "URBANA: VIVIENDA situada en la calle Mayor, número 10, de Madrid.\n" +
             "TITULARIDADES\n";
 
-        private const string sTitular =
+        internal const string sTitular =
             "DOÑA MARÍA GARCÍA LÓPEZ, con D.N.I. 12345678Z, titular del 100,00% del pleno dominio por título de compraventa.\n";
 
         #region Análisis de la nota de ejemplo

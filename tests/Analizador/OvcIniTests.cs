@@ -168,14 +168,10 @@ namespace Tests.Analizador
             for (int i = 0; i < laPalabras.Length; i++)
                 lsIni += (i + 1) + "=" + laPalabras[i] + "\r\n";
             File.WriteAllText("AnalizadorNotasSimplesTokens.ini", lsIni);
-            string[] laLineas = {
-                "REGISTRO DE LA PROPIEDAD DE MADRID Nº 28", "DATOS REGISTRALES", "FINCA DE MADRID Nº: 12345", "DESCRIPCIÓN DE LA FINCA",
-                "URBANA: VIVIENDA situada en la calle Mayor, número 10, de Madrid.", "TITULARIDADES",
-                "DOÑA MARÍA GARCÍA LÓPEZ, con D.N.I. 12345678Z, titular del 100,00% del pleno dominio por título de compraventa.",
-                "CARGAS", "No hay cargas." };
+            string[] laLineas = (sCabecera + sTitular + "CARGAS\nNo hay cargas.\n").Split('\n');
             laLineas[pnLinea] = psLinea;
 
-            Assert.Equal(psEsperado, Valor(AnalizaTexto(string.Join("\n", laLineas) + "\n"), "/NotaSimple/" + psRuta));
+            Assert.Equal(psEsperado, Valor(AnalizaTexto(string.Join("\n", laLineas)), "/NotaSimple/" + psRuta));
         }
     }
 }

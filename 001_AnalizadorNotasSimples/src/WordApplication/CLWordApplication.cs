@@ -140,7 +140,8 @@ namespace AnalizadorNotasSimples.WordApplication
 
 
                 // With no file name, the document already active in Word becomes the working
-                // document, or null if Word has none open. It is the user's, so Dispose leaves it open.
+                // document, or null if Word has none open. It is the user's, so Dispose leaves it
+                // open.
                 if (oApplication != null && psFichero != "")
                     AbreDocumento(psFichero);
                 else if (psFichero == "")
